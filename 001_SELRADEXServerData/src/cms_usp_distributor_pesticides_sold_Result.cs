@@ -1,0 +1,16 @@
+namespace SELRADEX.ServerData
+{
+    using System;
+    
+    /// <summary>
+    /// Pesticide row for a distributor. A null volume means no value was recorded, not zero.
+    /// </summary>
+    public class cms_usp_distributor_pesticides_sold_Result
+    {
+        public long ID { get; set; }
+        public string Molecules { get; set; }
+        public string Crops { get; set; }
+        public string KeyBrands { get; set; }
+        public Nullable<decimal> ApproximateVolumeInMT { get; set; }
+    }
+}

@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.Entity.Validation;
+using SELRADEX.ServerData;
+
+namespace SELRADEX.Services
+{
+    /// <summary>
+    /// Quality-test setups for finished products, with an extra OutputQCTypeId. Rows are never
+    /// removed; Delete only clears IsActive. Every method swallows exceptions and returns null or
+    /// an empty list.
+    /// </summary>
+    public class ConfigureOutputTestService
+    {
+        public static List<selradex_configure_output_test> GetAll()
+        {
+            try
+            {
+                using (var dbContext = new ServerEntities())
+                {
+                    // Product and category are eager-loaded so they are still readable after the
+                    // context is disposed. Inactive rows are included; the list is ordered by
+                    // category name, then product name.
+                    return dbContext.selradex_configure_output_test.Include("selradex_product_master").Include("selradex_product_master.selradex_product_category_master").OrderBy(o => o.selradex_product_master.selradex_product_category_master.Name).ThenBy(o => o.selradex_product_master.Name).ToList<selradex_configure_output_test>();
+                }
+            }
+            catch
+            {
+                return new List<selradex_configure_output_test>();
+            }
+        }
+
+        public static selradex_configure_output_test GetById(long Id)
+        {
+            try
+            {
+                using (var dbContext = new ServerEntities())
+                {
+                    // Also loads the test. Null means either not found or failed.
+                    return dbContext.selradex_configure_output_test.Include("selradex_test_master").Include("selradex_product_master").Include("selradex_product_master.selradex_product_category_master").FirstOrDefault(u => u.ID == Id);
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static selradex_configure_output_test Save(long TestID, long ProductID, bool IsMandatory, string Parameter, string ToleranceLimit, string Question, string AcceptableResult, int ComparisonTypeId, int OutputQCTypeId)
+        {
+            try
+            {
+                selradex_configure_output_test Config = new selradex_configure_output_test();
+                Config.TestID = TestID;
+                Config.ProductID = ProductID;
+                Config.IsMandatory = IsMandatory;
+                Config.Parameter = Parameter;
+                Config.ToleranceLimit = ToleranceLimit;
+                Config.Question = Question;
+                Config.AcceptableResult = AcceptableResult;
+                Config.ComparisonTypeId = ComparisonTypeId;
+                Config.OutputQCTypeId = OutputQCTypeId;
+                // A new setup always starts active.
+                Config.IsActive = true;
+
+                using (var dbContext = new ServerEntities())
+                {
+                    dbContext.selradex_configure_output_test.Add(Config);
+                    dbContext.SaveChanges();
+                }
+                // Reloaded by the Id set during SaveChanges so the caller gets the test, product
+                // and category loaded.
+                return GetById(Config.ID);
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static selradex_configure_output_test SaveOrUpdate(long ID, long TestID, long ProductID, bool IsMandatory, string Parameter, string ToleranceLimit, string Question, string AcceptableResult, int ComparisonTypeId, int OutputQCTypeId)
+        {
+            try
+            {
+                using (var dbContext = new ServerEntities())
+                {
+                    // A missing ID makes Config null; the assignment below throws, and the method
+                    // returns null.
+                    var Config = dbContext.selradex_configure_output_test.FirstOrDefault(u => u.ID == ID);
+                    Config.TestID = TestID;
+                    Config.ProductID = ProductID;
+                    Config.IsMandatory = IsMandatory;
+                    Config.Parameter = Parameter;
+                    Config.ToleranceLimit = ToleranceLimit;
+                    Config.Question = Question;
+                    Config.AcceptableResult = AcceptableResult;
+                    Config.ComparisonTypeId = ComparisonTypeId;
+                    Config.OutputQCTypeId = OutputQCTypeId;
+                    
+                    // IsActive is left unchanged, so an inactive setup stays inactive after
+                    // editing.
+                    dbContext.SaveChanges();
+
+                    // The returned entity has no related data loaded.
+                    return Config;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static selradex_configure_output_test Delete(long ID)
+        {
+            try
+            {
+                using (var dbContext = new ServerEntities())
+                {
+                    var Config = dbContext.selradex_configure_output_test.FirstOrDefault(u => u.ID == ID);
+                    // Soft delete. Repeat calls leave the row inactive.
+                    Config.IsActive = false;
+                    dbContext.SaveChanges();
+
+                    return Config;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+    }
+}

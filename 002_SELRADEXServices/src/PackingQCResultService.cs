@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SELRADEX.ServerData;
+using System.Data.Entity;
+
+namespace SELRADEX.Services
+{
+    public class PackingQCResultService
+    {
+        public static List<britevo_packing_qc_result> GetAllByPackingProcessID(long PackingProcessID) {
+            List<britevo_packing_qc_result> l;
+
+            try
+            {
+                using (ServerEntities db = new ServerEntities())
+                {
+                    var rec = db.britevo_packing_qc_result
+                        .Include("selradex_configure_packing_test")
+                        .Include("selradex_configure_packing_test.selradex_product_master")
+                        .Include("selradex_configure_packing_test.selradex_test_master")
+                        .Include("britevo_packing_process.britevo_batch_process.britevo_batch_header")
+                        .Include("britevo_packing_process.britevo_batch_process.britevo_batch_header.selradex_product_master")
+                        .Where(r => r.PackingProcessID == PackingProcessID);
+
+                    l = rec.ToList();
+                }
+            }
+            catch
+            {
+                l = new List<britevo_packing_qc_result>();
+            }
+
+            return l;
+        }
+
+        public static britevo_packing_qc_result GetById(long ID)
+        {
+            try
+            {
+                using (ServerEntities db = new ServerEntities())
+                {
+                    var rec = db.britevo_packing_qc_result
+                        .Include("selradex_configure_packing_test")
+                        .Include("selradex_configure_packing_test.selradex_product_master")
+                        .Include("selradex_configure_packing_test.selradex_test_master")
+                        .FirstOrDefault(r => r.ID == ID);
+
+                    return rec;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static britevo_packing_qc_result SaveOrUpdate(long ID, string ResultValue, string Remarks, DateTime? ResultDate, long? UserId)
+        {
+            try
+            {
+                using (ServerEntities db = new ServerEntities())
+                {
+                    // An unknown ID gives null here; the resulting exception is swallowed and null
+                    // is returned.
+                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+
+                    o.ResultValue = ResultValue;
+                    o.Remarks = Remarks;
+                    o.ResultDate = ResultDate;
+                    o.UserId = UserId;
+
+                    db.SaveChanges();
+
+                    // Recomputed after saving so this result's values count; a failure in
+                    // UpdateQCStatus also makes this method return null though the result is
+                    // already saved.
+                    UpdateQCStatus(o.PackingProcessID.Value);
+
+                    return o;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static britevo_packing_qc_result Approved(long ID)
+        {
+            try
+            {
+                using (ServerEntities db = new ServerEntities())
+                {
+                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+
+                    // Two status rows, 8 then 5, are added to the batch process together with the
+                    // approval; all are saved in one SaveChanges.
+                    o.ApprovedId = 2;
+                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    {
+                        StatusDate = DateTime.Now,
+                        StatusId = 8
+                    });
+                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    {
+                        StatusDate = DateTime.Now,
+                        StatusId = 5
+                    });
+
+                    db.SaveChanges();
+
+                    // After approval, checks whether every test of the packing process is now
+                    // approved.
+                    UpdateQCStatus(o.PackingProcessID.Value);
+
+                    return o;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        public static britevo_packing_qc_result Reject(long ID)
+        {
+            try
+            {
+                using (ServerEntities db = new ServerEntities())
+                {
+                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+
+                    // Rejection adds status 9 and does not call UpdateQCStatus, so no completion
+                    // status is added here.
+                    o.ApprovedId = 3;
+                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    {
+                        StatusDate = DateTime.Now,
+                        StatusId = 9
+                    });
+
+                    db.SaveChanges();
+
+                    return o;
+                }
+            }
+            catch
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Adds status 6 to the batch process when every QC result of the packing process has
+        /// ApprovedId 2. No exception handling here; errors reach the caller.
+        /// </summary>
+        public static void UpdateQCStatus(long PackingProcessID)
+        {
+            using (ServerEntities db = new ServerEntities())
+            {
+                britevo_packing_process pp = db.britevo_packing_process.FirstOrDefault(r => r.ID == PackingProcessID);
+
+                int t = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID).Count();
+                int p = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == 2).Count();
+
+                // With no results t and p are both zero, so the status is still added; pp is then
+                // dereferenced and throws if the process does not exist. Each call that finds all
+                // approved adds another status 6 row, even if one exists.
+                if (t == p)
+                {
+                    pp.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    {
+                        StatusDate = DateTime.Now,
+                        StatusId = 6
+                    });
+                }
+
+                db.SaveChanges();
+            }
+        }
+    }
+}
