@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Infrastructure;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace SELRADEX.ServerData
 {
@@ -539,7 +539,7 @@ namespace SELRADEX.ServerData
         /// section of the master.
         /// </summary>
         public virtual cms_distributor_selradex cms_distributor_selradex { get; set; }
-        public virtual cms_distributor_tornetro cms_distributor_tornetro { get; set; }
+        public virtual cms_distributor_elvovel cms_distributor_elvovel { get; set; }
     }
 
     public class cms_distributor_micronutrients_exp
@@ -640,7 +640,7 @@ namespace SELRADEX.ServerData
     /// <summary>
     /// Same fields as cms_distributor_selradex, kept as its own one-to-one section of the master.
     /// </summary>
-    public class cms_distributor_tornetro
+    public class cms_distributor_elvovel
     {
         public long DistributorID { get; set; }
         public string FilledupPage1MandetoryFields { get; set; }

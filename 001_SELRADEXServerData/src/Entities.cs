@@ -115,7 +115,7 @@ namespace SELRADEX.ServerData
             this.cms_distributor_master2 = new HashSet<cms_distributor_master>();
             this.cms_customer_creditlimit = new HashSet<cms_customer_creditlimit>();
             this.cms_customer_creditlimit1 = new HashSet<cms_customer_creditlimit>();
-            this.cms_distributor_tornetro = new HashSet<cms_distributor_tornetro>();
+            this.cms_distributor_elvovel = new HashSet<cms_distributor_elvovel>();
         }
 
         public long ID { get; set; }
@@ -165,7 +165,7 @@ namespace SELRADEX.ServerData
         public virtual ICollection<cms_distributor_master> cms_distributor_master2 { get; set; }
         public virtual ICollection<cms_customer_creditlimit> cms_customer_creditlimit { get; set; }
         public virtual ICollection<cms_customer_creditlimit> cms_customer_creditlimit1 { get; set; }
-        public virtual ICollection<cms_distributor_tornetro> cms_distributor_tornetro { get; set; }
+        public virtual ICollection<cms_distributor_elvovel> cms_distributor_elvovel { get; set; }
     }
 }
 

@@ -1,6 +1,6 @@
 namespace SELRADEX.ServerData
 {
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
 
     /// <summary>
     /// Row shape holding a customer id with its PAN number.

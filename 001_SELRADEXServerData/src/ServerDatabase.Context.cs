@@ -3,7 +3,7 @@ namespace SELRADEX.ServerData
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 
     public partial class ServerEntities : DbContext
     {
@@ -123,7 +123,7 @@ namespace SELRADEX.ServerData
         public DbSet<cms_distributor_master> cms_distributor_master { get; set; }
         public DbSet<cms_uvw_customer_creditlimit> cms_uvw_customer_creditlimit { get; set; }
         public DbSet<selradex_product_master_log> selradex_product_master_log { get; set; }
-        public DbSet<cms_distributor_tornetro> cms_distributor_tornetro { get; set; }
+        public DbSet<cms_distributor_elvovel> cms_distributor_elvovel { get; set; }
     
         /// <summary>
         /// Returns an ObjectResult that reads its rows from the open reader, so it can be

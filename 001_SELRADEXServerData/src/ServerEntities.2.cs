@@ -1,7 +1,7 @@
 namespace SELRADEX.ServerData
 {
     using System;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 	
     public partial class ServerEntities : System.Data.Entity.DbContext
     {

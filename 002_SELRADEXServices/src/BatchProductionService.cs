@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 namespace SELRADEX.Services
 {
     /// <summary>
@@ -29,7 +30,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.IsActive==true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.Created&&r.britevo_batch_header.InventoryID==InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.IsActive==true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.PLANNED&&r.britevo_batch_header.InventoryID==InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -52,7 +53,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.Created||r.LastStatusId==(int)BatchStatus.ReproductionCreated) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.PLANNED||r.LastStatusId==(int)BatchStatus.REPRODUCTION) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -75,7 +76,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.MaterialIssued || r.LastStatusId == (int)BatchStatus.ReproductionMaterialIssued) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.RAW_MATERIAL_ISSUED || r.LastStatusId == (int)BatchStatus.ADDITIONAL_MATERIAL_ISSUED) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -97,7 +98,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.InProgress&&r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.PRODUCTION_INPROGRESS&&r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -120,7 +121,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.WatingForQC&&r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.WAITING_FOR_QC&&r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -190,7 +191,7 @@ namespace SELRADEX.Services
                 // records state as a status row on the header.
                 britevo_batch_process batch = new britevo_batch_process {PlanDate=PlanDate,ExpectedStartDate=ExpectedStartDate,ExpectedEndDate=ExpectedEndDate};
                 batchHeader.britevo_batch_process.Add(batch);
-                britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.Created };
+                britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.PLANNED };
                 batchHeader.britevo_batch_process_status.Add(status);
                 foreach (BatchMaterial RawMateril in RawMaterils)
                 {
@@ -327,7 +328,7 @@ namespace SELRADEX.Services
                     Batch.PhysicalMaterialIssued = IsPhysicalMaterialIssued;
                     if (IsPhysicalMaterialIssued)
                     {
-                        britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.InProgress };
+                        britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.PRODUCTION_INPROGRESS };
                         Batch.britevo_batch_header.britevo_batch_process_status.Add(status);
                     }
                     entities.SaveChanges();
@@ -355,7 +356,7 @@ namespace SELRADEX.Services
                     Batch.ActualOutputQuantity = ActualOutputQuantity;
                     Batch.NoOfLabours = NoOfLabours;
                     Batch.Observation = Observation;
-                    britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.WatingForQC };
+                    britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.WAITING_FOR_QC };
                     Batch.britevo_batch_header.britevo_batch_process_status.Add(status);
                     entities.SaveChanges();
                     return Batch;
@@ -382,7 +383,7 @@ namespace SELRADEX.Services
                         Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master").
                         Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master").
-                        Where(r => r.ReproductionNo==0&&r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.MaterialIssued || r.LastStatusId == (int)BatchStatus.Created) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
+                        Where(r => r.ReproductionNo==0&&r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.RAW_MATERIAL_ISSUED || r.LastStatusId == (int)BatchStatus.PLANNED) && r.britevo_batch_header.InventoryID == InventoryId).OrderByDescending(o => o.ID).ToList();
                 }
             }
             catch
@@ -430,7 +431,7 @@ namespace SELRADEX.Services
                             // Every return is logged on the receive line as IssueCanceled with the
                             // returned quantity.
                             DetailItem.britevo_input_material_status.Add(new britevo_input_material_status
-                            { Quantity = issueItem.Quantity, StatusDate = DateTime.Now, StatusId = (int)InputMaterialStatus.IssueCanceled });
+                            { Quantity = issueItem.Quantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.SYSTEM_RETURN });
                             // Removing the issue row from the header's collection detaches it from
                             // the batch. Each step is saved at once.
                             Batch.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
@@ -453,14 +454,14 @@ namespace SELRADEX.Services
                             GoodsReceiveDetailID = RawMateril.GoodsReceiveDetailID,IsAditionalMaterial=false, IsUsed = false, Quantity = RawMateril.Quantity,ReproductionNo=Batch.ReproductionNo
                         };
                         DetailItem.britevo_input_material_status.Add(new britevo_input_material_status
-                        { Quantity = RawMateril.Quantity, StatusDate = DateTime.Now, StatusId = (int)InputMaterialStatus.Issued });
+                        { Quantity = RawMateril.Quantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.ISSUE_COMPONENT });
                         Batch.britevo_batch_header.britevo_batch_issuematerial.Add(issueItem);
                         entities.SaveChanges();
                     }
                     
                     // The MaterialIssued status is added only after every line has been issued, so
                     // it is never recorded for a partial issue.
-                    britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.MaterialIssued };
+                    britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.RAW_MATERIAL_ISSUED };
                     Batch.britevo_batch_header.britevo_batch_process_status.Add(status);
                     entities.SaveChanges();
                     return Batch;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
 using SELRADEX.Utils;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace SELRADEX.Services
 {

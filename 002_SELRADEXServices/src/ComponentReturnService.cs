@@ -65,7 +65,7 @@ namespace SELRADEX.Services
                         item.britevo_goods_receive_detail.AvailableQuantity = item.britevo_goods_receive_detail.AvailableQuantity + material.ReturnQuantity;
                         // Each return is logged as a status row on the receipt line so the
                         // movement can be traced.
-                        item.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = material.ReturnQuantity, StatusDate = DateTime.Now, StatusId = (int)ComponentStatus.Returned });
+                        item.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = material.ReturnQuantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.RETUN_COMPONENT });
                         
                         // One SaveChanges writes the issue, stock and status changes together.
                         db.SaveChanges();

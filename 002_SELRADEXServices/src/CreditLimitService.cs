@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using SELRADEX.ServerData;
-using System.Data.Metadata.Edm;
+using SELRADEX.Utils;
+using System.Data.Entity.Core.Metadata.Edm;
 
 
 namespace SELRADEX.Services
@@ -42,7 +43,7 @@ namespace SELRADEX.Services
                 {
                     // Only rows still Pending for this verifier are returned; once approved or
                     // rejected they drop out of this list.
-                    var records = context.cms_uvw_customer_creditlimit.Where(r => r.VerifierID == VerifierID && r.StatusId == (int)CreditLimitStatus.Pending);
+                    var records = context.cms_uvw_customer_creditlimit.Where(r => r.VerifierID == VerifierID && r.StatusId == (int)CreditLimitStatus.PENDING_FOR_APPROVAL);
                     return records.ToList();
                 }
             }
@@ -102,7 +103,7 @@ namespace SELRADEX.Services
                     RequestedOn = DateTime.Now,
                     RequesterID = RequesterId,
                     VerifierID = VerifierID,
-                    StatusId = (int)CreditLimitStatus.Pending
+                    StatusId = (int)CreditLimitStatus.PENDING_FOR_APPROVAL
                 };
                 using (ServerEntities context = new ServerEntities())
                 {
@@ -137,7 +138,7 @@ namespace SELRADEX.Services
                     existingObject.VerifierJustification = VerifierJustification;
                     existingObject.VerifiedOn = DateTime.Now;
                     existingObject.VerifierID = VerifierID;
-                    existingObject.StatusId = (int)CreditLimitStatus.Approved;
+                    existingObject.StatusId = (int)CreditLimitStatus.APPROVED;
 
                     // CustomerID.Value throws when the request has no customer, which also ends in
                     // a null return; this query loads the customer into the context.
@@ -179,7 +180,7 @@ namespace SELRADEX.Services
                     existingObject.VerifierID = VerifierID;
                     // Rejection does not touch the customer's current credit limit, and
                     // ApprovedLimit stays as it was.
-                    existingObject.StatusId = (int)CreditLimitStatus.Rejected;
+                    existingObject.StatusId = (int)CreditLimitStatus.REJECT;
 
                     context.SaveChanges();
                     return existingObject;

@@ -898,7 +898,7 @@ namespace SELRADEX.Services
 					// the supplied list.
 					foreach(var item in lDistributorshipPesticidesExpRemoving){
 						data.cms_distributor_pesticides_exp.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					// New rows are added to the tracked navigation collection, so they take this
@@ -917,7 +917,7 @@ namespace SELRADEX.Services
 					var lDistributorshipMicronutrientsExpRemoving = data.cms_distributor_micronutrients_exp.ToList();
 					foreach(var item in lDistributorshipMicronutrientsExpRemoving){
 						data.cms_distributor_micronutrients_exp.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					foreach(var item in lDistributorshipMicronutrientsExp){
@@ -933,7 +933,7 @@ namespace SELRADEX.Services
 					var lDistributorshipMarketExpRemoving = data.cms_distributor_market_exp.ToList();
 					foreach(var item in lDistributorshipMarketExpRemoving){
 						data.cms_distributor_market_exp.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					foreach(var item in lDistributorshipMarketExp){
@@ -949,7 +949,7 @@ namespace SELRADEX.Services
 					var lDistributorshipCropsCultivatedRemoving = data.cms_distributor_crops_cultivated.ToList();
 					foreach(var item in lDistributorshipCropsCultivatedRemoving){
 						data.cms_distributor_crops_cultivated.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					foreach(var item in lDistributorshipCropsCultivated){
@@ -965,7 +965,7 @@ namespace SELRADEX.Services
 					var lDistributorshipCropsSoldRemoving = data.cms_distributor_crops_sold.ToList();
 					foreach(var item in lDistributorshipCropsSoldRemoving){
 						data.cms_distributor_crops_sold.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					foreach(var item in lDistributorshipCropsSold){
@@ -982,7 +982,7 @@ namespace SELRADEX.Services
 					var lDistributorshipSalesPlanRemoving = data.cms_distributor_sales_plan.ToList();
 					foreach(var item in lDistributorshipSalesPlanRemoving){
 						data.cms_distributor_sales_plan.Remove(item);
-						dc.Entry(item).State = System.Data.EntityState.Deleted;
+						dc.Entry(item).State = System.Data.Entity.EntityState.Deleted;
 						dc.SaveChanges();
 					}
 					foreach(var item in lDistributorshipSalesPlan){

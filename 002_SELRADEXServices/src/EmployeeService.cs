@@ -34,7 +34,7 @@ namespace SELRADEX.Services
                                                                ID = o.JuniorID,
                                                                Name = o.Junior,
                                                                MobileNo = o.JuniorMobileNo,
-                                                               Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.Junior)
+                                                               Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE)
                                                            })
                                                            .Union(entities.selradex_uvw_junior_sales_executive.Join(entities.
                                                                                                                     selradex_customer_master,
@@ -69,7 +69,7 @@ namespace SELRADEX.Services
                                                                       ID = o.SeniorID,
                                                                       Name = o.Senior,
                                                                       MobileNo = o.SeniorMobileNo,
-                                                                      Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.Senior)
+                                                                      Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE)
                                                                   }))
                                                            .Union(entities.selradex_uvw_junior_sales_executive.Join(entities.
                                                                                                                     selradex_customer_master,
@@ -106,7 +106,7 @@ namespace SELRADEX.Services
                                                                       MobileNo = o.GroupInchargeMobileNo,
                                                                       Type =
                                                                           Convert.ToInt32(SELRADEX.Utils.EmployeeType.
-                                                                                              GroupIncharge)
+                                                                                              GROUP_INCHARGE)
                                                                   }))
                                                            .OrderByDescending(r => r.Type)
                                                            .ToList();
@@ -582,7 +582,7 @@ namespace SELRADEX.Services
                                             Name = Name,
                                             LoginID = LoginID,
                                             Password = Password,
-                                            UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.Employee),
+                                            UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.EMPLOYEE),
                                             AccessType = AccessTypeID,
                                             IsActive = true
                                         };
@@ -651,7 +651,7 @@ namespace SELRADEX.Services
                         user.Name = Name;
                         user.LoginID = LoginID;
                         user.Password = Password;
-                        user.UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.Employee);
+                        user.UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.EMPLOYEE);
                         user.AccessType = AccessTypeID;
                         user.IsActive = true;
                     }
@@ -662,7 +662,7 @@ namespace SELRADEX.Services
                                    Name = Name,
                                    LoginID = LoginID,
                                    Password = Password,
-                                   UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.Employee),
+                                   UserTypeID = Convert.ToInt32(SELRADEX.Utils.UserType.EMPLOYEE),
                                    AccessType = AccessTypeID,
                                    IsActive = true
                                };
@@ -748,8 +748,8 @@ namespace SELRADEX.Services
                                                     FirstOrDefault(
                                                         u =>
                                                         u.LoginID == LoginId && u.Password == Password &&
-                                                        (u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.ABCAdmin) ||
-                                                         u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.Employee)));
+                                                        (u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.ADMIN) ||
+                                                         u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.EMPLOYEE)));
                     return user;
                 }
             }

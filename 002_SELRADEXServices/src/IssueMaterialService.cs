@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -33,7 +34,7 @@ namespace SELRADEX.Services
                                                 .Include("britevo_batch_header.britevo_batch_issuematerial.britevo_goods_receive_detail.selradex_material_master")
                                                     .FirstOrDefault(r => r.ID == BatchId).britevo_batch_header.britevo_batch_issuematerial
                                                         .Where(r => r.IsAditionalMaterial == false && r.IsUsed == false && r.ReproductionNo == 0
-                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialTypes.RawMaterial).ToList();
+                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialType.RAW_MATERIAL).ToList();
                 }
             }
             catch
@@ -61,7 +62,7 @@ namespace SELRADEX.Services
                                                 .Include("britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.britevo_goods_receive_detail.selradex_material_master")
                                                     .FirstOrDefault(r => r.ID == BatchId).britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial
                                                         .Where(r => r.IsAditionalMaterial == false && r.IsUsed == false && r.RepackingNo == 0
-                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialTypes.PackingMaterial).ToList();
+                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialType.PACKING_MATERIAL).ToList();
                 }
             }
             catch
@@ -91,7 +92,7 @@ namespace SELRADEX.Services
                                                 .Include("britevo_batch_header.britevo_batch_issuematerial.britevo_goods_receive_detail.selradex_material_master")
                                                     .FirstOrDefault(r => r.ID == BatchId).britevo_batch_header.britevo_batch_issuematerial
                                                         .Where(r => r.IsAditionalMaterial == true && r.IsUsed == false && r.ReproductionNo == r.britevo_batch_header.LastReProductionNo 
-                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialTypes.RawMaterial).ToList();
+                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialType.RAW_MATERIAL).ToList();
                 }
             }
             catch
@@ -120,7 +121,7 @@ namespace SELRADEX.Services
                                                     .FirstOrDefault(r => r.ID == BatchId).britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial
                                                         .Where(r => r.IsAditionalMaterial == true && r.IsUsed == false && r.RepackingNo.HasValue 
                                                             && r.RepackingNo == r.britevo_batch_header.LastRePackingNo                                 
-                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialTypes.PackingMaterial).ToList();
+                                                            && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialType.PACKING_MATERIAL).ToList();
                 }
             }
             catch

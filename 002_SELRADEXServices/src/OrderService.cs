@@ -92,7 +92,7 @@ namespace SELRADEX.Services
                         OrderHeader.unitrack_sales_order_status.Add(new unitrack_sales_order_status()
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = (int)OrderStatus.Pending,
+                            StatusID = (int)OrderStatus.ON_HOLD,
                             OperatorID = UserID
                         });
                         // This removes the part header itself after its details are gone. It is
@@ -118,7 +118,7 @@ namespace SELRADEX.Services
                 {
                     var OrderQuery = (from o in unitrackDb.unitrack_sales_order_header.Include("selradex_customer_master")
                                       .Include("selradex_inventory_master").Include("selradex_inventory_as_cnf").Include("unitrack_sales_order_detail")
-                                      where o.InventoryID == InventoryID && (o.LastStatusID == 2 || o.LastStatusID == (int)OrderStatus.Pending)
+                                      where o.InventoryID == InventoryID && (o.LastStatusID == 2 || o.LastStatusID == (int)OrderStatus.ON_HOLD)
                                       select o);
 
                     if (!String.IsNullOrEmpty(OrderNo)) OrderQuery = OrderQuery.Where(o => o.OrderNo.Contains(OrderNo) == true);
@@ -362,7 +362,7 @@ namespace SELRADEX.Services
                     unitrack_sales_order_status odstatus = new unitrack_sales_order_status
                     {
                         StatusDate = DateTime.Now,
-                        StatusID = ((ExistingQuantity + (PartOrderQuantity == null ? 0 : (decimal)PartOrderQuantity)) >= OrderDetailQuantity) ? (int)OrderStatus.Booked : 5,
+                        StatusID = ((ExistingQuantity + (PartOrderQuantity == null ? 0 : (decimal)PartOrderQuantity)) >= OrderDetailQuantity) ? (int)OrderStatus.BOOKED : 5,
                         OperatorID = UserId
                     };
                     orderHeader.unitrack_sales_order_status.Add(odstatus);
@@ -389,7 +389,7 @@ namespace SELRADEX.Services
                     {
                         OperatorID = UserId,
                         StatusDate = DateTime.Now,
-                        StatusId = (int)OrderStatus.Booked,
+                        StatusId = (int)OrderStatus.BOOKED,
                         Comment = string.Format("Schedule Date: {0}", ExpectedDeliveryDate.ToString("dd/MM/yyyy"))
                     };
 
@@ -427,7 +427,7 @@ namespace SELRADEX.Services
                         OrderID = OrderID,
                         OperatorID = UserID,
                         StatusDate = DateTime.Now,
-                        StatusID = (int)OrderStatus.NoStock
+                        StatusID = (int)OrderStatus.NO_STOCK_AVAILABLE
                     };
                     unitrackDb.unitrack_sales_order_status.Add(os);
                     unitrackDb.SaveChanges();
@@ -449,7 +449,7 @@ namespace SELRADEX.Services
                 {
                     var bookedOrderQuery = unitrackDb.unitrack_sales_order_part_header
                         .Include("unitrack_sales_order_header").Include("unitrack_sales_order_header.selradex_customer_master").Include("unitrack_sales_order_header.selradex_inventory_master").Include("unitrack_sales_order_header.selradex_inventory_as_cnf")
-                        .Where(po => po.LastStatusID == (int)OrderStatus.Booked && po.unitrack_sales_order_header.InventoryID == InventoryID);
+                        .Where(po => po.LastStatusID == (int)OrderStatus.BOOKED && po.unitrack_sales_order_header.InventoryID == InventoryID);
 
                     if (CustomerID.HasValue) bookedOrderQuery = bookedOrderQuery.Where(o => o.unitrack_sales_order_header.CustomerID == CustomerID);
                     if (CNFID.HasValue) bookedOrderQuery = bookedOrderQuery.Where(o => o.unitrack_sales_order_header.CNFID == CNFID);
@@ -491,7 +491,7 @@ namespace SELRADEX.Services
                     {
                         OperatorID = UserID,
                         StatusDate = DateTime.Today,
-                        StatusId = (int)OrderStatus.Scheduled,
+                        StatusId = (int)OrderStatus.SCHEDULED,
                         Comment = string.Format("Scheduled date: {0}", ScheduledDeliveryDate.Value.ToString("dd/MM/yyyy"))
                     });
 
@@ -506,7 +506,7 @@ namespace SELRADEX.Services
                     // booked so far, only this part records Scheduled.
                     if (OrderPartQty >= OrderQty)
                     {
-                        partHeader.unitrack_sales_order_header.unitrack_sales_order_status.Add(new unitrack_sales_order_status { StatusDate = DateTime.Today, StatusID = (int)OrderStatus.Scheduled, OperatorID = UserID });
+                        partHeader.unitrack_sales_order_header.unitrack_sales_order_status.Add(new unitrack_sales_order_status { StatusDate = DateTime.Today, StatusID = (int)OrderStatus.SCHEDULED, OperatorID = UserID });
                     }
                     unitrackDb.SaveChanges();
                     return partHeader;
@@ -538,7 +538,7 @@ namespace SELRADEX.Services
                     {
                         OperatorID = UserID,
                         StatusDate = DateTime.Today,
-                        StatusId = (int)OrderStatus.Booked,
+                        StatusId = (int)OrderStatus.BOOKED,
                         Comment = Comment + String.Format(", Re-scheduled date: {0}", ScheduledDeliveryDate.Value.ToString("dd/MM/yyyy"))
                     });
 
@@ -555,7 +555,7 @@ namespace SELRADEX.Services
                             .Add(new unitrack_sales_order_status
                             {
                                 StatusDate = DateTime.Today,
-                                StatusID = (int)OrderStatus.Booked,
+                                StatusID = (int)OrderStatus.BOOKED,
                                 OperatorID = UserID,
                                 Comment = Comment
                             });
@@ -620,7 +620,7 @@ namespace SELRADEX.Services
                 {
                     var bookedOrderQuery = unitrackDb.unitrack_sales_order_part_header
                         .Include("unitrack_sales_order_header").Include("unitrack_sales_order_header.selradex_customer_master").Include("unitrack_sales_order_header.selradex_inventory_master").Include("unitrack_sales_order_header.selradex_inventory_as_cnf")
-                        .Where(po => po.LastStatusID == (int)OrderStatus.Scheduled && po.unitrack_sales_order_header.InventoryID == InventoryID);
+                        .Where(po => po.LastStatusID == (int)OrderStatus.SCHEDULED && po.unitrack_sales_order_header.InventoryID == InventoryID);
 
                     if (CustomerID.HasValue) bookedOrderQuery = bookedOrderQuery.Where(o => o.unitrack_sales_order_header.CustomerID == CustomerID);
                     if (CNFID.HasValue) bookedOrderQuery = bookedOrderQuery.Where(o => o.unitrack_sales_order_header.CNFID == CNFID);
@@ -713,7 +713,7 @@ namespace SELRADEX.Services
                         orderHeader.unitrack_sales_order_status.Add(new unitrack_sales_order_status
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = (int)OrderStatus.QuantityChanged,
+                            StatusID = (int)OrderStatus.QUANTITY_CHANGED,
                             OperatorID = UserID
                         });
                         unitrackDb.SaveChanges();
@@ -776,7 +776,7 @@ namespace SELRADEX.Services
                     partHeader.unitrack_sales_order_part_status.Add(new unitrack_sales_order_part_status
                     {
                         StatusDate = DateTime.Today,
-                        StatusId = (int)OrderStatus.Billed,
+                        StatusId = (int)OrderStatus.BILL_PREPARED,
                         Comment = BillNo,
                         OperatorID = UserID
                     });
@@ -795,7 +795,7 @@ namespace SELRADEX.Services
                             .Add(new unitrack_sales_order_status
                             {
                                 StatusDate = DateTime.Today,
-                                StatusID = (int)OrderStatus.Billed,
+                                StatusID = (int)OrderStatus.BILL_PREPARED,
                                 Comment = BillNo,
                                 OperatorID = UserID
                             });
@@ -831,7 +831,7 @@ namespace SELRADEX.Services
                     OrderHeader.unitrack_sales_order_status.Add(new unitrack_sales_order_status
                     {
                         StatusDate = DateTime.Today,
-                        StatusID = (int)OrderStatus.NoBilling,
+                        StatusID = (int)OrderStatus.NO_CREDIT,
                         OperatorID = UserID
                     });
 
@@ -881,7 +881,7 @@ namespace SELRADEX.Services
                     partHeader.unitrack_sales_order_part_status.Add(new unitrack_sales_order_part_status
                     {
                         StatusDate = DateTime.Today,
-                        StatusId = (int)OrderStatus.Delivered,
+                        StatusId = (int)OrderStatus.FULLY_DELIVERED,
                         OperatorID = UserID
                     });
 
@@ -897,7 +897,7 @@ namespace SELRADEX.Services
                         partHeader.unitrack_sales_order_header.unitrack_sales_order_status.Add(new unitrack_sales_order_status
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = (int)OrderStatus.Delivered,
+                            StatusID = (int)OrderStatus.FULLY_DELIVERED,
                             OperatorID = UserID
                         });
                     }
@@ -906,7 +906,7 @@ namespace SELRADEX.Services
                         partHeader.unitrack_sales_order_header.unitrack_sales_order_status.Add(new unitrack_sales_order_status
                         {
                             StatusDate = DateTime.Today,
-                            StatusID = (int)OrderStatus.PartialDelivered,
+                            StatusID = (int)OrderStatus.PARTIALLY_DELIVERED,
                             OperatorID = UserID
                         });
                     }
@@ -949,7 +949,7 @@ namespace SELRADEX.Services
                     // other value adds no filter.
                     if (StatusID.HasValue)
                     {
-                        if (StatusID.Value == (int)OrderStatus.Pending)
+                        if (StatusID.Value == (int)OrderStatus.ON_HOLD)
                         {
                             orderQuery = orderQuery.Where(o => o.LastStatusID == StatusID);
                         }

@@ -22,7 +22,7 @@ namespace SELRADEX.Services
             {
                 using (var db = new ServerEntities())
                 {
-                    var isSuccess = new System.Data.Objects.ObjectParameter("IsSuccess", typeof(bool));
+                    var isSuccess = new System.Data.Entity.Core.Objects.ObjectParameter("IsSuccess", typeof(bool));
                     // The movement time is the local clock at call time, separate from the
                     // TransactionDate passed in, which may be null.
                     db.icms_usp_stock_transaction(TransactionNo, TransactionDate, CustomerID, InventoryID, ProductBarcodeID, Barcode,

@@ -74,11 +74,13 @@ namespace SELRADEX.Utils
         [Description("Customer")]
         CUSTOMER = 3,
         [Description("Supplier")]
-        SUPPLIER = 4
+        SUPPLIER = 4,
+        [Description("Admin")]
+        ADMIN = 5
     }
 
     /// <summary>
-    /// The members and values match UserType one for one. Converting between the two enums by
+    /// The members and values match UserType's first five one for one. Converting between the two enums by
     /// number maps each member to its namesake.
     /// </summary>
     public enum VehicleType
@@ -390,6 +392,25 @@ namespace SELRADEX.Utils
 
         [Description("Cancle")]
         CANCLE = 14,
+
+        [Description("Quantity Changed")]
+        QUANTITY_CHANGED = 15,
+    }
+
+    /// <summary>
+    /// The states in which a box barcode is at an inventory and available;
+    /// <c>icms_product_barcode.LastStatusID</c> holds the StatusID of its last stock transaction.
+    /// </summary>
+    public enum ProductBarcodeStatus
+    {
+        [Description("Registration")]
+        Registration = 1,
+
+        [Description("Stand By")]
+        StandBy = 2,
+
+        [Description("Stand By For Sale")]
+        StandByForSale = 3
     }
 
     public enum CreditLimitStatus
