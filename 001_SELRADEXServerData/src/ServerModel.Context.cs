@@ -5,6 +5,7 @@ namespace SELRADEX.ServerData
     using System.Data.Entity.Infrastructure;
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Linq;
     
     public partial class ServerEntities : DbContext
     {
@@ -363,9 +364,12 @@ namespace SELRADEX.ServerData
                 new ObjectParameter("EntryDateTime", typeof(System.DateTime));
     
             // The order of parameters here does not bind them; ObjectContext matches each one by
-            // name against the function import. Renaming any ObjectParameter, or the isSuccess
-            // parameter the caller builds, breaks the call even if the order is unchanged.
-            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("icms_usp_stock_transaction", transactionNoParameter, transactionDateParameter, customerIDParameter, inventoryIDParameter, productBarcodeIDParameter, barcodeParameter, quantityParameter, statusIDParameter, operatorIDParameter, entryDateTimeParameter, isSuccess);
+            // name against the function import. Renaming any ObjectParameter breaks the call even
+            // if the order is unchanged.
+            // SQLite has no output parameters: the function's CommandText SELECTs the success flag
+            // instead, and it is handed back through isSuccess.
+            isSuccess.Value = ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<Nullable<bool>>("icms_usp_stock_transaction", transactionNoParameter, transactionDateParameter, customerIDParameter, inventoryIDParameter, productBarcodeIDParameter, barcodeParameter, quantityParameter, statusIDParameter, operatorIDParameter, entryDateTimeParameter).SingleOrDefault();
+            return -1;
         }
     
         public virtual ObjectResult<sampark_usp_dailytracker_applicationusing_log_Result> sampark_usp_dailytracker_applicationusing_log(string employeeIds, string months)
