@@ -1202,4 +1202,29 @@ END;
 
 
 -- cms distributor change log
+-- Filled by the database itself: the trigger below logs each edit of an application's fields on
+-- cms_distributor_master (nothing in the code writes this table).
+CREATE TABLE cms_distributor_change_log (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  DistributorID integer,
+  Field nvarchar,
+  ColumnName nvarchar,
+  OldValue nvarchar,
+  NewValue nvarchar,
+  ChangedBy integer,
+  ChangeTime datetime
+);
+CREATE TRIGGER cms_distributor_master_au AFTER UPDATE ON cms_distributor_master BEGIN
+  INSERT INTO cms_distributor_change_log (DistributorID, Field, ColumnName, OldValue, NewValue, ChangedBy, ChangeTime)
+  SELECT NEW.ID, c.Field, c.ColumnName, c.OldValue, c.NewValue, NEW.LastUpdatedBy, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')
+  FROM (SELECT 'Organization Name' AS Field, 'OrganizationName' AS ColumnName, OLD.OrganizationName AS OldValue, NEW.OrganizationName AS NewValue
+        UNION ALL SELECT 'Nature Of Entity', 'NatureOfEntity', OLD.NatureOfEntity, NEW.NatureOfEntity
+        UNION ALL SELECT 'Other Nature Of Entity', 'OtherNatureOfEntity', OLD.OtherNatureOfEntity, NEW.OtherNatureOfEntity
+        UNION ALL SELECT 'PAN No', 'PANNo', OLD.PANNo, NEW.PANNo
+        UNION ALL SELECT 'Authorized Person Name', 'AuthorizedPersonName', OLD.AuthorizedPersonName, NEW.AuthorizedPersonName
+        UNION ALL SELECT 'Authorized Person Gender', 'AuthorizedPersonGender', OLD.AuthorizedPersonGender, NEW.AuthorizedPersonGender
+        UNION ALL SELECT 'Authorized Person Date Of Birth', 'AuthorizedPersonDateOfBirth', OLD.AuthorizedPersonDateOfBirth, NEW.AuthorizedPersonDateOfBirth
+        UNION ALL SELECT 'Authorized Person Relationship', 'AuthorizedPersonRelationship', OLD.AuthorizedPersonRelationship, NEW.AuthorizedPersonRelationship) c
+  WHERE c.OldValue IS NOT c.NewValue;
+END;
 
