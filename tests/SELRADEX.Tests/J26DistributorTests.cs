@@ -69,6 +69,26 @@ namespace SELRADEX.Tests
                 new List<DistributorshipSalesPlan> { new DistributorshipSalesPlan { ProductId = productId, QuantityYear1 = 8m, QuantityYear2 = 9m } }));
         }
 
+        /// <summary>A customer of the junior, at a location and inventory of a new state.</summary>
+        public static selradex_customer_master Customer(long juniorId)
+        {
+            var state = StateService.Save("WB", Unique("State"));
+            var location = LocationService.Save(state.ID, 0, Unique("Town"));
+            var inventory = InventoryService.Save(Unique("Depot"), 1, state.ID, null, null, null, null, null, null, null, null, null, null, null);
+            return CustomerService.Save(Unique("Customer "), Unique("PAN"), "9800000009", "Main Rd", inventory.ID, location.ID, juniorId,
+                null, false, null, null, new Dictionary<string, string>());
+        }
+
+        /// <summary>A brand application with a proposed limit, submitted and approved at the given limit.</summary>
+        public static cms_distributor_master Approved(long juniorId, long verifierId, decimal proposed, decimal approved)
+        {
+            var d = Draft(juniorId);
+            DistributorService.SaveOrUpdateCreditlimitInfo(d.ID, 1000000m, proposed, "Plan");
+            DistributorService.SaveOrUpdateForApproval(d.ID, d.OrganizationName, d.NatureOfEntity, null, d.PANNo, 1, d.AuthorizedPersonName,
+                d.AuthorizedPersonGender, d.AuthorizedPersonDateOfBirth, d.AuthorizedPersonRelationship, juniorId, verifierId, juniorId, On);
+            return DistributorService.SaveOrUpdateAsApproved(d.ID, verifierId, approved, "Verified", On);
+        }
+
         public static selradex_product_master Product()
         {
             var category = ProductCategoryService.Save(Unique("Cat"));
@@ -170,6 +190,108 @@ namespace SELRADEX.Tests
             Assert.Empty(replaced.cms_distributor_micronutrients_exp);
             Assert.Empty(replaced.cms_distributor_crops_sold);
             Assert.Empty(replaced.cms_distributor_sales_plan);
+        }
+        [Fact]
+        public void J27_application_is_rejected_resubmitted_approved_linked_and_reinstated()
+        {
+            var team = DistributorData.Team();
+            var d = DistributorData.Draft(team.Junior.ID);
+            DistributorService.SaveOrUpdateCreditlimitInfo(d.ID, 2000000m, 500000m, "Plan");
+            Func<cms_distributor_master> submit = () => DistributorService.SaveOrUpdateForApproval(d.ID, d.OrganizationName, "Proprietorship", null,
+                d.PANNo, 1, "Ram Das", "Male", null, "Owner", team.Junior.ID, team.Gi.ID, team.Junior.ID, DistributorData.On);
+            submit();
+            Assert.Equal(team.Junior.Name, DistributorService.GetAllPendingForApproval().Single(r => r.ID == d.ID).selradex_employee_master_junior.Name);
+
+            var rejected = DistributorService.SaveOrUpdateAsRejected(d.ID, team.Gi.ID, "Incomplete", DistributorData.On);
+            Assert.Equal(new object[] { 4, "Incomplete" }, new object[] { rejected.StatusId, rejected.RejectionReason });
+            Assert.Contains(DistributorService.GetAllBrandSubmittedOrRejected(), r => r.ID == d.ID);
+            Assert.DoesNotContain(DistributorService.GetAllPendingForApproval(), r => r.ID == d.ID);
+
+            submit();
+            var approved = DistributorService.SaveOrUpdateAsApproved(d.ID, team.Gi.ID, 400000m, "Verified", DistributorData.On);
+            Assert.Equal(3, approved.StatusId);
+            Assert.Equal(400000m, approved.cms_distributor_creditlimitinfo.ApprovedLimit);
+            var listed = DistributorService.GetAllApprovedDistributors().Single(r => r.ID == d.ID);
+            Assert.Equal(new object[] { team.Gi.Name, team.Senior.Name, 400000m }, new object[] { listed.GroupIncharge, listed.Senior, listed.ApprovedCreditLimit });
+            Assert.Contains(DistributorService.GetAllReinstatementRequire(), r => r.ID == d.ID);
+
+            var customer = DistributorData.Customer(team.Junior.ID);
+            var linked = DistributorService.SaveOrUpdateWithCustomer(d.ID, customer.ID);
+            Assert.Equal(new object[] { customer.ID, customer.Name }, new object[] { linked.CustomerID, linked.OrganizationName });
+            var row = DistributorService.GetById(d.ID).selradex_customer_master.cms_customer_creditlimit.Single();
+            Assert.Equal(new object[] { "initial", 400000m, 500000m, 2 }, new object[] { row.ChangeRequired, row.ApprovedLimit, row.ProposedLimit, row.StatusId });
+            Assert.Contains(DistributorService.GetAllApprovedCustomers(), r => r.ID == d.ID && r.CustomerID == customer.ID);
+
+            var reinstating = DistributorService.SaveOrUpdateForApproval(d.ID, team.Gi.ID, team.Junior.ID, DistributorData.On);
+            Assert.Equal(new object[] { 2, true, 1 }, new object[] { reinstating.StatusId, reinstating.IsReinstatement, reinstating.CompanyId });
+            Assert.DoesNotContain(DistributorService.GetAllReinstatementRequire(), r => r.ID == d.ID);
+
+            var nonBrand = DistributorService.SaveForApproval(DistributorData.Unique("Shop "), DistributorData.Unique("PAN"), team.Junior.ID, team.Gi.ID, team.Junior.ID, DistributorData.On);
+            Assert.Equal(3, DistributorService.SaveOrUpdateAsApproved(nonBrand.ID, team.Gi.ID, DistributorData.On).StatusId);
+        }
+
+        [Fact]
+        public void Linking_adds_a_credit_limit_row_only_for_a_new_or_changed_limit_and_never_for_a_reinstatement()
+        {
+            var team = DistributorData.Team();
+            var customer = DistributorData.Customer(team.Junior.ID);
+            var first = DistributorData.Approved(team.Junior.ID, team.Gi.ID, 500000m, 400000m);
+            DistributorService.SaveOrUpdateWithCustomer(first.ID, customer.ID);
+            DistributorService.SaveOrUpdateWithCustomer(first.ID, customer.ID);
+            var second = DistributorData.Approved(team.Junior.ID, team.Gi.ID, 700000m, 600000m);
+            DistributorService.SaveOrUpdateWithCustomer(second.ID, customer.ID);
+            DistributorService.SaveOrUpdateForApproval(second.ID, team.Gi.ID, team.Junior.ID, DistributorData.On);
+            DistributorService.SaveOrUpdateAsApproved(second.ID, team.Gi.ID, 800000m, "Again", DistributorData.On);
+            Assert.NotNull(DistributorService.SaveOrUpdateWithCustomer(second.ID, customer.ID));
+
+            var rows = DistributorService.GetById(first.ID).selradex_customer_master.cms_customer_creditlimit.OrderBy(r => r.ID).ToList();
+            Assert.Equal(new[] { "initial", "Increse" }, rows.Select(r => r.ChangeRequired));
+            Assert.Equal(new decimal?[] { 400000m, 600000m }, rows.Select(r => r.ApprovedLimit));
+        }
+
+        [Fact]
+        public void J28_lookups_find_the_approved_distributor_by_state_employee_PAN_GST_and_PIN()
+        {
+            var team = DistributorData.Team();
+            var state = StateService.Save("WB", DistributorData.Unique("State"));
+            var id = DistributorData.Approved(team.Junior.ID, team.Gi.ID, 500000m, 400000m).ID;
+            DistributorData.Fill(id, team.Junior.ID, state.ID, DistributorData.Product().ID);
+            var d = DistributorService.GetById(id);
+            var pan = d.PANNo;
+            var gst = d.cms_distributor_businessinfo.GSTNo;
+            var pin = d.cms_distributor_addressinfo.PostalAddressPIN;
+
+            Assert.Equal(id, DistributorService.GetAllApprovedByState(state.ID).Single().ID);
+            Assert.Contains(DistributorService.GetAllApprovedByState(null), r => r.ID == id);
+            Assert.Equal(id, DistributorService.GetAllApprovedByEmployee(1, team.Gi.ID).Single().ID);
+            Assert.Equal(id, DistributorService.GetAllApprovedByEmployee(2, team.Senior.ID).Single().ID);
+            Assert.Equal(id, DistributorService.GetAllApprovedByEmployee(3, team.Junior.ID).Single().ID);
+            Assert.Empty(DistributorService.GetAllApprovedByEmployee(1, team.Senior.ID));
+            Assert.Contains(DistributorService.GetAllApprovedByEmployee(0, 0), r => r.ID == id);
+
+            Assert.Equal(new[] { false, true }, new[] { DistributorService.IsUniquePANNo(null, pan.ToLower()), DistributorService.IsUniquePANNo(id, pan) });
+            Assert.Equal(id, DistributorService.GetByPANNo(pan.ToLower()).ID);
+            Assert.Equal(new[] { false, true }, new[] { DistributorService.IsUniquePANNoAndName(null, pan, d.OrganizationName.ToLower()), DistributorService.IsUniquePANNoAndName(null, pan, "Other") });
+            Assert.Equal(new[] { false, true }, new[] { DistributorService.IsUniqueGST(null, gst.ToLower()), DistributorService.IsUniqueGST(id, gst) });
+            Assert.Equal(id, DistributorService.GetByGSTNo(gst).ID);
+            Assert.Equal(id, DistributorService.GetByPIN(null, pin).Single().ID);
+            Assert.Empty(DistributorService.GetByPIN(id, pin));
+        }
+
+        [Fact]
+        public void J28_latest_changes_list_the_fields_of_the_last_edit_with_who_made_it()
+        {
+            var team = DistributorData.Team();
+            var d = DistributorData.Draft(team.Junior.ID);
+            DistributorService.SaveOrUpdate(d.ID, "Partnership", null, d.AuthorizedPersonName, "Male", d.AuthorizedPersonDateOfBirth, "Owner", team.Junior.ID, DistributorData.On);
+            DistributorService.SaveOrUpdate(d.ID, "Partnership", null, "Hari Das", "Male", d.AuthorizedPersonDateOfBirth, "Partner", team.Senior.ID, DistributorData.On);
+
+            var changes = DistributorService.GetLatestChangesById(d.ID);
+
+            Assert.Equal(new[] { "AuthorizedPersonName", "AuthorizedPersonRelationship" }, changes.Select(c => c.ColumnName));
+            Assert.Equal(new[] { "Ram Das", "Hari Das" }, new[] { changes[0].OldValue, changes[0].NewValue });
+            Assert.All(changes, c => Assert.Equal(new object[] { d.ID, team.Senior.Name }, new object[] { c.DistributorID, c.ChangedBy }));
+            Assert.Empty(DistributorService.GetLatestChangesById(DistributorData.Draft(team.Junior.ID).ID));
         }
     }
 }
