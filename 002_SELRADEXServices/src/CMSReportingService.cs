@@ -261,22 +261,19 @@ namespace SELRADEX.Services
         /// <summary>
         /// Get Distributorship Micronutrient Sold detail
         /// </summary>
-        public static List<cms_usp_distributor_micronutrients_exp_Result> GetDistributorshipMicronutrientsSold(long DistributorId)
+        public static List<cms_usp_distributor_micronutrients_sold_Result> GetDistributorshipMicronutrientsSold(long DistributorId)
         {
             try
             {
                 using (ServerEntities context = new ServerEntities())
                 {
-                    // This calls the same micronutrients experience procedure as
-                    // GetDistributorshipMicronutrientsExp and returns the same result type, so
-                    // both methods return the same rows.
-                    var records = context.cms_usp_distributor_micronutrients_exp(DistributorId).AsEnumerable();
+                    var records = context.cms_usp_distributor_micronutrients_sold(DistributorId).AsEnumerable();
                     return records.ToList();
                 }
             }
             catch
             {
-                return new List<cms_usp_distributor_micronutrients_exp_Result>();
+                return new List<cms_usp_distributor_micronutrients_sold_Result>();
             }
         }
 
