@@ -1199,6 +1199,23 @@ END;
 
 
 -- icms barcode stock ledger
+-- One row per box movement. No outside program fills it: the procedure icms_usp_stock_transaction
+-- (TransactionService.StockTransaction) writes it; the ICMS and FAAR finished-goods reports read it.
+-- A box is in stock at InventoryID while StatusID is 1, 2 or 3 (ProductBarcodeStatus); a row with
+-- another status takes it out of stock there: to CustomerID (a sale) or, with no customer, to the
+-- inventory of its next row (a transfer).
+CREATE TABLE icms_stock_transaction (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  TransactionNo nvarchar,
+  TransactionDate datetime,
+  CustomerID integer,
+  InventoryID integer,
+  ProductBarcodeID integer,
+  Quantity decimal(18,2),
+  StatusID int,
+  OperatorID integer,
+  EntryDateTime datetime
+);
 
 
 -- cms distributor change log
