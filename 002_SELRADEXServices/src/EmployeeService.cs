@@ -34,7 +34,7 @@ namespace SELRADEX.Services
                                                                ID = o.JuniorID,
                                                                Name = o.Junior,
                                                                MobileNo = o.JuniorMobileNo,
-                                                               Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE)
+                                                               Type = (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE
                                                            })
                                                            .Union(entities.selradex_uvw_junior_sales_executive.Join(entities.
                                                                                                                     selradex_customer_master,
@@ -69,7 +69,7 @@ namespace SELRADEX.Services
                                                                       ID = o.SeniorID,
                                                                       Name = o.Senior,
                                                                       MobileNo = o.SeniorMobileNo,
-                                                                      Type = Convert.ToInt32(SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE)
+                                                                      Type = (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE
                                                                   }))
                                                            .Union(entities.selradex_uvw_junior_sales_executive.Join(entities.
                                                                                                                     selradex_customer_master,
@@ -105,8 +105,8 @@ namespace SELRADEX.Services
                                                                       Name = o.GroupIncharge,
                                                                       MobileNo = o.GroupInchargeMobileNo,
                                                                       Type =
-                                                                          Convert.ToInt32(SELRADEX.Utils.EmployeeType.
-                                                                                              GROUP_INCHARGE)
+                                                                          (int)SELRADEX.Utils.EmployeeType.
+                                                                                              GROUP_INCHARGE
                                                                   }))
                                                            .OrderByDescending(r => r.Type)
                                                            .ToList();
@@ -748,8 +748,8 @@ namespace SELRADEX.Services
                                                     FirstOrDefault(
                                                         u =>
                                                         u.LoginID == LoginId && u.Password == Password &&
-                                                        (u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.ADMIN) ||
-                                                         u.UserTypeID == Convert.ToInt32(SELRADEX.Utils.UserType.EMPLOYEE)));
+                                                        (u.UserTypeID == (int)SELRADEX.Utils.UserType.ADMIN ||
+                                                         u.UserTypeID == (int)SELRADEX.Utils.UserType.EMPLOYEE));
                     return user;
                 }
             }
@@ -876,12 +876,12 @@ namespace SELRADEX.Services
                         employee.selradex_user_master.DeviceId = null;
                         entities.SaveChanges();
                     }
+                    return employee != null;
                 }
-                return true;
             }
             catch
             {
-                return true;
+                return false;
             }
         }
     }

@@ -25,8 +25,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    // Leaves out system-defined roles. Roles created by Save are flagged
-                    // system-defined, so they never appear in this list.
+                    // Leaves out system-defined roles.
                     return entities.selradex_role_master.Where(r => r.IsActive == true && r.IsSystemDefined==false).OrderBy(o => o.Role).ToList();
                 }
             }
@@ -65,7 +64,7 @@ namespace SELRADEX.Services
                 {
                     Role = Role,
                     AccessType = AccessType,
-                    IsSystemDefined = true,
+                    IsSystemDefined = false,
                     IsActive = true
                 };
 

@@ -44,9 +44,8 @@ namespace SELRADEX.Services
 
                 using (var db = new ServerEntities())
                 {
-                    // With several active rows for one caption, FirstOrDefault has no OrderBy, so
-                    // which row wins depends on the database, not on the latest date.
-                    var Track = db.uplan_track_master.Where(r => r.FormName == FormCaption && r.IsActive == true).FirstOrDefault();
+                    // With several active rows for one caption, the latest date wins.
+                    var Track = db.uplan_track_master.Where(r => r.FormName == FormCaption && r.IsActive == true).OrderByDescending(r => r.LastUpdateDate).FirstOrDefault();
                     if (Track != null)
                         LastUpdateTime = Track.LastUpdateDate.Value.ToString("dd/MM/yyyy hh:mm:ss tt");
                 }
