@@ -1069,7 +1069,9 @@ CREATE TABLE selradex_product_master_log (
 
 -- Views
 
--- A junior sales executive with the senior above him and the group incharge above that.
+-- A junior sales executive with the senior above him and the group incharge above that. An
+-- employee with a self account is his own parent in the hierarchy, so he stands in as his own
+-- junior (and a group incharge also as his own senior).
 CREATE VIEW selradex_uvw_junior_sales_executive AS
 SELECT gi.ID AS GroupInchargeID, gi.Name AS GroupIncharge, gi.MobileNo AS GroupInchargeMobileNo,
        se.ID AS SeniorID, se.Name AS Senior, se.MobileNo AS SeniorMobileNo,
@@ -1079,7 +1081,7 @@ JOIN selradex_employee_hierarchy hj ON hj.ChildID = je.ID
 JOIN selradex_employee_master se ON se.ID = hj.ParentID
 JOIN selradex_employee_hierarchy hs ON hs.ChildID = se.ID
 JOIN selradex_employee_master gi ON gi.ID = hs.ParentID
-WHERE je.EmployeeTypeID = 3 AND se.EmployeeTypeID = 2 AND gi.EmployeeTypeID = 1
+WHERE (je.EmployeeTypeID = 3 OR je.ID = se.ID) AND (se.EmployeeTypeID = 2 OR se.ID = gi.ID) AND gi.EmployeeTypeID = 1
   AND je.IsActive = 1 AND se.IsActive = 1 AND gi.IsActive = 1;
 
 -- A field executive with the junior, senior and group incharge above him.

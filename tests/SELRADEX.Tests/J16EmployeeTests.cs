@@ -137,5 +137,18 @@ namespace SELRADEX.Tests
             Assert.Empty(EmployeeService.GetAllActiveFieldStaffExecutives(gi.ID, null, null));
         }
 
+        [Fact]
+        public void J20_an_employee_with_a_self_account_serves_his_own_customers()
+        {
+            var inventory = Inventory();
+            var gi = Employee("SelfGI", 1, inventory, null);
+            var senior = Employee("SelfSenior", 2, inventory, gi.ID, self: true);
+            var customer = CustomerService.Save("SelfCust-" + tag, "90", "addr", inventory, 1, senior.ID, 0, false, "", "", new Dictionary<string, string>());
+
+            Assert.Equal(new[] { (senior.ID, 3), (senior.ID, 2), (gi.ID, 1) },
+                EmployeeService.GetAllActiveByCustomer(customer.ID).Select(e => (e.ID, e.Type)));
+            Assert.Equal(new[] { customer.ID }, CustomerService.GetAllActiveByEmployees(2, new[] { senior.ID }).Select(c => c.ID));
+            Assert.Equal(new[] { senior.ID }, EmployeeService.GetAllActiveSeniorExecutives(gi.ID).Select(e => e.ID));
+        }
     }
 }
