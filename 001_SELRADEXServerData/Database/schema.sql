@@ -1092,14 +1092,20 @@ JOIN selradex_employee_hierarchy hf ON hf.ChildID = fe.ID
 JOIN selradex_uvw_junior_sales_executive j ON j.JuniorID = hf.ParentID
 WHERE fe.EmployeeTypeID = 4 AND fe.IsActive = 1;
 
--- An order line with what is booked of it and the finished goods its inventory holds.
+-- An order line with what is booked of it and the finished goods its inventory holds, less what
+-- the part orders of that inventory have booked and not yet delivered (Booked, Scheduled, Billed).
 CREATE VIEW unitrack_uvw_booking_order_detail AS
 SELECT d.ID, d.OrderID, d.ProductID, p.Name AS ProductName, d.PackingSizeID, ps.PackingSize,
        d.OrderedQuantity, COALESCE(d.OrderedQuantity, 0) - COALESCE(d.RemainingQuantity, 0) AS BookedQuantity,
        d.RemainingQuantity,
        (SELECT COUNT(*) FROM icms_product_barcode b JOIN icms_product_option o ON o.ID = b.ProductOptionID
         WHERE b.LastInventoryID = h.InventoryID AND o.ProductID = d.ProductID AND o.PackingSizeID = d.PackingSizeID
-          AND b.LastStatusID IN (1, 2, 3)) AS AvailableQuantity
+          AND b.LastStatusID IN (1, 2, 3))
+       - COALESCE((SELECT SUM(pd.Quantity) FROM unitrack_sales_order_part_detail pd
+        JOIN unitrack_sales_order_part_header ph ON ph.ID = pd.OrderPartID
+        JOIN unitrack_sales_order_header oh ON oh.ID = ph.OrderID
+        WHERE oh.InventoryID = h.InventoryID AND pd.ProductID = d.ProductID AND pd.PackingSizeID = d.PackingSizeID
+          AND ph.LastStatusID IN (4, 6, 10)), 0) AS AvailableQuantity
 FROM unitrack_sales_order_detail d
 JOIN unitrack_sales_order_header h ON h.ID = d.OrderID
 LEFT JOIN selradex_product_master p ON p.ID = d.ProductID
@@ -1151,6 +1157,15 @@ END;
 CREATE TRIGGER britevo_input_material_status_ai AFTER INSERT ON britevo_input_material_status BEGIN
   UPDATE britevo_goods_receive_detail SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate
   WHERE ID = NEW.GoodsReceiveDetailID;
+END;
+
+-- The number of an order, and of a part order within its order.
+CREATE TRIGGER unitrack_sales_order_header_ai AFTER INSERT ON unitrack_sales_order_header WHEN NEW.OrderNo IS NULL BEGIN
+  UPDATE unitrack_sales_order_header SET OrderNo = printf('%06d', NEW.ID) WHERE ID = NEW.ID;
+END;
+CREATE TRIGGER unitrack_sales_order_part_header_ai AFTER INSERT ON unitrack_sales_order_part_header WHEN NEW.PartNo IS NULL BEGIN
+  UPDATE unitrack_sales_order_part_header SET PartNo = (SELECT COALESCE(MAX(PartNo), 0) + 1 FROM unitrack_sales_order_part_header
+    WHERE OrderID = NEW.OrderID) WHERE ID = NEW.ID;
 END;
 
 -- The last status of an order and of a part order.
