@@ -101,17 +101,21 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
-        public void J48_putting_the_customer_on_hold_undoes_his_booked_parts()
+        public void J48_putting_the_customer_on_hold_undoes_his_parts_not_yet_billed()
         {
             var w = new OrderWorld();
             var order = w.Order(10);
-            var part = OrderService.ConfirmBooking(order.ID, DateTime.Today.AddDays(2), w.UserID, w.Lines(4));
-            Assert.NotNull(part);
+            var scheduled = OrderService.ConfirmBooking(order.ID, DateTime.Today.AddDays(2), w.UserID, w.Lines(4));
+            OrderService.ConfirmScheduling(scheduled.ID, DateTime.Today.AddDays(2), w.UserID);
+            var billed = OrderService.ConfirmBooking(order.ID, DateTime.Today.AddDays(2), w.UserID, w.Lines(3));
+            OrderService.ConfirmBilling(billed.ID, "BH" + billed.ID, w.UserID, new List<BillOrderDetail>());
+
             Assert.True(OrderService.ResetForOnHold(w.Customer.ID, w.UserID));
-            Assert.Null(OrderService.GetPartById(part.ID));
+            Assert.Null(OrderService.GetPartById(scheduled.ID));
+            Assert.Equal((int)OrderStatus.BILL_PREPARED, OrderService.GetPartById(billed.ID).LastStatusID);
             var after = OrderService.GetById(order.ID);
             Assert.Equal((int)OrderStatus.ON_HOLD, after.LastStatusID);
-            Assert.Equal(10m, after.unitrack_sales_order_detail.Single().RemainingQuantity);
+            Assert.Equal(7m, after.unitrack_sales_order_detail.Single().RemainingQuantity);
         }
     }
 }

@@ -43,5 +43,23 @@ namespace SELRADEX.Tests
             Assert.Equal((int)OrderStatus.NO_TRANSPORT_AVAILABLE, after.LastStatusID);
             Assert.Equal(new decimal?[] { 10m, 5m }, after.unitrack_sales_order_detail.OrderBy(d => d.ID).Select(d => d.RemainingQuantity));
         }
+
+        [Fact]
+        public void J49_no_stock_only_from_approved_and_booking_lists_only_orders_left_to_book()
+        {
+            var w = new OrderWorld();
+            w.PlaceBoxesInStock(w.Inventory.ID, w.ProductA.ID, 5);
+            var waiting = w.Order(4);
+            var booked = w.Order(3);
+            var held = w.Order(2, 0, OrderStatus.ON_HOLD);
+            OrderService.ConfirmBooking(booked.ID, DateTime.Today, w.UserID, w.Lines(3));
+            Assert.Equal(2m, OrderService.GetPendingOrderDetails(waiting.ID).Single().AvailableQuantity);
+
+            Assert.True(OrderService.SetNoStock(waiting.ID, w.UserID));
+            Assert.Equal((int)OrderStatus.NO_STOCK_AVAILABLE, OrderService.GetById(waiting.ID).LastStatusID);
+            Assert.False(OrderService.SetNoStock(waiting.ID, w.UserID));
+            Assert.False(OrderService.SetNoStock(booked.ID, w.UserID));
+            Assert.Equal(new[] { waiting.ID }, OrderService.GetPendingOrders(w.Inventory.ID, null, null, null, null, null).Select(o => o.ID));
+        }
     }
 }

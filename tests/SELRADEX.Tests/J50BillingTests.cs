@@ -11,8 +11,10 @@ namespace SELRADEX.Tests
     [Collection("Database")]
     public class J50BillingTests
     {
-        static List<BillOrderDetail> Bill(OrderWorld w, decimal original, decimal deliverable) =>
-            new List<BillOrderDetail> { new BillOrderDetail { ProductID = w.ProductA.ID, PackingSizeID = w.Pack.ID, OriginalQuantity = original, DeliverableQuantity = deliverable } };
+        static List<BillOrderDetail> Bill(OrderWorld w, decimal original, decimal deliverable, decimal originalB = 0, decimal deliverableB = 0) =>
+            new List<BillOrderDetail> {
+                new BillOrderDetail { ProductID = w.ProductA.ID, PackingSizeID = w.Pack.ID, OriginalQuantity = original, DeliverableQuantity = deliverable },
+                new BillOrderDetail { ProductID = w.ProductB.ID, PackingSizeID = w.Pack.ID, OriginalQuantity = originalB, DeliverableQuantity = deliverableB } };
 
         [Fact]
         public void J50_order_delivered_in_two_parts_ends_partly_then_fully_delivered()
@@ -47,22 +49,23 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
-        public void J50_billing_quantity_is_cut_or_refused()
+        public void J50_billed_lines_are_cut_or_dropped_and_a_refused_bill_frees_the_part()
         {
             var w = new OrderWorld();
-            var order = w.Order(10);
-            var part = OrderService.ConfirmBooking(order.ID, DateTime.Today, w.UserID, w.Lines(10));
-            Assert.True(OrderService.SaveUpdatedQuantity(part.ID, Bill(w, 10, 7), w.UserID));
+            var order = w.Order(10, 5);
+            var part = OrderService.ConfirmBooking(order.ID, DateTime.Today, w.UserID, w.Lines(10, 5));
+            Assert.True(OrderService.SaveUpdatedQuantity(part.ID, Bill(w, 10, 7, 5, 0), w.UserID));
+            Assert.Equal(7m, OrderService.GetPartById(part.ID).unitrack_sales_order_part_detail.Single().Quantity);
             var changed = OrderService.GetById(order.ID);
             Assert.Equal((int)OrderStatus.QUANTITY_CHANGED, changed.LastStatusID);
-            Assert.Equal(3m, changed.unitrack_sales_order_detail.Single().RemainingQuantity);
+            Assert.Equal(new decimal?[] { 3m, 5m }, changed.unitrack_sales_order_detail.OrderBy(d => d.ID).Select(d => d.RemainingQuantity));
             Assert.Contains(OrderService.GetPendingOrders(w.Inventory.ID, null, null, null, null, null), o => o.ID == order.ID);
 
             Assert.True(OrderService.NoBilling(part.ID, w.UserID));
             Assert.Null(OrderService.GetPartById(part.ID));
             var refused = OrderService.GetById(order.ID);
             Assert.Equal((int)OrderStatus.NO_CREDIT, refused.LastStatusID);
-            Assert.Equal(10m, refused.unitrack_sales_order_detail.Single().RemainingQuantity);
+            Assert.Equal(new decimal?[] { 10m, 5m }, refused.unitrack_sales_order_detail.OrderBy(d => d.ID).Select(d => d.RemainingQuantity));
         }
     }
 }

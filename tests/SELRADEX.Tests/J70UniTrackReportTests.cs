@@ -54,6 +54,20 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J70_history_detail_names_the_cnf_and_filters_by_status_and_receive_type()
+        {
+            var w = new OrderWorld();
+            var lines = new List<ReceiveOrderDetail> { new ReceiveOrderDetail { ProductID = w.ProductA.ID, PackingSizeID = w.Pack.ID, QuantityCase = 2 } };
+            var order = OrderService.Save(1, null, w.Cnf.ID, w.Inventory.ID, DateTime.Today, "", "", w.Junior.ID, OrderStatus.APPROVED, w.UserID, lines);
+            var cnf = w.Cnf.ID.ToString();
+            Assert.Equal(w.Cnf.Name, uniTrackReportingService.GetOrderHistoryDetail(null, null, -1, 0, null, cnf, null, null).Single().CustomerOrCnf);
+            Assert.Single(uniTrackReportingService.GetOrderHistoryDetail(null, null, 1, (int)OrderStatus.APPROVED, null, cnf, null, null));
+            Assert.Empty(uniTrackReportingService.GetOrderHistoryDetail(null, null, 0, 0, null, cnf, null, null));
+            Assert.Empty(uniTrackReportingService.GetOrderHistoryDetail(null, null, -1, (int)OrderStatus.BOOKED, null, cnf, null, null));
+            Assert.Equal(w.Cnf.Name, uniTrackReportingService.GetOrderReceivedDetail(w.Inventory.ID, null, null).Single(r => r.ID == order.ID).CustomerOrCNFName);
+        }
+
+        [Fact]
         public void J71_stock_position_and_customers_on_hold()
         {
             var w = new OrderWorld();
