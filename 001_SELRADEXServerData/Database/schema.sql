@@ -1190,6 +1190,41 @@ END;
 -- Source tables: what outside programs fill and the procedures read (no entity set).
 
 -- accounts (Tally import)
+-- The customer ledgers in the accounts, with the credit limit the accounts keep. The accounting
+-- import fills it.
+CREATE TABLE tally_ledger (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name nvarchar,
+  CreditLimit decimal(18,2)
+);
+-- The vouchers of the customer ledgers (Sales, Receipt, Credit Note, ...). Amount is signed: a debit
+-- to the party is positive, a credit negative. A voucher that raises a bill carries the bill's
+-- DueDate. The accounting import fills it.
+CREATE TABLE tally_voucher (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  PartyLedgerName nvarchar,
+  VoucherTypeName nvarchar,
+  VoucherNumber nvarchar,
+  Date datetime,
+  Amount decimal(18,2),
+  DueDate datetime,
+  Narration nvarchar
+);
+-- The other ledger heads of a voucher, with their amounts. The accounting import fills it.
+CREATE TABLE tally_voucher_line (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  VoucherID integer,
+  LedgerName nvarchar,
+  Amount decimal(18,2)
+);
+-- What a receipt or credit note (VoucherID) settles of a bill (BillID, the voucher that raised the
+-- bill). The accounting import fills it.
+CREATE TABLE tally_bill_settlement (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  BillID integer,
+  VoucherID integer,
+  Amount decimal(18,2)
+);
 
 
 -- uplan registers (spreadsheet import)
