@@ -1225,6 +1225,50 @@ CREATE TABLE tally_bill_settlement (
   VoucherID integer,
   Amount decimal(18,2)
 );
+-- The stock items of a sales voucher (a sale, or a return on a credit note), with the product and
+-- packing size the import maps each to (null when it maps none). Quantity and Amount are signed as
+-- the voucher: a sale positive, a return negative. The accounting import fills it.
+CREATE TABLE tally_sales_voucher_line (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  VoucherID integer,
+  StockItemName nvarchar,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Amount decimal(18,2)
+);
+-- The vendor bills (Purchase, with a DueDate) and payments (Payment, BillID the bill paid) in the
+-- books of an inventory; LedgerName is the vendor's name in the vendor master. Amount is signed: a
+-- debit to the vendor is positive, a credit negative. The accounting import fills it.
+CREATE TABLE tally_vendor_voucher (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  InventoryID integer,
+  LedgerName nvarchar,
+  VoucherTypeName nvarchar,
+  VoucherNumber nvarchar,
+  Date datetime,
+  Amount decimal(18,2),
+  DueDate datetime,
+  BillID integer
+);
+-- One row per upload of a Tally company's data. The accounting import fills it.
+CREATE TABLE tally_import_log (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  TallyCompanyID nvarchar,
+  Name nvarchar,
+  YearRange nvarchar,
+  XmlUploadDate datetime,
+  TallyUploadDate datetime
+);
+-- The entries of an upload that the import could not take (Position in the upload, Particular what
+-- went wrong). The accounting import fills it.
+CREATE TABLE tally_import_exception (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ImportLogID integer,
+  Position int,
+  Particular nvarchar,
+  EntryDateTime datetime
+);
 
 
 -- uplan registers (spreadsheet import)
