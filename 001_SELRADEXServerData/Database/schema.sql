@@ -1207,6 +1207,85 @@ END;
 -- Source tables: what outside programs fill and the procedures read (no entity set).
 
 -- accounts (Tally import)
+-- The customer ledgers in the accounts, with the credit limit the accounts keep. The accounting
+-- import fills it.
+CREATE TABLE tally_ledger (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  Name nvarchar,
+  CreditLimit decimal(18,2)
+);
+-- The vouchers of the customer ledgers (Sales, Receipt, Credit Note, ...). Amount is signed: a debit
+-- to the party is positive, a credit negative. A voucher that raises a bill carries the bill's
+-- DueDate. The accounting import fills it.
+CREATE TABLE tally_voucher (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  PartyLedgerName nvarchar,
+  VoucherTypeName nvarchar,
+  VoucherNumber nvarchar,
+  Date datetime,
+  Amount decimal(18,2),
+  DueDate datetime,
+  Narration nvarchar
+);
+-- The other ledger heads of a voucher, with their amounts. The accounting import fills it.
+CREATE TABLE tally_voucher_line (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  VoucherID integer,
+  LedgerName nvarchar,
+  Amount decimal(18,2)
+);
+-- What a receipt or credit note (VoucherID) settles of a bill (BillID, the voucher that raised the
+-- bill). The accounting import fills it.
+CREATE TABLE tally_bill_settlement (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  BillID integer,
+  VoucherID integer,
+  Amount decimal(18,2)
+);
+-- The stock items of a sales voucher (a sale, or a return on a credit note), with the product and
+-- packing size the import maps each to (null when it maps none). Quantity and Amount are signed as
+-- the voucher: a sale positive, a return negative. The accounting import fills it.
+CREATE TABLE tally_sales_voucher_line (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  VoucherID integer,
+  StockItemName nvarchar,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Amount decimal(18,2)
+);
+-- The vendor bills (Purchase, with a DueDate) and payments (Payment, BillID the bill paid) in the
+-- books of an inventory; LedgerName is the vendor's name in the vendor master. Amount is signed: a
+-- debit to the vendor is positive, a credit negative. The accounting import fills it.
+CREATE TABLE tally_vendor_voucher (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  InventoryID integer,
+  LedgerName nvarchar,
+  VoucherTypeName nvarchar,
+  VoucherNumber nvarchar,
+  Date datetime,
+  Amount decimal(18,2),
+  DueDate datetime,
+  BillID integer
+);
+-- One row per upload of a Tally company's data. The accounting import fills it.
+CREATE TABLE tally_import_log (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  TallyCompanyID nvarchar,
+  Name nvarchar,
+  YearRange nvarchar,
+  XmlUploadDate datetime,
+  TallyUploadDate datetime
+);
+-- The entries of an upload that the import could not take (Position in the upload, Particular what
+-- went wrong). The accounting import fills it.
+CREATE TABLE tally_import_exception (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ImportLogID integer,
+  Position int,
+  Particular nvarchar,
+  EntryDateTime datetime
+);
 
 
 -- uplan registers (spreadsheet import)
