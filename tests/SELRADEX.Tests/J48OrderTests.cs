@@ -48,17 +48,14 @@ namespace SELRADEX.Tests
             return OrderService.Save(0, Customer.ID, null, Inventory.ID, DateTime.Today, "Road Ways", "Door", Junior.ID, status, UserID, lines);
         }
 
-        /// <summary>
-        /// Puts new boxes of a product in stock at an inventory. Stand-in for the stock transaction
-        /// (issue 9): it sets the boxes' last inventory and status as that transaction will.
-        /// </summary>
+        /// <summary>Registers new boxes of a product and moves them into stock at an inventory.</summary>
         public void PlaceBoxesInStock(long inventoryID, long productID, int boxes)
         {
             var barcode = "OB" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var option = ProductOptionService.SaveOrUpdate(inventoryID, productID, Pack.ID, "B1", "01/2025", "01/2027", 100m, barcode);
-            Assert.Equal(boxes, ProductBarcodeService.Save(boxes, barcode).Count);
-            DatabaseFixture.Execute("UPDATE icms_product_barcode SET LastInventoryID = @Inventory, LastStatusID = @Status WHERE ProductOptionID = @Option",
-                ("@Inventory", inventoryID), ("@Status", (int)ProductBarcodeStatus.Registration), ("@Option", option.ID));
+            ProductOptionService.SaveOrUpdate(inventoryID, productID, Pack.ID, "B1", "01/2025", "01/2027", 100m, barcode);
+            foreach (var box in ProductBarcodeService.Save(boxes, barcode))
+                Assert.True(TransactionService.StockTransaction("IN", DateTime.Today, null, inventoryID, box.ProductBarcodeID, box.Barcode, 1m,
+                    (int)ProductBarcodeStatus.Registration, UserID));
         }
 
         public List<PendingOrderDetail> Lines(decimal casesA, decimal casesB = -1)
