@@ -1193,6 +1193,71 @@ END;
 
 
 -- uplan registers (spreadsheet import)
+-- The budget sheet: a junior's monthly budget per inventory, product and packing size. The uPlan
+-- spreadsheet import fills it.
+CREATE TABLE uplan_budget_sheet (
+  MonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Value decimal(18,2)
+);
+
+-- The sales register: what each junior sold, by voucher date. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_sales_register (
+  VoucherDate datetime,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Value decimal(18,2)
+);
+
+-- The collection register, the West Bengal sheet flagged IsWB. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_collection_register (
+  IsWB bit,
+  InventoryID integer
+);
+
+-- The expense register: a junior's monthly expense per inventory. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_expense_register (
+  MonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer
+);
+
+-- The outstanding register: what is due at each month's end. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_outstanding_register (
+  MonthID integer,
+  InventoryID integer
+);
+
+-- The rolling indent: in the sheet of month MonthID a junior indents a quantity of a product and
+-- packing size for month IndentMonthID (that month or a later one). The uPlan spreadsheet import
+-- fills it.
+CREATE TABLE uplan_rolling_indent (
+  MonthID integer,
+  IndentMonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  EntryDateTime datetime
+);
+
+-- The purchase register: finished products an inventory bought, by voucher date. The uPlan
+-- spreadsheet import fills it.
+CREATE TABLE uplan_purchase_register (
+  VoucherDate datetime,
+  InventoryID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2)
+);
 
 
 -- sampark field activity (mobile app)
