@@ -1210,29 +1210,47 @@ CREATE TABLE uplan_sales_register (
   VoucherDate datetime,
   InventoryID integer,
   JuniorRepresentativeID integer,
+  CustomerID integer,
   ProductID integer,
   PackingSizeID integer,
   Quantity decimal(18,2),
   Value decimal(18,2)
 );
 
--- The collection register, the West Bengal sheet flagged IsWB. The uPlan spreadsheet import fills it.
+-- The collection register: each receipt against a customer's bill, a dishonoured cheque flagged, the
+-- West Bengal sheet flagged IsWB. The uPlan spreadsheet import fills it.
 CREATE TABLE uplan_collection_register (
   IsWB bit,
-  InventoryID integer
+  InventoryID integer,
+  CustomerID integer,
+  PartyLedgerName nvarchar,
+  VoucherNumber nvarchar,
+  VoucherDate datetime,
+  DueDate datetime,
+  BillAmount decimal(18,2),
+  ReceiptNumber nvarchar,
+  ReceiptDate datetime,
+  ReceiptType nvarchar,
+  ReceiptAmount decimal(18,2),
+  IsChequeDishonoured bit
 );
 
 -- The expense register: a junior's monthly expense per inventory. The uPlan spreadsheet import fills it.
 CREATE TABLE uplan_expense_register (
   MonthID integer,
   InventoryID integer,
-  JuniorRepresentativeID integer
+  JuniorRepresentativeID integer,
+  Amount decimal(18,2)
 );
 
--- The outstanding register: what is due at each month's end. The uPlan spreadsheet import fills it.
+-- The outstanding register: each customer's open bills at a month's end. The uPlan spreadsheet import
+-- fills it.
 CREATE TABLE uplan_outstanding_register (
   MonthID integer,
-  InventoryID integer
+  InventoryID integer,
+  CustomerID integer,
+  BillDate datetime,
+  Amount decimal(18,2)
 );
 
 -- The rolling indent: in the sheet of month MonthID a junior indents a quantity of a product and

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Linq;
 using SELRADEX.ServerData;
 using SELRADEX.Services;
@@ -10,30 +11,37 @@ using Xunit;
 namespace SELRADEX.Tests
 {
     /// <summary>
-    /// Masters saved through the services for the uPlan tests: a year of three months and a next year of
-    /// one month, two inventories, a group incharge with one senior and two juniors, one product in two
-    /// packing sizes. The month calendar has no service, so it is filled as the outside program does.
+    /// Masters saved through the services for the uPlan tests: a year of three months (April to June)
+    /// and a next year of one month, both starting in a year no other world uses; two inventories; a
+    /// group incharge with one senior and two juniors; a pesticide in two packing sizes and a
+    /// non-pesticide; a customer of each junior. The month calendar has no service, so it is filled as
+    /// the outside program does.
     /// </summary>
     internal sealed class UplanWorld
     {
-        public long Year, Year2, Inventory, Inventory2, GroupIncharge, Senior, Junior1, Junior2, Product, Pack1, Pack2;
+        static int nextBase = 2200;
+        public int Base;
+        public long Year, Year2, Inventory, Inventory2, GroupIncharge, Senior, Junior1, Junior2, Product, Product2, Pack1, Pack2, Customer1, Customer2;
         public long[] Months;
         public long NextYearMonth;
         public string Tag;
 
         public UplanWorld()
         {
+            Base = nextBase += 2;
             Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             var state = StateService.Save("U" + Tag.Substring(0, 2), "State " + Tag);
             Inventory = InventoryService.Save("Inv " + Tag, (int)InventoryType.WAREHOUSE, state.ID, "", "", "", "", "", "", "", "", "", "", "").ID;
             Inventory2 = InventoryService.Save("Inv2 " + Tag, (int)InventoryType.WAREHOUSE, state.ID, "", "", "", "", "", "", "", "", "", "", "").ID;
-            Year = FinancialYearService.Save("01/04/2030", "31/03/2031", "2030-31 " + Tag, "30-31").ID;
-            Year2 = FinancialYearService.Save("01/04/2031", "31/03/2032", "2031-32 " + Tag, "31-32").ID;
-            var month = "INSERT INTO selradex_financial_monthyear_master (FinancialYearID, MonthYear, StartDate, EndDate, IsActive) VALUES (@y, @m, @s, @e, 1)";
-            DatabaseFixture.Execute(month, ("@y", Year), ("@m", "April-2030"), ("@s", "2030-04-01 00:00:00.000"), ("@e", "2030-04-30 23:59:59.000"));
-            DatabaseFixture.Execute(month, ("@y", Year), ("@m", "May-2030"), ("@s", "2030-05-01 00:00:00.000"), ("@e", "2030-05-31 23:59:59.000"));
-            DatabaseFixture.Execute(month, ("@y", Year), ("@m", "June-2030"), ("@s", "2030-06-01 00:00:00.000"), ("@e", "2030-06-30 23:59:59.000"));
-            DatabaseFixture.Execute(month, ("@y", Year2), ("@m", "April-2031"), ("@s", "2031-04-01 00:00:00.000"), ("@e", "2031-04-30 23:59:59.000"));
+            Year = FinancialYearService.Save("01/04/" + Base, "31/03/" + (Base + 1), Base + " " + Tag, "Y1").ID;
+            Year2 = FinancialYearService.Save("01/04/" + (Base + 1), "31/03/" + (Base + 2), (Base + 1) + " " + Tag, "Y2").ID;
+            var month = "INSERT INTO selradex_financial_monthyear_master (FinancialYearID, MonthName, MonthYear, StartDate, EndDate, IsActive) VALUES (@y, @n, @m, @s, @e, 1)";
+            foreach (var i in new[] { 0, 1, 2, 12 })
+            {
+                var start = new DateTime(Base, 4, 1).AddMonths(i);
+                DatabaseFixture.Execute(month, ("@y", i < 12 ? Year : Year2), ("@n", start.ToString("MMMM", CultureInfo.InvariantCulture)), ("@m", MonthYear(i)),
+                    ("@s", start.ToString("yyyy-MM-dd HH:mm:ss.fff")), ("@e", start.AddMonths(1).AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss.fff")));
+            }
             using (var db = new ServerEntities())
             {
                 Months = db.selradex_financial_monthyear_master.Where(m => m.FinancialYearID == Year).OrderBy(m => m.StartDate).Select(m => m.ID).ToArray();
@@ -53,7 +61,18 @@ namespace SELRADEX.Tests
                     new PackingSizeMRP { PackingSizeID = Pack1, MRP = 100m, RollingIndentAccessibility = true },
                     new PackingSizeMRP { PackingSizeID = Pack2, MRP = 60m, RollingIndentAccessibility = true }
                 }).ID;
+            Product2 = ProductService.Save(category.ID, "Nutrient " + Tag, 2, 0, "Focus", "Nutrients", (int)ProductType.ICMS, "", Year,
+                new List<PackingSizeMRP> { new PackingSizeMRP { PackingSizeID = Pack1, MRP = 80m } }).ID;
+            var location = LocationService.Save(state.ID, 0, "Town " + Tag);
+            Customer1 = CustomerService.Save("Customer1 " + Tag, "9000000001", "", Inventory, location.ID, Junior1, 50000m, false, "", "", new Dictionary<string, string>()).ID;
+            Customer2 = CustomerService.Save("Customer2 " + Tag, "9000000002", "", Inventory, location.ID, Junior2, null, false, "", "", new Dictionary<string, string>()).ID;
         }
+
+        /// <summary>The month so many months after April of the first year, as the calendar names it.</summary>
+        public string MonthYear(int monthsFromApril) => new DateTime(Base, 4, 1).AddMonths(monthsFromApril).ToString("MMMM-yyyy", CultureInfo.InvariantCulture);
+
+        /// <summary>A day (and hour) of the month so many months after April of the first year, as stored text.</summary>
+        public string Date(int monthsFromApril, int day, int hour = 0) => new DateTime(Base, 4, day, hour, 0, 0).AddMonths(monthsFromApril).ToString("yyyy-MM-dd HH:mm:ss.fff");
 
         long Employee(string name, EmployeeType type, long? manager)
         {
@@ -67,10 +86,10 @@ namespace SELRADEX.Tests
                 ("@m", month), ("@i", inventory), ("@j", junior), ("@p", Product), ("@s", pack), ("@q", quantity), ("@v", value));
         }
 
-        public void Sale(string date, long junior, long pack, decimal quantity, decimal value)
+        public void Sale(string date, long junior, long pack, decimal quantity, decimal value, long product = 0)
         {
-            DatabaseFixture.Execute("INSERT INTO uplan_sales_register (VoucherDate, InventoryID, JuniorRepresentativeID, ProductID, PackingSizeID, Quantity, Value) VALUES (@d, @i, @j, @p, @s, @q, @v)",
-                ("@d", date), ("@i", Inventory), ("@j", junior), ("@p", Product), ("@s", pack), ("@q", quantity), ("@v", value));
+            DatabaseFixture.Execute("INSERT INTO uplan_sales_register (VoucherDate, InventoryID, JuniorRepresentativeID, CustomerID, ProductID, PackingSizeID, Quantity, Value) VALUES (@d, @i, @j, @c, @p, @s, @q, @v)",
+                ("@d", date), ("@i", Inventory), ("@j", junior), ("@c", junior == Junior1 ? Customer1 : Customer2), ("@p", product == 0 ? Product : product), ("@s", pack), ("@q", quantity), ("@v", value));
         }
 
         public void Indent(long sheetMonth, long indentMonth, long junior, long pack, decimal quantity, string entered)
@@ -114,8 +133,8 @@ namespace SELRADEX.Tests
             var collection = "INSERT INTO uplan_collection_register (IsWB, InventoryID) VALUES (@w, @i)";
             DatabaseFixture.Execute(collection, ("@w", true), ("@i", w.Inventory));
             DatabaseFixture.Execute(collection, ("@w", false), ("@i", w.Inventory));
-            w.Sale("2030-04-05 00:00:00.000", w.Junior1, w.Pack1, 1, 1);
-            w.Indent(w.Months[0], w.Months[0], w.Junior1, w.Pack1, 1, "2030-04-01 10:00:00.000");
+            w.Sale(w.Date(0, 5), w.Junior1, w.Pack1, 1, 1);
+            w.Indent(w.Months[0], w.Months[0], w.Junior1, w.Pack1, 1, w.Date(0, 1));
 
             ImportService.CleanBudgetData(w.Year, w.Junior1);
             ImportService.CleanExpenseData(w.Year, w.Inventory);

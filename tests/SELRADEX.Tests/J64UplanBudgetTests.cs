@@ -19,9 +19,9 @@ namespace SELRADEX.Tests
             w.Budget(w.Months[1], w.Inventory, w.Junior1, w.Pack1, 20, 2000);
             w.Budget(w.Months[0], w.Inventory2, w.Junior1, w.Pack1, 7, 700);
             w.Budget(w.Months[2], w.Inventory, w.Junior1, w.Pack1, 99, 9900);
-            w.Sale("2030-04-10 00:00:00.000", w.Junior1, w.Pack1, 8, 800);
-            w.Sale("2030-05-03 00:00:00.000", w.Junior2, w.Pack2, 4, 480);
-            w.Sale("2031-04-02 00:00:00.000", w.Junior1, w.Pack1, 9, 999);
+            w.Sale(w.Date(0, 10), w.Junior1, w.Pack1, 8, 800);
+            w.Sale(w.Date(1, 3), w.Junior2, w.Pack2, 4, 480);
+            w.Sale(w.Date(12, 2), w.Junior1, w.Pack1, 9, 999);
             string months = w.Months[0] + "," + w.Months[1], product = w.Product.ToString(), name = "Product " + w.Tag;
 
             var byProduct = uPlanReportingService.GetProductWiseSummaryBudget(false, Quantity, w.Year, months, w.Inventory.ToString(), product);
@@ -47,6 +47,19 @@ namespace SELRADEX.Tests
             var yearly = uPlanReportingService.GetGroupInchargeWiseYearlySummaryBudget(w.Year, w.GroupIncharge.ToString());
             Assert.Equal(new[] { (w.Junior1, w.Senior, 13600m, 800m), (w.Junior2, w.Senior, 600m, 480m) },
                 yearly.Select(r => (r.JuniorID, r.SeniorID, r.Budget.Value, r.GrossSale.Value)));
+        }
+
+        [Fact]
+        public void J64_null_lists_select_everything_within_the_year()
+        {
+            var w = new UplanWorld();
+            w.Budget(w.Months[0], w.Inventory, w.Junior1, w.Pack1, 10, 1000);
+            w.Budget(w.Months[2], w.Inventory2, w.Junior1, w.Pack2, 3, 300);
+            w.Budget(w.NextYearMonth, w.Inventory, w.Junior1, w.Pack1, 7, 700);
+
+            var rows = uPlanReportingService.GetProductWiseSummaryBudget(true, Quantity, w.Year, null, null, null).Where(r => r.ProductPackingSize.StartsWith("Product " + w.Tag));
+
+            Assert.Equal(new[] { (w.Months[0], "Inv " + w.Tag, 10m), (w.Months[2], "Inv2 " + w.Tag, 3m) }, rows.Select(r => (r.MonthId, r.Inventory, r.QuantityOrValue.Value)));
         }
     }
 }
