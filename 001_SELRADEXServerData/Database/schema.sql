@@ -1289,6 +1289,89 @@ CREATE TABLE tally_import_exception (
 
 
 -- uplan registers (spreadsheet import)
+-- The budget sheet: a junior's monthly budget per inventory, product and packing size. The uPlan
+-- spreadsheet import fills it.
+CREATE TABLE uplan_budget_sheet (
+  MonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Value decimal(18,2)
+);
+
+-- The sales register: what each junior sold, by voucher date. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_sales_register (
+  VoucherDate datetime,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  CustomerID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  Value decimal(18,2)
+);
+
+-- The collection register: each receipt against a customer's bill, a dishonoured cheque flagged, the
+-- West Bengal sheet flagged IsWB. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_collection_register (
+  IsWB bit,
+  InventoryID integer,
+  CustomerID integer,
+  PartyLedgerName nvarchar,
+  VoucherNumber nvarchar,
+  VoucherDate datetime,
+  DueDate datetime,
+  BillAmount decimal(18,2),
+  ReceiptNumber nvarchar,
+  ReceiptDate datetime,
+  ReceiptType nvarchar,
+  ReceiptAmount decimal(18,2),
+  IsChequeDishonoured bit
+);
+
+-- The expense register: a junior's monthly expense per inventory. The uPlan spreadsheet import fills it.
+CREATE TABLE uplan_expense_register (
+  MonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  Amount decimal(18,2)
+);
+
+-- The outstanding register: each customer's open bills at a month's end. The uPlan spreadsheet import
+-- fills it.
+CREATE TABLE uplan_outstanding_register (
+  MonthID integer,
+  InventoryID integer,
+  CustomerID integer,
+  BillDate datetime,
+  Amount decimal(18,2)
+);
+
+-- The rolling indent: in the sheet of month MonthID a junior indents a quantity of a product and
+-- packing size for month IndentMonthID (that month or a later one). The uPlan spreadsheet import
+-- fills it.
+CREATE TABLE uplan_rolling_indent (
+  MonthID integer,
+  IndentMonthID integer,
+  InventoryID integer,
+  JuniorRepresentativeID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2),
+  EntryDateTime datetime
+);
+
+-- The purchase register: finished products an inventory bought, by voucher date. The uPlan
+-- spreadsheet import fills it.
+CREATE TABLE uplan_purchase_register (
+  VoucherDate datetime,
+  InventoryID integer,
+  ProductID integer,
+  PackingSizeID integer,
+  Quantity decimal(18,2)
+);
 
 
 -- sampark field activity (mobile app)
