@@ -78,6 +78,8 @@ namespace SELRADEX.Tests
             var position = uniTrackReportingService.GetDailyStockPosition(w.Inventory.ID, DateTime.Today, null).Single();
             Assert.Equal((w.ProductA.ID, w.Pack.ID, 8m, 6m, 2m, w.Unit.ShortName), (position.ProductID.Value, position.PackingSizeID.Value, position.StockQuantity, position.BookedQuantity, position.AvailableQuantity, position.Unit));
             Assert.Equal(2m, OrderService.GetPendingOrderDetails(order.ID).Single().AvailableQuantity);
+            // The boxes came in today: the day before, the depot held none of them.
+            Assert.Equal(0m, uniTrackReportingService.GetDailyStockPosition(w.Inventory.ID, DateTime.Today.AddDays(-1), null).Single().StockQuantity);
 
             var c = w.Customer;
             Assert.NotNull(CustomerService.SaveOrUpdate(c.ID, c.Name, c.PANNo, c.MobileNo, c.Address, w.Inventory.ID, c.LocationID.Value, w.Junior.ID, true, "Payment due", "", new Dictionary<string, string>(), w.UserID));
