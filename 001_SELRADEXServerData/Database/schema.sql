@@ -1196,6 +1196,120 @@ END;
 
 
 -- sampark field activity (mobile app)
+-- GPS points the mobile app tracks between a day's start and end (sampark_dailytracker_info).
+CREATE TABLE sampark_tracking_point (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  DailyTrackerID integer,
+  TrackingDateTime datetime,
+  Latitude decimal(18,6),
+  Longitude decimal(18,6),
+  TrackingStatus nvarchar
+);
+
+-- The daily report text the mobile app sends.
+CREATE TABLE sampark_daily_report (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EmployeeID integer,
+  ReportDate datetime,
+  Description nvarchar
+);
+
+-- Visits to a distributor (CustomerID) or a retailer (RetailerID), recorded in the mobile app.
+CREATE TABLE sampark_channel_partner_visit (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EmployeeID integer,
+  VisitDate datetime,
+  CustomerID integer,
+  RetailerID integer,
+  PurposeOfVisit nvarchar,
+  HasAnyOrderCollected bit,
+  HasAnyPaymentCollected bit
+);
+
+-- Farmer visits, recorded in the mobile app.
+CREATE TABLE sampark_farmer_visit (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EmployeeID integer,
+  VisitDate datetime,
+  FarmerName nvarchar,
+  Location nvarchar,
+  Pincode nvarchar,
+  MobileNo nvarchar,
+  CustomerType nvarchar,
+  PurposeOfVisit nvarchar,
+  Crop nvarchar,
+  Remarks nvarchar
+);
+
+-- Product demonstrations on a farmer's plot, recorded in the mobile app; EndDate is set when the
+-- demonstration is complete.
+CREATE TABLE sampark_product_demonstration (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  EmployeeID integer,
+  StartDate datetime,
+  EndDate datetime,
+  Location nvarchar,
+  Pincode nvarchar,
+  FarmerName nvarchar,
+  MobileNo nvarchar,
+  CustomerID integer,
+  ProductID integer,
+  Crop nvarchar,
+  ConductBy nvarchar
+);
+
+-- The stages (visits) of a product demonstration, recorded in the mobile app.
+CREATE TABLE sampark_product_demonstration_stage (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ProductDemonstrationID integer,
+  StageNo int,
+  StageDate datetime,
+  Observation nvarchar,
+  Remarks nvarchar,
+  VideoPath nvarchar
+);
+
+-- Photos of a demonstration stage, uploaded by the mobile app.
+CREATE TABLE sampark_product_demonstration_image (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ProductDemonstrationStageID integer,
+  ImageLink nvarchar
+);
+
+-- Attendees of a demonstration, recorded in the mobile app.
+CREATE TABLE sampark_product_demonstration_attendee (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  ProductDemonstrationID integer,
+  Name nvarchar
+);
+
+-- Attendees of a meeting, recorded in the mobile app.
+CREATE TABLE sampark_meeting_attendee (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  MeetingID integer,
+  Name nvarchar
+);
+
+-- Photos of a meeting, uploaded by the mobile app.
+CREATE TABLE sampark_meeting_image (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  MeetingID integer,
+  ImageLink nvarchar
+);
+
+-- Attendees of a campaign, recorded in the mobile app.
+CREATE TABLE sampark_campaign_attendee (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  CampaignID integer,
+  Name nvarchar
+);
+
+-- Photos of a campaign, uploaded by the mobile app.
+CREATE TABLE sampark_campaign_image (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  CampaignID integer,
+  ImageLink nvarchar
+);
 
 
 -- icms barcode stock ledger
