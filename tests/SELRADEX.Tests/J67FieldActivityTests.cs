@@ -127,6 +127,37 @@ INSERT INTO sampark_product_demonstration_stage (ProductDemonstrationID, StageNo
         }
 
         [Fact]
+        public void Tag_location_covers_the_staff_below_the_selected_type_and_drops_a_reset_location()
+        {
+            var f = Setup("J67T");
+            var fieldRetailer = RetailerService.Save("J67T Field Retailer", "9067000003", null, "J67T Stall", null, null, null, "Ranchi", "835204", f.FieldStaff, f.Customer).ID;
+            DatabaseFixture.Execute("UPDATE selradex_customer_master SET Latitude = 23.34, Longitude = 85.31, LocationImage = 'kendra.jpg' WHERE ID = @c", ("@c", f.Customer));
+            DatabaseFixture.Execute("UPDATE selradex_retailer_master SET Latitude = 23.35, Longitude = 85.32, LocationImage = 'shop.jpg' WHERE ID IN (@r, @s)", ("@r", f.Retailer), ("@s", fieldRetailer));
+
+            Assert.Equal(new[] { "Customer J67T Krishi Kendra", "Retailer J67T Field Retailer", "Retailer J67T Retailer" },
+                uPlanReportingService.GetTagLocationInfoReport((int)EmployeeType.GROUP_INCHARGE, f.GroupIncharge.ToString()).Select(r => r.Type + " " + r.CustomerOrRetailer));
+            Assert.Equal(new[] { "J67T Field|J67T Field Retailer" },
+                uPlanReportingService.GetTagLocationInfoReport((int)EmployeeType.FIELD_EXECUTIVE, f.FieldStaff.ToString()).Select(r => r.Employee + "|" + r.CustomerOrRetailer));
+            Assert.Contains(uPlanReportingService.GetTagLocationInfoReport((int)EmployeeType.JUNIOR_SALES_EXECUTIVE, null), r => r.EmployeeId == f.Junior && r.CustomerOrRetailer == "J67T Krishi Kendra");
+
+            CustomerService.ResetLocation(f.Customer);
+            Assert.Equal(new[] { "Retailer", "Retailer" }, uPlanReportingService.GetTagLocationInfoReport((int)EmployeeType.GROUP_INCHARGE, f.GroupIncharge.ToString()).Select(r => r.Type));
+        }
+
+        [Fact]
+        public void Null_employee_ids_and_dates_select_all_and_a_day_without_activity_counts_zero()
+        {
+            var f = Setup("J67N");
+            AppRecordsDay(f, f.Junior, "2030-08-01", "J67N a");
+            AppRecordsDay(f, f.Other, "2030-08-02", "J67N b");
+
+            Assert.Equal(4, uPlanReportingService.GetChannelPartnerVisit(null, null, null).Count(v => v.EmployeeName.StartsWith("J67N")));
+            Assert.Equal(new[] { "J67N a Farmer", "J67N b Farmer" },
+                uPlanReportingService.GetFarmerOutreach(f.Junior + "," + f.Other, null, null).Select(v => v.FarmerName));
+            Assert.Equal(Enumerable.Repeat("0", 7), uPlanReportingService.GetActivitySmmmary(f.Other, new DateTime(2030, 8, 1), new DateTime(2030, 8, 1)).Select(r => r.Value));
+        }
+
+        [Fact]
         public void J68_sales_promotion_summaries_details_and_photos_of_one_employee()
         {
             var f = Setup("J68");
