@@ -1147,10 +1147,20 @@ CREATE TRIGGER britevo_packing_process_ai AFTER INSERT ON britevo_packing_proces
   WHERE ID = NEW.ID AND EXISTS (SELECT 1 FROM britevo_packing_process_status WHERE BatchProcessID = NEW.BatchProcessID);
 END;
 
--- The last status of a received lot.
+-- The last status of a received lot; its stock is the received quantity (status 1), and it is
+-- available for issue with the stock at QC success (status 4).
 CREATE TRIGGER britevo_input_material_status_ai AFTER INSERT ON britevo_input_material_status BEGIN
-  UPDATE britevo_goods_receive_detail SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate
+  UPDATE britevo_goods_receive_detail SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate,
+    StockQuantity = CASE WHEN NEW.StatusId = 1 THEN NEW.Quantity ELSE StockQuantity END,
+    AvailableQuantity = CASE WHEN NEW.StatusId = 4 THEN NEW.Quantity ELSE AvailableQuantity END
   WHERE ID = NEW.GoodsReceiveDetailID;
+END;
+-- QC start (status 3) gives a lot one result row per active test configured for its material.
+CREATE TRIGGER britevo_input_material_status_qc AFTER INSERT ON britevo_input_material_status
+WHEN NEW.StatusId = 3 AND NOT EXISTS (SELECT 1 FROM britevo_input_qc_result WHERE GoodsReceiveDetailID = NEW.GoodsReceiveDetailID) BEGIN
+  INSERT INTO britevo_input_qc_result (GoodsReceiveDetailID, ConfigInputTestID)
+  SELECT d.ID, t.ID FROM britevo_goods_receive_detail d JOIN selradex_configure_input_test t ON t.MaterialID = d.MaterialID
+  WHERE d.ID = NEW.GoodsReceiveDetailID AND t.IsActive = 1;
 END;
 
 -- The last status of an order and of a part order.

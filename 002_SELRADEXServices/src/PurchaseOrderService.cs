@@ -218,7 +218,8 @@ namespace SELRADEX.Services
                     britevo_purchase_order_header poHeader = se.britevo_purchase_order_header.FirstOrDefault(u => u.ID == ID);
                     int newStatusId = poHeader.StatusId.Value;
                     decimal? receivedQty = se.britevo_goods_receive_detail.Where(r => r.britevo_goods_receive_header.PurchaseOrderID == ID).Sum(r => r.ReceivedQuantity);
-                    decimal? orderedQty = se.britevo_purchase_order_detail.Where(r => r.PurchaseOrderID == ID).Sum(r => r.OrderedQuantity);
+                    // RemainingQuantity is the ordered quantity plus what was returned to the supplier.
+                    decimal? orderedQty = se.britevo_purchase_order_detail.Where(r => r.PurchaseOrderID == ID).Sum(r => r.RemainingQuantity);
 
                     // Sum over an empty set yields null, so missing receipts or lines count as
                     // zero.

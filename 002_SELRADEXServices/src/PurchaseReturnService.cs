@@ -77,10 +77,7 @@ namespace SELRADEX.Services
                     // loaded.
                     if (material.ReturnQuantity > (decimal)0)
                     {
-                        // Stock is set from the caller's StockQuantity, not the stored one, so a
-                        // stale value overwrites newer stock. Example: passed 50, returning 20
-                        // stores 30.
-                        o.StockQuantity = material.StockQuantity - material.ReturnQuantity;
+                        o.StockQuantity = o.StockQuantity - material.ReturnQuantity;
 
 
                         // Available quantity is only reduced while positive; it can still go below
