@@ -1128,11 +1128,29 @@ CREATE TRIGGER britevo_batch_process_status_ai AFTER INSERT ON britevo_batch_pro
   UPDATE britevo_batch_process SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate
   WHERE ID = (SELECT MAX(ID) FROM britevo_batch_process WHERE ProductionID = NEW.ProductionID);
 END;
+-- A batch's processes are numbered 0 (production), 1, 2, ... (re-productions); the header keeps the
+-- last number, the additional raw material planned with a new process gets it, and the runs it
+-- replaces leave the stage lists.
 CREATE TRIGGER britevo_batch_process_ai AFTER INSERT ON britevo_batch_process BEGIN
+  UPDATE britevo_batch_process SET ReproductionNo = (SELECT COUNT(*) FROM britevo_batch_process WHERE ProductionID = NEW.ProductionID AND ID < NEW.ID) WHERE ID = NEW.ID;
+  UPDATE britevo_batch_header SET LastReProductionNo = (SELECT ReproductionNo FROM britevo_batch_process WHERE ID = NEW.ID) WHERE ID = NEW.ProductionID;
+  UPDATE britevo_batch_additional_rawmaterial SET ReproductionNo = (SELECT ReproductionNo FROM britevo_batch_process WHERE ID = NEW.ID)
+  WHERE ProductionID = NEW.ProductionID AND ReproductionNo IS NULL;
+  UPDATE britevo_batch_process SET IsActive = 0 WHERE ProductionID = NEW.ProductionID AND ID < NEW.ID;
   UPDATE britevo_batch_process SET
     LastStatusId = (SELECT StatusId FROM britevo_batch_process_status WHERE ProductionID = NEW.ProductionID ORDER BY ID DESC LIMIT 1),
     LastStatusDate = (SELECT StatusDate FROM britevo_batch_process_status WHERE ProductionID = NEW.ProductionID ORDER BY ID DESC LIMIT 1)
   WHERE ID = NEW.ID AND EXISTS (SELECT 1 FROM britevo_batch_process_status WHERE ProductionID = NEW.ProductionID);
+END;
+
+-- Output QC start (status 5) gives the batch's newest process one result row per active test
+-- configured for its product.
+CREATE TRIGGER britevo_batch_process_status_qc AFTER INSERT ON britevo_batch_process_status
+WHEN NEW.StatusId = 5 AND NOT EXISTS (SELECT 1 FROM britevo_output_qc_result WHERE BatchProcessID = (SELECT MAX(ID) FROM britevo_batch_process WHERE ProductionID = NEW.ProductionID)) BEGIN
+  INSERT INTO britevo_output_qc_result (BatchProcessID, ConfigOutputTestID)
+  SELECT (SELECT MAX(ID) FROM britevo_batch_process WHERE ProductionID = NEW.ProductionID), t.ID
+  FROM britevo_batch_header h JOIN selradex_configure_output_test t ON t.ProductID = h.ProductID
+  WHERE h.ID = NEW.ProductionID AND t.IsActive = 1;
 END;
 
 -- The last status of a batch process's newest packing process comes from its status rows.
@@ -1140,17 +1158,39 @@ CREATE TRIGGER britevo_packing_process_status_ai AFTER INSERT ON britevo_packing
   UPDATE britevo_packing_process SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate
   WHERE ID = (SELECT MAX(ID) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID);
 END;
+-- A batch process's packing processes are numbered 0 (packing), 1, 2, ... (repackings); the header
+-- keeps the last number, the additional packing material planned with a new process gets it, and
+-- the runs it replaces leave the stage lists.
 CREATE TRIGGER britevo_packing_process_ai AFTER INSERT ON britevo_packing_process BEGIN
+  UPDATE britevo_packing_process SET RePackingNo = (SELECT COUNT(*) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID AND ID < NEW.ID) WHERE ID = NEW.ID;
+  UPDATE britevo_batch_header SET LastRePackingNo = (SELECT RePackingNo FROM britevo_packing_process WHERE ID = NEW.ID)
+  WHERE ID = (SELECT ProductionID FROM britevo_batch_process WHERE ID = NEW.BatchProcessID);
+  UPDATE britevo_batch_additional_packingmaterial SET RepackingNo = (SELECT RePackingNo FROM britevo_packing_process WHERE ID = NEW.ID)
+  WHERE ProductionID = (SELECT ProductionID FROM britevo_batch_process WHERE ID = NEW.BatchProcessID) AND RepackingNo IS NULL;
+  UPDATE britevo_packing_process SET IsActive = 0 WHERE BatchProcessID = NEW.BatchProcessID AND ID < NEW.ID;
   UPDATE britevo_packing_process SET
     LastStatusId = (SELECT StatusId FROM britevo_packing_process_status WHERE BatchProcessID = NEW.BatchProcessID ORDER BY ID DESC LIMIT 1),
     LastStatusDate = (SELECT StatusDate FROM britevo_packing_process_status WHERE BatchProcessID = NEW.BatchProcessID ORDER BY ID DESC LIMIT 1)
   WHERE ID = NEW.ID AND EXISTS (SELECT 1 FROM britevo_packing_process_status WHERE BatchProcessID = NEW.BatchProcessID);
 END;
 
--- The last status of a received lot; its stock is the received quantity (status 1), and it is
--- available for issue with the stock at QC success (status 4).
+-- Packing QC start (status 5) gives the batch process's newest packing process one result row
+-- per active packing test configured for its product.
+CREATE TRIGGER britevo_packing_process_status_qc AFTER INSERT ON britevo_packing_process_status
+WHEN NEW.StatusId = 5 AND NOT EXISTS (SELECT 1 FROM britevo_packing_qc_result WHERE PackingProcessID = (SELECT MAX(ID) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID)) BEGIN
+  INSERT INTO britevo_packing_qc_result (PackingProcessID, ConfigPackingTestID)
+  SELECT (SELECT MAX(ID) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID), t.ID
+  FROM britevo_batch_process p JOIN britevo_batch_header h ON h.ID = p.ProductionID JOIN selradex_configure_packing_test t ON t.ProductID = h.ProductID
+  WHERE p.ID = NEW.BatchProcessID AND t.IsActive = 1;
+END;
+
+-- The last status of a received lot, from its receipt and QC rows (1 to 7; 8 to 11 move
+-- quantities, so a passed lot stays issuable while it has some); its stock is the received
+-- quantity (status 1), and it is available for issue with the stock at QC success (status 4).
 CREATE TRIGGER britevo_input_material_status_ai AFTER INSERT ON britevo_input_material_status BEGIN
-  UPDATE britevo_goods_receive_detail SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate,
+  UPDATE britevo_goods_receive_detail SET
+    LastStatusId = CASE WHEN NEW.StatusId < 8 THEN NEW.StatusId ELSE LastStatusId END,
+    LastStatusDate = CASE WHEN NEW.StatusId < 8 THEN NEW.StatusDate ELSE LastStatusDate END,
     StockQuantity = CASE WHEN NEW.StatusId = 1 THEN NEW.Quantity ELSE StockQuantity END,
     AvailableQuantity = CASE WHEN NEW.StatusId = 4 THEN NEW.Quantity ELSE AvailableQuantity END
   WHERE ID = NEW.GoodsReceiveDetailID;

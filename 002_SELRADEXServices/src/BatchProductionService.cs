@@ -189,7 +189,7 @@ namespace SELRADEX.Services
                 britevo_batch_header batchHeader = new britevo_batch_header { InventoryID = InventoryID, ProductID = ProductID, BatchNo = BatchNo, ProductionQuantity = ProductionQuantity, Unit = Unit, SpecialInstruction = SpecialInstruction, ProductionResponsiblePersonID = ProductionResponsiblePersonID, PackingResponsiblePersonID = PackingResponsiblePersonID, IsActive = true };
                 // LastStatusId is not set here. The stage lists filter on it, while this method
                 // records state as a status row on the header.
-                britevo_batch_process batch = new britevo_batch_process {PlanDate=PlanDate,ExpectedStartDate=ExpectedStartDate,ExpectedEndDate=ExpectedEndDate};
+                britevo_batch_process batch = new britevo_batch_process {PlanDate=PlanDate,ExpectedStartDate=ExpectedStartDate,ExpectedEndDate=ExpectedEndDate,IsActive=true};
                 batchHeader.britevo_batch_process.Add(batch);
                 britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.PLANNED };
                 batchHeader.britevo_batch_process_status.Add(status);

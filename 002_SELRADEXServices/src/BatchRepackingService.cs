@@ -157,7 +157,7 @@ namespace SELRADEX.Services
                     return context.britevo_packing_process
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
-                        .Include("britevo_batch_process.britevo_batch_header.britevo_batch_additional_rawmaterial.selradex_material_master")
+                        .Include("britevo_batch_process.britevo_batch_header.britevo_batch_additional_packingmaterial.selradex_material_master")
                         .Where(r => r.RePackingNo > 0 && r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == 11 || r.LastStatusId == 10) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
@@ -195,7 +195,7 @@ namespace SELRADEX.Services
 
                     // Issues recorded before for this batch are reversed before the new ones are
                     // written, so stock is not deducted twice when the issue is repeated.
-                    var AlreadyAddedRecords = IssueMaterialService.GetAllRawMaterialByBatch(batchProcess.ID).Select(r => r.ID).ToArray();
+                    var AlreadyAddedRecords = IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(batchProcess.ID).Select(r => r.ID).ToArray();
                     foreach (var issueId in AlreadyAddedRecords)
                     {
                         var issueItem = context.britevo_batch_issuematerial.FirstOrDefault(r => r.ID == issueId);

@@ -146,7 +146,8 @@ namespace SELRADEX.Tests
             screen.ReturnQuantity = 20;
             PurchaseReturnService.SaveOrUpdate(screen);
             var returned = PurchaseReturnService.GetAllReturnableMaterialByGoodsReceive(grn).Single();
-            Assert.Equal(((int)MaterialStatus.PURCHASE_RETURN, 20m, 20m), (returned.LastStatusId.Value, returned.StockQuantity.Value, returned.AvailableQuantity.Value));
+            Assert.Equal((20m, 20m), (returned.StockQuantity.Value, returned.AvailableQuantity.Value));
+            Assert.Equal(20m, InputQCService.GetAllByMaterialID(m.Materials[0], m.Inventory).Single().AvailableQuantity);
         }
 
         [Fact]
