@@ -1211,7 +1211,27 @@ WHEN NEW.StatusId = 3 AND NOT EXISTS (SELECT 1 FROM britevo_input_qc_result WHER
   WHERE d.ID = NEW.GoodsReceiveDetailID AND t.IsActive = 1;
 END;
 
--- The number of an order, and of a part order within its order.
+-- A recorded QC result waits for approval: the lot goes to status 5, the batch and the packing run to 7.
+CREATE TRIGGER britevo_input_qc_result_au AFTER UPDATE OF ResultValue ON britevo_input_qc_result BEGIN
+  INSERT INTO britevo_input_material_status (GoodsReceiveDetailID, Quantity, StatusDate, StatusId)
+  SELECT ID, StockQuantity, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), 5 FROM britevo_goods_receive_detail WHERE ID = NEW.GoodsReceiveDetailID;
+END;
+CREATE TRIGGER britevo_output_qc_result_au AFTER UPDATE OF ResultValue ON britevo_output_qc_result BEGIN
+  INSERT INTO britevo_batch_process_status (ProductionID, StatusDate, StatusId)
+  SELECT ProductionID, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), 7 FROM britevo_batch_process WHERE ID = NEW.BatchProcessID;
+END;
+CREATE TRIGGER britevo_packing_qc_result_au AFTER UPDATE OF ResultValue ON britevo_packing_qc_result BEGIN
+  INSERT INTO britevo_packing_process_status (BatchProcessID, StatusDate, StatusId)
+  SELECT BatchProcessID, strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'), 7 FROM britevo_packing_process WHERE ID = NEW.PackingProcessID;
+END;
+
+-- The number of a purchase order, of a goods receipt, of an order, and of a part order within its order.
+CREATE TRIGGER britevo_purchase_order_header_ai AFTER INSERT ON britevo_purchase_order_header WHEN NEW.PONumber IS NULL BEGIN
+  UPDATE britevo_purchase_order_header SET PONumber = printf('%06d', NEW.ID) WHERE ID = NEW.ID;
+END;
+CREATE TRIGGER britevo_goods_receive_header_ai AFTER INSERT ON britevo_goods_receive_header WHEN NEW.GRNumber IS NULL BEGIN
+  UPDATE britevo_goods_receive_header SET GRNumber = printf('%06d', NEW.ID) WHERE ID = NEW.ID;
+END;
 CREATE TRIGGER unitrack_sales_order_header_ai AFTER INSERT ON unitrack_sales_order_header WHEN NEW.OrderNo IS NULL BEGIN
   UPDATE unitrack_sales_order_header SET OrderNo = printf('%06d', NEW.ID) WHERE ID = NEW.ID;
 END;

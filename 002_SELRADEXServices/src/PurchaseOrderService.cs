@@ -25,7 +25,7 @@ namespace SELRADEX.Services
                                                      .Include("britevo_purchase_order_detail")
                                                      .Include("britevo_purchase_order_detail.selradex_material_master")
                                                      .Include("britevo_purchase_order_detail.selradex_unit_master")
-                                                     .Where(r => r.StatusId == 1 && r.InventoryID == InventoryID)
+                                                     .Where(r => r.StatusId == 1 && r.InventoryID == InventoryID && r.IsActive == true)
                                                      .OrderByDescending(o=>o.PONumber).ToList();
                 }
             }

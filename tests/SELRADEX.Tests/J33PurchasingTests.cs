@@ -69,6 +69,21 @@ namespace SELRADEX.Tests
             Assert.False(PurchaseOrderService.Delete(po.ID).IsActive);
             Assert.Empty(PurchaseOrderService.GetById(po.ID).britevo_purchase_order_detail);
             Assert.DoesNotContain(PurchaseOrderService.GetAllForGoodsReceive(m.Inventory), o => o.ID == po.ID);
+            Assert.DoesNotContain(PurchaseOrderService.GetAllEditable(m.Inventory), o => o.ID == po.ID);
+        }
+
+        [Fact]
+        public void J33_orders_and_receipts_are_numbered_and_listed_newest_first()
+        {
+            var m = Masters((int)MaterialType.RAW_MATERIAL, 1);
+            var first = Order(m.Inventory, m.Vendor, m.Unit, (m.Materials[0], 100));
+            var second = Order(m.Inventory, m.Vendor, m.Unit, (m.Materials[0], 100));
+            Assert.Equal(new[] { second.ID, first.ID }, PurchaseOrderService.GetAllEditable(m.Inventory).Select(o => o.ID));
+            var older = Receive(first.ID, m.Unit, m.Materials[0], 10).GoodsReceiveID.Value;
+            var newer = Receive(first.ID, m.Unit, m.Materials[0], 20).GoodsReceiveID.Value;
+            var listed = GoodsReceiveService.GetAllEditable(m.Inventory);
+            Assert.Equal(new[] { newer, older }, listed.Select(g => g.ID));
+            Assert.All(listed, g => Assert.NotNull(g.GRNumber));
         }
 
         [Fact]
@@ -106,6 +121,7 @@ namespace SELRADEX.Tests
             var results = InputQCResultService.GetAllByGoodsReceiveDetailID(lot.ID);
             Assert.Equal(2, results.Count);
             foreach (var r in results) Assert.Equal("4", InputQCResultService.SaveOrUpdate(r.ID, "4", "ok", DateTime.Now, null).ResultValue);
+            Assert.Contains(InputQCService.GetAllQCWaitingForApproval(m.Inventory), l => l.ID == lot.ID);
 
             InputQCResultService.Approved(results[0].ID);
             Assert.Contains(InputQCService.GetAllByMaterialStatus((int)MaterialStatus.QC_INPROGRESS, m.Inventory), l => l.ID == lot.ID);

@@ -148,6 +148,7 @@ namespace SELRADEX.Tests
             var pre = p.Result(batch, OutputQCType.PRE_PACKING);
             Assert.Equal("96", OutputQCResultService.SaveOrUpdate(pre.ID, "96", "ok", DateTime.Now, null).ResultValue);
             Assert.Empty(BatchPackingService.GetAllWaitingForPacking(p.Inventory));
+            Assert.Contains(OutputQCService.GetAllQCWaitingForApproval(p.Inventory), b => b.ID == batch);
 
             OutputQCResultService.Approved(pre.ID);
             Assert.True(OutputQCService.GetById(batch).IsPrePackingQCDone);
@@ -207,6 +208,7 @@ namespace SELRADEX.Tests
             Assert.Contains(PackingQCService.GetAllQCInProgress(p.Inventory), x => x.ID == packing);
             var result = PackingQCResultService.GetAllByPackingProcessID(packing).Single();
             PackingQCResultService.SaveOrUpdate(result.ID, "Yes", "ok", DateTime.Now, null);
+            Assert.Contains(PackingQCService.GetAllQCWaitingForApproval(p.Inventory), x => x.ID == packing);
             PackingQCResultService.Approved(result.ID);
             Assert.Contains(PackingQCService.GetAllByPackingStatus((int)PackingStatus.QC_SUCCESS, p.Inventory), x => x.ID == packing);
 
