@@ -936,7 +936,7 @@ namespace SELRADEX.Services
                                       && (o.LastStatusID == 2 || o.LastStatusID == 5
                                       || o.LastStatusID == 7 || o.LastStatusID == 8
                                       || o.LastStatusID == 9 || o.LastStatusID == 11
-                                      || o.LastStatusID == 12 || o.LastStatusID == 1)
+                                      || o.LastStatusID == 12 || o.LastStatusID == 15 || o.LastStatusID == 1)
                                       select o);
 
                     if (CustomerID.HasValue) orderQuery = orderQuery.Where(o => o.CustomerID == CustomerID);
@@ -955,7 +955,7 @@ namespace SELRADEX.Services
                         }
                         else if (StatusID.Value == -1)
                         {
-                            int?[] multipleStatus = { 2, 5, 7, 8, 9, 11, 12 };
+                            int?[] multipleStatus = { 2, 5, 7, 8, 9, 11, 12, 15 };
                             orderQuery = orderQuery.Where(o => multipleStatus.Contains(o.LastStatusID) == true);
                         }
                     }

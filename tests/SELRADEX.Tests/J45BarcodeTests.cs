@@ -94,7 +94,7 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
-        public void J47_a_movement_sets_the_box_place_and_status_and_an_unknown_box_is_refused()
+        public void J47_a_movement_sets_the_box_place_and_status_and_an_unknown_box_or_one_not_in_stock_there_is_refused()
         {
             var p = Icms.Product("J47");
             long factory = Icms.Inventory("Factory J47"), depot = Icms.Inventory("Depot J47");
@@ -109,6 +109,11 @@ namespace SELRADEX.Tests
             Assert.False(TransactionService.StockTransaction("T", null, null, factory, box.ProductBarcodeID, "J47-none", 1m, 1, 0));
             Assert.Equal(depot, ProductBarcodeService.GetByBarcode(box.Barcode).LastInventoryID);
             Assert.Single(ProductBarcodeService.GetBarcodeHistory(box.Barcode));
+
+            Assert.False(Icms.Move(box, new DateTime(2031, 2, 2), factory, 4));
+            Assert.True(Icms.Move(box, new DateTime(2031, 2, 3), depot, 5));
+            Assert.False(Icms.Move(box, new DateTime(2031, 2, 4), depot, 5));
+            Assert.Equal(2, ProductBarcodeService.GetBarcodeHistory(box.Barcode).Count);
         }
     }
 }

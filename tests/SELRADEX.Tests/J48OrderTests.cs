@@ -98,6 +98,19 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J48_an_order_whose_billed_quantity_was_cut_stays_pending()
+        {
+            var w = new OrderWorld();
+            var order = w.Order(10);
+            var part = OrderService.ConfirmBooking(order.ID, DateTime.Today, w.UserID, w.Lines(10));
+            var cut = new List<BillOrderDetail> { new BillOrderDetail { ProductID = w.ProductA.ID, PackingSizeID = w.Pack.ID, OriginalQuantity = 10, DeliverableQuantity = 8 } };
+            Assert.True(OrderService.SaveUpdatedQuantity(part.ID, cut, w.UserID));
+            Assert.Equal((int)OrderStatus.QUANTITY_CHANGED, OrderService.GetById(order.ID).LastStatusID);
+            Assert.Contains(OrderService.GetPendingOrOnholdOrders(w.Inventory.ID, w.Customer.ID, null, null, null, null), o => o.ID == order.ID);
+            Assert.Contains(OrderService.GetPendingOrOnholdOrders(w.Inventory.ID, w.Customer.ID, null, null, null, -1), o => o.ID == order.ID);
+        }
+
+        [Fact]
         public void J48_putting_the_customer_on_hold_undoes_his_parts_not_yet_billed()
         {
             var w = new OrderWorld();

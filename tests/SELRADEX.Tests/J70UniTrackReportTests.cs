@@ -93,6 +93,21 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J71_stock_position_of_a_past_day_counts_only_what_was_booked_by_then()
+        {
+            var w = new OrderWorld();
+            var past = DateTime.Today.AddDays(-3);
+            ProductOptionService.SaveOrUpdate(w.Inventory.ID, w.ProductA.ID, w.Pack.ID, "B71", "01/2025", "01/2027", 100m, "J71R");
+            foreach (var box in ProductBarcodeService.Save(5, "J71R"))
+                Assert.True(TransactionService.StockTransaction("IN", past, null, w.Inventory.ID, box.ProductBarcodeID, box.Barcode, 1m, 1, w.UserID));
+            OrderService.ConfirmBooking(w.Order(3).ID, DateTime.Today, w.UserID, w.Lines(3));
+
+            var position = uniTrackReportingService.GetDailyStockPosition(w.Inventory.ID, past, null).Single();
+            Assert.Equal((5m, 0m, 5m), (position.StockQuantity, position.BookedQuantity, position.AvailableQuantity));
+            Assert.Equal(3m, uniTrackReportingService.GetDailyStockPosition(w.Inventory.ID, DateTime.Today, null).Single().BookedQuantity);
+        }
+
+        [Fact]
         public void J72_pending_order_dashboard_by_status_ageing_and_product()
         {
             var w = new OrderWorld();
