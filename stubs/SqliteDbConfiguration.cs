@@ -1,4 +1,4 @@
-// Stand-in for SQL Server: SQLite wired into EF6 (see ../shared/DESIGN.md). The host names this
+// Stand-in for SQL Server: SQLite wired into EF6. The host names this
 // configuration in its config file: <entityFramework codeConfigurationType="SELRADEX.Stubs.SqliteDbConfiguration, SELRADEX.Stubs" />.
 using System;
 using System.Collections.Generic;

@@ -119,6 +119,22 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J59_performance_splits_sales_lines_on_pesticides()
+        {
+            FinancialYearService.Save("01/04/2041", "31/03/2042", "2041 " + t, "41 " + t);
+            var category = ProductCategoryService.Save("Category " + t);
+            long Product(string name, string type) => ProductService.Save(category.ID, name + t, 2, 0, "", type, 1, "", 0, new List<PackingSizeMRP>()).ID;
+            Accounts.Voucher(L, "Sales", "S3" + t, "2040-10-10", 5400);
+            Accounts.Voucher(L, "Sales", "S4" + t, "2041-05-10", 4000);
+            J58SalesReportTests.Line("S3" + t, "Guard", Product("Guard", "Pesticides"), null, 1, 5400);
+            J58SalesReportTests.Line("S4" + t, "Feed", Product("Feed", "Nutrients"), null, 1, 4000);
+
+            var performance = Assert.Single(FAARReportingService.GetCustomersPerformance(new DateTime(2041, 6, 30), null, Ids));
+            Assert.Equal(new decimal?[] { 5400, null, 4000 },
+                new[] { performance.LastYearTotalPesticidesSale, performance.LastYearTotalNonpesticidesSale, performance.CurrentYearTillDateNonPesticidesSale });
+        }
+
+        [Fact]
         public void J59_receipts_credit_notes_and_closed_bills()
         {
             var may = (Start: new DateTime(2031, 5, 1), End: new DateTime(2031, 5, 31));

@@ -52,5 +52,19 @@ namespace SELRADEX.Tests
             var others = uPlanReportingService.GetSRWiseMonthlyNonPesticidesMovement(w.Year, "May", w.Inventory, Junior, juniors);
             Assert.Equal(new[] { (w.Junior1, "Nutrient " + w.Tag, 0m, 2m) }, others.Select(r => (r.RepresentativeID.Value, r.Product, r.TargetQuantity, r.ActualQuantity)));
         }
+
+        [Fact]
+        public void J66_previous_years_february_ends_on_its_own_last_day()
+        {
+            var w = new UplanWorld();
+            var year = FinancialYearService.Save("01/04/2043", "31/03/2044", "2043 " + w.Tag, "43").ID;
+            DatabaseFixture.Execute("INSERT INTO selradex_financial_monthyear_master (FinancialYearID, MonthName, MonthYear, StartDate, EndDate, IsActive) "
+                + "VALUES (@y, 'February', 'February-2044', '2044-02-01 00:00:00.000', '2044-02-29 23:59:59.000', 1)", ("@y", year));
+            w.Sale("2043-02-28 10:00:00.000", w.Junior1, w.Pack1, 1, 100);
+            w.Sale("2043-03-01 10:00:00.000", w.Junior1, w.Pack1, 1, 300);
+
+            var review = Assert.Single(uPlanReportingService.GetSRWiseMonthlySalesReview(year, "February", w.Inventory, (int)EmployeeType.SENIOR_SALES_EXECUTIVE, w.Senior.ToString()));
+            Assert.Equal(100m, review.ActualPreviousSale);
+        }
     }
 }
