@@ -1166,11 +1166,14 @@ CREATE TRIGGER britevo_packing_process_status_ai AFTER INSERT ON britevo_packing
   UPDATE britevo_packing_process SET LastStatusId = NEW.StatusId, LastStatusDate = NEW.StatusDate
   WHERE ID = (SELECT MAX(ID) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID);
 END;
--- A batch process's packing processes are numbered 0 (packing), 1, 2, ... (repackings); the header
--- keeps the last number, the additional packing material planned with a new process gets it, and
--- the runs it replaces leave the stage lists.
+-- A batch process's first packing process is numbered 0 (packing), its repackings go on from the
+-- batch's last number (1, 2, ... across its re-productions); the header keeps the last number, the
+-- additional packing material planned with a new process gets it, and the runs it replaces leave
+-- the stage lists.
 CREATE TRIGGER britevo_packing_process_ai AFTER INSERT ON britevo_packing_process BEGIN
-  UPDATE britevo_packing_process SET RePackingNo = (SELECT COUNT(*) FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID AND ID < NEW.ID) WHERE ID = NEW.ID;
+  UPDATE britevo_packing_process SET RePackingNo = CASE WHEN EXISTS (SELECT 1 FROM britevo_packing_process WHERE BatchProcessID = NEW.BatchProcessID AND ID < NEW.ID)
+    THEN (SELECT MAX(pp.RePackingNo) + 1 FROM britevo_packing_process pp JOIN britevo_batch_process bp ON bp.ID = pp.BatchProcessID
+      WHERE bp.ProductionID = (SELECT ProductionID FROM britevo_batch_process WHERE ID = NEW.BatchProcessID) AND pp.ID < NEW.ID) ELSE 0 END WHERE ID = NEW.ID;
   UPDATE britevo_batch_header SET LastRePackingNo = (SELECT RePackingNo FROM britevo_packing_process WHERE ID = NEW.ID)
   WHERE ID = (SELECT ProductionID FROM britevo_batch_process WHERE ID = NEW.BatchProcessID);
   UPDATE britevo_batch_additional_packingmaterial SET RepackingNo = (SELECT RePackingNo FROM britevo_packing_process WHERE ID = NEW.ID)

@@ -367,7 +367,8 @@ namespace SELRADEX.Services
                             IsAditionalMaterial = false,
                             IsUsed = false,
                             Quantity = PackingMateril.Quantity,
-                            RepackingNo = objbatchpacking.RePackingNo
+                            RepackingNo = objbatchpacking.RePackingNo,
+                            ReproductionNo = objbatchpacking.britevo_batch_process.ReproductionNo
                         };
 
                         gooditem.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = PackingMateril.Quantity, StatusDate = DateTime.Now, StatusId = 8 });

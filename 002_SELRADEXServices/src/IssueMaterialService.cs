@@ -61,7 +61,7 @@ namespace SELRADEX.Services
                                                 .Include("britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial")
                                                 .Include("britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.britevo_goods_receive_detail.selradex_material_master")
                                                     .FirstOrDefault(r => r.ID == BatchId).britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial
-                                                        .Where(r => r.IsAditionalMaterial == false && r.IsUsed == false && r.RepackingNo == 0
+                                                        .Where(r => r.IsAditionalMaterial == false && r.IsUsed == false && r.RepackingNo == 0 && r.ReproductionNo == r.britevo_batch_header.LastReProductionNo
                                                             && r.britevo_goods_receive_detail.selradex_material_master.selradex_material_category_master.MaterialTypeID == (int)MaterialType.PACKING_MATERIAL).ToList();
                 }
             }

@@ -232,5 +232,37 @@ namespace SELRADEX.Tests
             Assert.Equal(3m, IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(repack.ID).Single().Quantity);
             Assert.Contains(BatchPackingService.GetAllMaterialIssued(p.Inventory), x => x.ID == repack.ID);
         }
+
+        [Fact]
+        public void J42_J43_runs_of_a_reproduced_batch_issue_and_repack_only_their_own_packing_material()
+        {
+            var p = new Plant();
+            var packing = p.InPackingQC(out var batch);
+            PackingQCResultService.Reject(PackingQCResultService.GetAllByPackingProcessID(packing).Single().ID);
+            var extra = new List<BatchMaterial> { new BatchMaterial { MaterialID = p.Pack, Quantity = 3, Unit = "pc" } };
+            BatchRepackingService.IssueAdditionalPackingMaterial(BatchRepackingService.SaveOrUpdate(packing, DateTime.Today, extra).ID, DateTime.Now, Plant.Issue(p.PackLot, 3));
+            OutputQCResultService.Reject(p.Result(batch, OutputQCType.POST_PACKING).ID);
+
+            var rerun = BatchReproductionService.SaveOrUpdate(batch, DateTime.Today, new List<BatchMaterial>()).ID;
+            BatchProductionService.Start(rerun, DateTime.Now, true);
+            BatchProductionService.End(rerun, DateTime.Now, 48, 3, "ok");
+            OutputQCService.QCStart(rerun, DateTime.Now);
+            OutputQCResultService.Approved(p.Result(rerun, OutputQCType.PRE_PACKING).ID);
+            var second = BatchPackingService.GetAllForPackingMaterialIssue(p.Inventory).Single().ID;
+            BatchPackingService.IssuePackingMaterial(second, DateTime.Now, Plant.Issue(p.PackLot, 15));
+            Assert.Equal(72m, p.Stock(p.PackLot));
+
+            BatchPackingService.Start(second, DateTime.Now, true);
+            BatchPackingService.End(second, DateTime.Now, 2, "ok", new List<PackingQuantity>());
+            PackingQCService.QCStart(second, DateTime.Now);
+            PackingQCResultService.Reject(PackingQCResultService.GetAllByPackingProcessID(second).Single().ID);
+            extra[0].Quantity = 2;
+            var repack = BatchRepackingService.SaveOrUpdate(second, DateTime.Today, extra).ID;
+            BatchRepackingService.SaveOrUpdate(repack, DateTime.Today, extra);
+            BatchRepackingService.IssueAdditionalPackingMaterial(repack, DateTime.Now, Plant.Issue(p.PackLot, 2));
+            Assert.Equal(70m, p.Stock(p.PackLot));
+            Assert.Equal(new[] { 3m, 2m }, BatchRepackingService.GetAllForPackingMaterialIssue(p.Inventory).Single().britevo_batch_process.britevo_batch_header
+                .britevo_batch_additional_packingmaterial.Select(m => m.Quantity.Value));
+        }
     }
 }
