@@ -160,7 +160,7 @@ namespace SELRADEX.Utils
                 request.Method = "POST";
                 // The header says utf-8 and the body below is encoded with UTF8Encoding. Keep the
                 // two in step if either one changes.
-                request.ContentType = "text/xml; encoding='utf-8'";
+                request.ContentType = "text/xml; charset=utf-8";
 
                 // Get data
                 UTF8Encoding encoding = new UTF8Encoding();
