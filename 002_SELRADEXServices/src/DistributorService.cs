@@ -882,11 +882,11 @@ namespace SELRADEX.Services
 		{
 			try {
 				using(var dc = new ServerEntities())
+				using(var transaction = dc.Database.BeginTransaction())
 				{
 					// Replaces every experience, crop and sales-plan child row of the distributor
-					// with the supplied lists. The deletes are committed as they go, so a failure
-					// part-way can leave some sections already cleared; a null list throws and the
-					// method returns null.
+					// with the supplied lists. All saves are one transaction, so a failure
+					// part-way clears no section; a null list throws and the method returns null.
 					var data = dc.cms_distributor_master.Where(r => r.ID == DistributorID).FirstOrDefault();
 
 					// Removing existing data from all the tables
@@ -996,6 +996,7 @@ namespace SELRADEX.Services
 					}
 
 					dc.SaveChanges();
+					transaction.Commit();
 					
 					// The graph is re-read through GetById in a fresh context so that the caller
 					// gets every child loaded.
@@ -1817,9 +1818,9 @@ namespace SELRADEX.Services
 					} else if((!data.IsReinstatement && data.cms_distributor_creditlimitinfo.ApprovedLimit != null && data.cms_distributor_creditlimitinfo.ApprovedLimit != old.ApprovedLimit)) {
 						var newcredilimit = new cms_customer_creditlimit()
 						{
-							AmountOfChnage = (old?.ProposedLimit < data.cms_distributor_creditlimitinfo?.ProposedLimit) ? (data.cms_distributor_creditlimitinfo?.ProposedLimit - old?.ProposedLimit) : (old?.ProposedLimit - data.cms_distributor_creditlimitinfo?.ProposedLimit),
+							AmountOfChnage = (old?.ApprovedLimit < data.cms_distributor_creditlimitinfo?.ApprovedLimit) ? (data.cms_distributor_creditlimitinfo?.ApprovedLimit - old?.ApprovedLimit) : (old?.ApprovedLimit - data.cms_distributor_creditlimitinfo?.ApprovedLimit),
 							ApprovedLimit = data.cms_distributor_creditlimitinfo?.ApprovedLimit,
-							ChangeRequired = (old?.ProposedLimit < data.cms_distributor_creditlimitinfo?.ProposedLimit) ? "Increse" : "Decrese",
+							ChangeRequired = (old?.ApprovedLimit < data.cms_distributor_creditlimitinfo?.ApprovedLimit) ? "Increse" : "Decrese",
 							ProposedBusinessPlan = data.cms_distributor_creditlimitinfo?.ProposedBusinessPlan,
 							ProposedLimit = data.cms_distributor_creditlimitinfo?.ProposedLimit,
 							RequestedOn = data.LastUpdatedOn,

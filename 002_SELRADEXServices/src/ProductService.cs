@@ -250,16 +250,18 @@ namespace SELRADEX.Services
                     });
                 }
                 using (var dc = new ServerEntities())
+                using (var transaction = dc.Database.BeginTransaction())
                 {
                     dc.selradex_product_master.Add(entity);
                     dc.SaveChanges();
                     // entity.ID is known only after the first SaveChanges, which is why the log is
                     // saved in a second step. The ProductID set in the initializer above still
-                    // holds the default 0. If the second save fails, the product exists without a
-                    // log row, yet the method returns null.
+                    // holds the default 0. Both saves are one transaction, so if the second fails
+                    // neither the product nor its log row is stored.
                     productLogEntity.ProductID = entity.ID;
                     dc.selradex_product_master_log.Add(productLogEntity);
                     dc.SaveChanges();
+                    transaction.Commit();
                 }
                 // The product is read back in a new context so the caller gets the pack sizes with
                 // their packing size masters loaded.
@@ -276,6 +278,7 @@ namespace SELRADEX.Services
             try
             {
                 using (var dc = new ServerEntities())
+                using (var transaction = dc.Database.BeginTransaction())
                 {
                     selradex_product_master entity = dc.selradex_product_master.Where(u => u.ID == ID).FirstOrDefault();
                     // Only a change of GroupName opens a new history row; edits to any other field
@@ -292,8 +295,8 @@ namespace SELRADEX.Services
                             // FinancialYearService.GetPrevious finds no earlier year, EffectiveTo
                             // stays null and two open rows exist for the product.
                             prevEntity.EffectiveTo = entityFromLog == null ? (long?)null : entityFromLog.ID;
-                            // This save is separate from the insert below, so a failure there
-                            // leaves the old row closed with no open successor.
+                            // This save is separate from the insert below, but all saves of the
+                            // method are one transaction, so a later failure stores none of them.
                             dc.SaveChanges();
                         }
 
@@ -326,9 +329,8 @@ namespace SELRADEX.Services
                     foreach (selradex_product_packingsize item in PackingSizesToDelete)
                     {
                         dc.selradex_product_packingsize.Remove(item);
-                        // Each removal is saved on its own and nothing spans the method in one
-                        // transaction, so a failure partway can leave some pack sizes deleted and
-                        // the product fields unchanged.
+                        // Each removal is saved on its own, inside the method's one transaction,
+                        // so a failure partway deletes no pack size.
                         dc.SaveChanges();
                     }
                     entity.CategoryID = CategoryID;
@@ -349,6 +351,7 @@ namespace SELRADEX.Services
                         });
                     }
                     dc.SaveChanges();
+                    transaction.Commit();
                     // The returned entity belongs to a context disposed on return, so only what
                     // was loaded here can be read from it.
                     return entity;

@@ -146,6 +146,7 @@ namespace SELRADEX.Services
             try
             {
                 using (var db = new ServerEntities())
+                using (var transaction = db.Database.BeginTransaction())
                 {
                     var ven = db.selradex_vendor_master.FirstOrDefault(u => u.ID == ID);
                     // Copied to a list so the navigation collection is not modified while being
@@ -154,8 +155,8 @@ namespace SELRADEX.Services
                     foreach (var invltem in invlist)
                     {
                         db.selradex_vendor_inventory.Remove(invltem);
-                        // Each removal is saved on its own, so a later failure leaves the supplier
-                        // with only some of its old links.
+                        // Each removal is saved on its own, inside one transaction, so a later
+                        // failure keeps all of the supplier's old links.
                         db.SaveChanges();
                     }
                     ven.Name = Name;
@@ -167,6 +168,7 @@ namespace SELRADEX.Services
                         ven.selradex_vendor_inventory.Add(new selradex_vendor_inventory() { InventoryID = inv });
                     }
                     db.SaveChanges();
+                    transaction.Commit();
                     return ven;
                 }
             }

@@ -140,6 +140,12 @@ namespace SELRADEX.Tests
                 Assert.Equal(year2.ID, log[1].EffectiveFrom);
             }
 
+            // A failed edit (no pack size list) keeps the pack sizes and the history as they were.
+            Assert.Null(ProductService.SaveOrUpdate(product.ID, category.ID, "J10 Mancozeb", 2, 0, "Group C", "WP", (int)ProductType.ICMS, "75% WP", year2.ID, null));
+            Assert.Equal(new[] { size500.ID }, PackingSizeService.GetAllActiveByProductID(product.ID).Select(s => s.ID));
+            using (var db = new ServerEntities())
+                Assert.Equal(new long?[] { year1.ID, null }, db.selradex_product_master_log.Where(l => l.ProductID == product.ID).OrderBy(l => l.ID).Select(l => l.EffectiveTo).ToList());
+
             Assert.False(ProductService.DeleteOrRestore(product.ID).IsActive);
             Assert.Empty(ProductService.GetAllActiveByCategoryIds(new[] { category.ID }));
             Assert.True(ProductService.DeleteOrRestore(product.ID).IsActive);
@@ -159,6 +165,9 @@ namespace SELRADEX.Tests
             VendorService.SaveOrUpdate(vendor.ID, "J11 Supplier", "Das", "9000000011", "Guwahati", new[] { a.ID });
             Assert.Equal(new[] { a.ID }, VendorService.GetById(vendor.ID).selradex_vendor_inventory.Select(v => v.InventoryID.Value));
             Assert.DoesNotContain(VendorService.GetAllActiveByInventories(new[] { b.ID }), v => v.ID == vendor.ID);
+            // A failed edit (no store list) keeps the supplier's links.
+            Assert.Null(VendorService.SaveOrUpdate(vendor.ID, "J11 Supplier", "Das", "9000000011", "Guwahati", null));
+            Assert.Equal(new[] { a.ID }, VendorService.GetById(vendor.ID).selradex_vendor_inventory.Select(v => v.InventoryID.Value));
             VendorService.Delete(vendor.ID);
             Assert.DoesNotContain(VendorService.GetAllActive(), v => v.ID == vendor.ID);
         }

@@ -190,6 +190,12 @@ namespace SELRADEX.Tests
             Assert.Empty(replaced.cms_distributor_micronutrients_exp);
             Assert.Empty(replaced.cms_distributor_crops_sold);
             Assert.Empty(replaced.cms_distributor_sales_plan);
+
+            // A failed replacement (no sales plan list) keeps every section as it was.
+            Assert.Null(DistributorService.SaveOrUpdateExperienceAndPlanInfo(id, new List<DistributorshipPesticidesExp>(),
+                new List<DistributorshipMicronutrientsExp>(), new List<DistributorshipMarketExp>(), new List<DistributorshipCropsCultivated>(),
+                new List<DistributorshipCropsSold>(), null));
+            Assert.Equal("New Co", DistributorService.GetById(id).cms_distributor_pesticides_exp.Single().CompanyName);
         }
         [Fact]
         public void J27_application_is_rejected_resubmitted_approved_linked_and_reinstated()
