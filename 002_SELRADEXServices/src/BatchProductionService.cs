@@ -241,11 +241,13 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     britevo_batch_process batch = entities.britevo_batch_process.FirstOrDefault(r => r.ID == ID);
                     // Clearing the collections detaches every old line. The first SaveChanges
-                    // commits that removal before new lines are added, so old and new lines are
-                    // never tracked in the same collection at once.
+                    // writes that removal before new lines are added, so old and new lines are
+                    // never tracked in the same collection at once; both saves are committed
+                    // together at the end, so a failure keeps the old lines.
                     batch.britevo_batch_header.britevo_batch_rawmaterial.Clear();
                     batch.britevo_batch_header.britevo_batch_packingsize.Clear();
                     batch.britevo_batch_header.britevo_batch_packingmaterial.Clear();
@@ -281,6 +283,7 @@ namespace SELRADEX.Services
                     }
                   
                     entities.SaveChanges();
+                    transaction.Commit();
                     return batch;
                 }
                
@@ -395,14 +398,15 @@ namespace SELRADEX.Services
         /// <summary>
         /// This replaces the whole raw-material issue of a batch. It resets the physical-issue
         /// flag, returns every earlier issue to stock, deducts the new quantities, and then adds a
-        /// MaterialIssued status. Steps are saved one by one, so a failure partway leaves the
-        /// earlier steps committed and the method returns null.
+        /// MaterialIssued status. Steps are saved one by one in one transaction, so a failure
+        /// partway leaves nothing stored and the method returns null.
         /// </summary>
         public static britevo_batch_process IssueRawMaterial(long ID,DateTime? MaterialIssueDate,List<IssueMaterial> RawMaterils)
         {
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     britevo_batch_process Batch = entities.britevo_batch_process.FirstOrDefault(r => r.ID == ID);
                     // The flag is reset because the new issue still has to be physically handed
@@ -433,7 +437,7 @@ namespace SELRADEX.Services
                             DetailItem.britevo_input_material_status.Add(new britevo_input_material_status
                             { Quantity = issueItem.Quantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.SYSTEM_RETURN });
                             // Removing the issue row from the header's collection detaches it from
-                            // the batch. Each step is saved at once.
+                            // the batch. Each step is saved at once and committed at the end.
                             Batch.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
                             entities.SaveChanges();
                         }
@@ -464,6 +468,7 @@ namespace SELRADEX.Services
                     britevo_batch_process_status status = new britevo_batch_process_status { StatusDate = DateTime.Now, StatusId = (int)BatchStatus.RAW_MATERIAL_ISSUED };
                     Batch.britevo_batch_header.britevo_batch_process_status.Add(status);
                     entities.SaveChanges();
+                    transaction.Commit();
                     return Batch;
                 }
             }

@@ -60,6 +60,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities context = new ServerEntities())
+                using (var transaction = context.Database.BeginTransaction())
                 {
                     var isAdd = false;
                     // An unknown ID throws on the next line, which the catch turns into a null
@@ -123,6 +124,7 @@ namespace SELRADEX.Services
                     record.britevo_packing_process_status.Add(batchprocessStatus);
 
                     context.SaveChanges();
+                    transaction.Commit();
 
 
                     return existingObject;
@@ -131,8 +133,7 @@ namespace SELRADEX.Services
             catch (Exception)
             {
 
-                // Null covers every failure; removals saved before the error remain in the
-                // database.
+                // Null covers every failure; removals saved before the error are rolled back.
                 return null;
             }
         }
@@ -185,9 +186,10 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities context = new ServerEntities())
+                using (var transaction = context.Database.BeginTransaction())
                 {
-                    // The flag and issue date are saved first, so they persist even if a later
-                    // step fails.
+                    // The flag and issue date are saved first; all saves are committed together
+                    // at the end.
                     var batchProcess = context.britevo_packing_process.FirstOrDefault(r => r.ID == ID);
                     batchProcess.PhysicalMaterialIssued = false;
                     batchProcess.MaterialIssueDate = MaterialIssueDate;
@@ -248,8 +250,8 @@ namespace SELRADEX.Services
                         });
 
                         batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
-                        // Each material is saved on its own, so a failure part way through keeps
-                        // the earlier issues.
+                        // Each material is saved on its own; a failure part way through rolls
+                        // back every change of the method.
                         context.SaveChanges();
                     }
 
@@ -265,6 +267,7 @@ namespace SELRADEX.Services
 
                     batchProcess.britevo_batch_process.britevo_packing_process_status.Add(batchprocessStatus);
                     context.SaveChanges();
+                    transaction.Commit();
 
                     return batchProcess;
                 }

@@ -60,6 +60,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities context = new ServerEntities())
+                using (var transaction = context.Database.BeginTransaction())
                 {
                     var isAdd = false;
                     // No null check here: an unknown ID throws on the next line and the method
@@ -80,8 +81,8 @@ namespace SELRADEX.Services
                         {
                             var additionaMaterial = context.britevo_batch_additional_rawmaterial.FirstOrDefault(r => r.ID == Id);
                             existingObject.britevo_batch_header.britevo_batch_additional_rawmaterial.Remove(additionaMaterial);
-                            // Each removal is saved at once, so if a later step fails the earlier
-                            // removals stay committed.
+                            // Each removal is saved at once, but only committed with the rest at
+                            // the end, so if a later step fails the removed rows stay.
                             context.SaveChanges();
                         }
 
@@ -128,6 +129,7 @@ namespace SELRADEX.Services
                     record.britevo_batch_process_status.Add(batchprocessStatus);
 
                     context.SaveChanges();
+                    transaction.Commit();
 
 
                     return existingObject;
@@ -136,7 +138,7 @@ namespace SELRADEX.Services
             catch (Exception)
             {
 
-                // Null stands for any failure, and changes saved before the failure are not rolled
+                // Null stands for any failure, and changes saved before the failure are rolled
                 // back.
                 return null;
             }
@@ -190,9 +192,10 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities context = new ServerEntities())
+                using (var transaction = context.Database.BeginTransaction())
                 {
                     // PhysicalMaterialIssued is reset and the issue date saved before the stock is
-                    // touched, so a failure later in the method still leaves these values stored.
+                    // touched; all saves are committed together at the end.
                     var batchProcess = context.britevo_batch_process.FirstOrDefault(r => r.ID == ID);
                     batchProcess.PhysicalMaterialIssued = false;
                     batchProcess.MaterialIssueDate = MaterialIssueDate;
@@ -253,8 +256,8 @@ namespace SELRADEX.Services
                         });
 
                         batchProcess.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
-                        // Saving after each material means a failure part way through leaves the
-                        // earlier issues committed.
+                        // Each material is saved on its own; a failure part way through rolls
+                        // back every change of the method.
                         context.SaveChanges();
                     }
 
@@ -270,6 +273,7 @@ namespace SELRADEX.Services
 
                     batchProcess.britevo_batch_header.britevo_batch_process_status.Add(batchprocessStatus);
                     context.SaveChanges();
+                    transaction.Commit();
 
                     return batchProcess;
                 }

@@ -204,12 +204,12 @@ namespace SELRADEX.Services
                     item.IsPostPackingQCDone = count == approvedCount;
                 }
 
-                // This counts across all test types. Each call that finds every result approved
-                // adds another status 6 row, because the rule is not guarded by any flag.
+                // This counts across all test types. A call that finds every result approved
+                // adds a status 6 row unless the batch is already at status 6.
                 int total = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID).Count();
                 int totalApproved = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.ApprovedId == 2).Count();
 
-                if(total == totalApproved) // Update Batch Process Status to QC Completed
+                if(total == totalApproved && item.LastStatusId != 6) // Update Batch Process Status to QC Completed
                 {
                     item.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {

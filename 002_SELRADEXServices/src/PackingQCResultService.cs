@@ -165,9 +165,9 @@ namespace SELRADEX.Services
                 int p = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == 2).Count();
 
                 // With no results t and p are both zero, so the status is still added; pp is then
-                // dereferenced and throws if the process does not exist. Each call that finds all
-                // approved adds another status 6 row, even if one exists.
-                if (t == p)
+                // dereferenced and throws if the process does not exist. A call that finds all
+                // approved adds a status 6 row unless the packing run is already at status 6.
+                if (t == p && pp.LastStatusId != 6)
                 {
                     pp.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {

@@ -114,6 +114,21 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J39_an_edit_or_issue_that_fails_keeps_the_lines_issue_and_stock_stored_before()
+        {
+            var p = new Plant();
+            var batch = p.Plan(40).ID;
+            Assert.Null(BatchProductionService.SaveOrUpdate(batch, 60, "L", "edited", 0, 0, DateTime.Today, DateTime.Today, new List<BatchMaterial>(), null, new List<BatchMaterial>()));
+            var header = BatchProductionService.GetById(batch).britevo_batch_header;
+            Assert.Equal((40m, 1, 1), (header.britevo_batch_rawmaterial.Single().Quantity.Value, header.britevo_batch_packingsize.Count, header.britevo_batch_packingmaterial.Count));
+
+            BatchProductionService.IssueRawMaterial(batch, DateTime.Now, Plant.Issue(p.RawLot, 40));
+            Assert.Null(BatchProductionService.IssueRawMaterial(batch, DateTime.Now, Plant.Issue(-1, 35)));
+            Assert.Equal(60m, p.Stock(p.RawLot));
+            Assert.Equal(40m, IssueMaterialService.GetAllRawMaterialByBatch(batch).Single().Quantity);
+        }
+
+        [Fact]
         public void J37_issued_material_lists_split_raw_and_packing()
         {
             var p = new Plant();
@@ -180,6 +195,22 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J40_a_reproduction_resave_or_issue_that_fails_keeps_what_was_stored_before()
+        {
+            var p = new Plant();
+            var batch = p.InOutputQC();
+            OutputQCResultService.Reject(p.Result(batch, OutputQCType.PRE_PACKING).ID);
+            var rerun = BatchReproductionService.SaveOrUpdate(batch, DateTime.Today, new List<BatchMaterial> { new BatchMaterial { MaterialID = p.Raw, Quantity = 6, Unit = "kg" } }).ID;
+            Assert.Null(BatchReproductionService.SaveOrUpdate(rerun, DateTime.Today, null));
+            Assert.Equal(6m, BatchReproductionService.GetAllForRawMaterialIssue(p.Inventory).Single().britevo_batch_header.britevo_batch_additional_rawmaterial.Single().Quantity);
+
+            BatchReproductionService.IssueAdditionalRawMaterial(rerun, DateTime.Now, Plant.Issue(p.RawLot, 6));
+            Assert.Null(BatchReproductionService.IssueAdditionalRawMaterial(rerun, DateTime.Now, Plant.Issue(-1, 4)));
+            Assert.Equal(74m, p.Stock(p.RawLot));
+            Assert.Equal(6m, IssueMaterialService.GetAllAdditionalRawMaterialByBatch(rerun).Single().Quantity);
+        }
+
+        [Fact]
         public void J42_packing_issues_material_starts_and_ends_with_packed_quantities()
         {
             var p = new Plant();
@@ -233,6 +264,19 @@ namespace SELRADEX.Tests
             Assert.Equal(87m, p.Stock(p.PackLot));
             Assert.Equal(3m, IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(repack.ID).Single().Quantity);
             Assert.Contains(BatchPackingService.GetAllMaterialIssued(p.Inventory), x => x.ID == repack.ID);
+        }
+
+        [Fact]
+        public void J43_a_repacking_issue_that_fails_keeps_the_earlier_issue_and_stock()
+        {
+            var p = new Plant();
+            var packing = p.InPackingQC(out _);
+            PackingQCResultService.Reject(PackingQCResultService.GetAllByPackingProcessID(packing).Single().ID);
+            var repack = BatchRepackingService.SaveOrUpdate(packing, DateTime.Today, new List<BatchMaterial> { new BatchMaterial { MaterialID = p.Pack, Quantity = 3, Unit = "pc" } }).ID;
+            BatchRepackingService.IssueAdditionalPackingMaterial(repack, DateTime.Now, Plant.Issue(p.PackLot, 3));
+            Assert.Null(BatchRepackingService.IssueAdditionalPackingMaterial(repack, DateTime.Now, Plant.Issue(-1, 3)));
+            Assert.Equal(87m, p.Stock(p.PackLot));
+            Assert.Equal(3m, IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(repack).Single().Quantity);
         }
 
         [Fact]
