@@ -529,6 +529,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     // If no customer has this ID, obj is null and reading CanHoldOrder throws. The
                     // catch then turns that into a null result. CanHoldOrder must also have a
@@ -544,8 +545,8 @@ namespace SELRADEX.Services
                     #region Update Ledger Information
                     List<selradex_customer_ledger_master> ledgerMasters = obj.selradex_customer_ledger_master.ToList();
                     // Existing ledgers are deleted one at a time, each with its own SaveChanges,
-                    // before the customer fields are touched. These deletions are committed even
-                    // if a later step fails.
+                    // before the customer fields are touched. The transaction undoes these
+                    // deletions if a later step fails.
                     foreach (selradex_customer_ledger_master lm in ledgerMasters)
                     {
                         entities.selradex_customer_ledger_master.Remove(lm);
@@ -617,9 +618,13 @@ namespace SELRADEX.Services
                     #endregion
                     
                     // Orders are reset only when the customer moves from not held to held, not
-                    // when a held customer's reason changes. The returned flag is not used.
+                    // when a held customer's reason changes. The returned flag is not used. The
+                    // customer is committed first: the reset opens its own context and writes,
+                    // which SQLite allows only once this transaction has ended.
                     if (oldOnHoldStatus == false && CanHoldOrder == true)
                     {
+                        entities.SaveChanges();
+                        transaction.Commit();
                         bool flag = OrderService.ResetForOnHold(ID, UserID);
                     }
 
@@ -641,10 +646,12 @@ namespace SELRADEX.Services
                     }
                     #endregion
 
-                    // This single SaveChanges commits the field changes, hold history, new ledgers
-                    // and distributor sync together. The returned entity is the tracked instance
-                    // from a context that is disposed once the method returns.
+                    // This SaveChanges commits the field changes, hold history, new ledgers and
+                    // distributor sync together with the ledger deletions (on a new hold, the
+                    // customer was committed above and only the sync is left). The returned entity
+                    // is the tracked instance from a context that is disposed once the method returns.
                     entities.SaveChanges();
+                    if (entities.Database.CurrentTransaction != null) transaction.Commit();
 
                     return obj;
                 }
@@ -669,6 +676,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     // This overload matches the one above, except that PANNo is never changed. The
                     // same old-value capture, hold-history rules, ledger rebuild and distributor
@@ -745,6 +753,8 @@ namespace SELRADEX.Services
 
                     if (oldOnHoldStatus == false && CanHoldOrder == true)
                     {
+                        entities.SaveChanges();
+                        transaction.Commit();
                         bool flag = OrderService.ResetForOnHold(ID, UserID);
                     }
 
@@ -764,6 +774,7 @@ namespace SELRADEX.Services
                     #endregion
 
                     entities.SaveChanges();
+                    if (entities.Database.CurrentTransaction != null) transaction.Commit();
 
                     return obj;
                 }

@@ -623,6 +623,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     selradex_employee_master employee =
                         entities.selradex_employee_master.FirstOrDefault(u => u.ID == ID);
@@ -702,6 +703,7 @@ namespace SELRADEX.Services
                                                            });
                     }
                     entities.SaveChanges();
+                    transaction.Commit();
                     return employee;
                 }
             }
@@ -788,7 +790,7 @@ namespace SELRADEX.Services
                     selradex_employee_master employee =
                         entities.selradex_employee_master.FirstOrDefault(u => u.ID == ID);
                     employee.IsActive = false;
-                    employee.selradex_user_master.IsActive = false;
+                    if (employee.selradex_user_master != null) employee.selradex_user_master.IsActive = false;
                     entities.SaveChanges();
                     return employee;
                 }

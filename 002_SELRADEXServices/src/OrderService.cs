@@ -79,8 +79,8 @@ namespace SELRADEX.Services
                                                                                 select po);
                     // For each part the detail rows go first, then the part header, each saved as
                     // it goes. A failure midway leaves earlier parts already removed and returns
-                    // false. The order header is kept and gets a Pending status.
-                    foreach (var PartOrder in queryOrders)
+                    // false. The order header is kept and gets an on-hold status.
+                    foreach (var PartOrder in queryOrders.ToList())
                     {
                         var OrderHeader = PartOrder.unitrack_sales_order_header;
                         List<unitrack_sales_order_part_detail> lstOrderDetail = PartOrder.unitrack_sales_order_part_detail.ToList();
@@ -205,14 +205,15 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities unitrackDb = new ServerEntities())
+                using (var transaction = unitrackDb.Database.BeginTransaction())
                 {
                     unitrack_sales_order_header unitrackHeader = unitrackDb.unitrack_sales_order_header
                         .Include("unitrack_sales_order_detail").Where(r => r.ID == ID).FirstOrDefault();
 
                     //Remove order detail.
                     List<unitrack_sales_order_detail> lstOrderDetail = unitrackHeader.unitrack_sales_order_detail.ToList();
-                    // Old lines are deleted and saved one by one before the new ones are added. A
-                    // failure later on leaves the order with no lines. An ID that is not found
+                    // Old lines are deleted and saved one by one before the new ones are added. The
+                    // transaction undoes the deletions if a later step fails. An ID that is not found
                     // throws here and the method returns null.
                     foreach (var item in lstOrderDetail)
                     {
@@ -246,6 +247,7 @@ namespace SELRADEX.Services
                     }
 
                     unitrackDb.SaveChanges();
+                    transaction.Commit();
 
                     return unitrackHeader;
                 }

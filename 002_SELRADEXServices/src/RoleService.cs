@@ -101,6 +101,7 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     selradex_role_master RoleMaster = entities.selradex_role_master.Where(u => u.ID == ID).FirstOrDefault();
 
@@ -111,8 +112,8 @@ namespace SELRADEX.Services
                     foreach (selradex_role_menu_priviledge RoleMenuPriviledge in RoleMenuPriviledges)
                     {
                         entities.selradex_role_menu_priviledge.Remove(RoleMenuPriviledge);
-                        // Each removal is committed on its own, so a failure later in this method
-                        // leaves the role with some or all of its old privileges already deleted.
+                        // Each removal is saved on its own; the transaction undoes them all if a
+                        // later step in this method fails.
                         entities.SaveChanges();
                     }
 
@@ -133,8 +134,9 @@ namespace SELRADEX.Services
                         });
                     }
                     // The new privileges and the name and access type change are committed
-                    // together, separately from the earlier deletions.
+                    // together with the earlier deletions.
                     entities.SaveChanges();
+                    transaction.Commit();
                     return RoleMaster;
                 }
             }

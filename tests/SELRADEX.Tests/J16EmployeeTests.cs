@@ -46,6 +46,8 @@ namespace SELRADEX.Tests
             Assert.Equal("Role2-" + tag, read.Role);
             Assert.Equal(new[] { a.ID, b.ID }, read.selradex_role_menu_priviledge.Select(p => p.MenuID.Value).OrderBy(i => i));
             Assert.Equal("Mod-" + tag, read.selradex_role_menu_priviledge.First().selradex_menu_master.selradex_module_master.ModuleName);
+            Assert.Null(RoleService.SaveOrUpdate(role.ID, "Role3-" + tag, 1, null));
+            Assert.Equal(2, RoleService.GetById(role.ID).selradex_role_menu_priviledge.Count);
 
             RoleService.Delete(role.ID);
             Assert.DoesNotContain(RoleService.GetAllActive(), r => r.ID == role.ID);
@@ -75,6 +77,13 @@ namespace SELRADEX.Tests
             Assert.False(EmployeeService.IsUnique(null, ("emp" + tag).ToUpper()));
             Assert.True(EmployeeService.IsUnique(employee.ID, "Emp" + tag));
             Assert.Contains(EmployeeService.GetAllByMenuActive("Mod-" + tag, menu.Name), e => e.ID == employee.ID);
+
+            Assert.Null(EmployeeService.SaveOrUpdate(employee.ID, "Emp2" + tag, "97", "e@x.in", false, true, false, 3,
+                "login-Emp" + tag, "pw2", 2, new[] { inventory }, boss.ID, null));
+            var kept = EmployeeService.GetById(employee.ID);
+            Assert.Equal(boss.ID, kept.selradex_employee_hierarchy_child.Single().ParentID);
+            Assert.Single(kept.selradex_employee_inventory);
+            Assert.Single(kept.selradex_user_master.selradex_user_menu_priviledge);
 
             var updated = EmployeeService.SaveOrUpdate(employee.ID, "Emp2" + tag, "97", "e@x.in", false, true, false, 3,
                 "login-Emp" + tag, "pw2", 2, new[] { inventory }, null, new List<MenuAccess>());

@@ -116,6 +116,17 @@ namespace SELRADEX.Tests
         }
 
         [Fact]
+        public void J22_an_update_that_fails_keeps_the_customer_ledgers()
+        {
+            var withPan = Customer("Kept", "PANK" + tag.ToUpper());
+            var noPan = Customer("Kept2", null);
+            Assert.Null(CustomerService.SaveOrUpdate(withPan.ID, withPan.Name, withPan.PANNo, "90", "addr", inventory, location, junior, false, "", "", null, userId));
+            Assert.Null(CustomerService.SaveOrUpdate(noPan.ID, noPan.Name, "90", "addr", inventory, location, junior, false, "", "", null, userId));
+            Assert.Equal("Kept sales", CustomerService.GetById(withPan.ID).selradex_customer_ledger_master.Single().Name);
+            Assert.Equal("Kept2 sales", CustomerService.GetById(noPan.ID).selradex_customer_ledger_master.Single().Name);
+        }
+
+        [Fact]
         public void J24_retailers_saved_looked_up_updated_reset_and_deleted()
         {
             var customer = Customer("Retail", null);

@@ -89,6 +89,8 @@ namespace SELRADEX.Tests
             var edited = OrderService.SaveOrUpdate(order.ID, 0, w.Customer.ID, null, w.Inventory.ID, DateTime.Today, "Rail", "Gate", w.Junior.ID, lines);
             Assert.Equal("Rail", edited.TransporterName);
             Assert.Equal(12m, OrderService.GetById(order.ID).unitrack_sales_order_detail.Single().RemainingQuantity);
+            Assert.Null(OrderService.SaveOrUpdate(order.ID, 0, w.Customer.ID, null, w.Inventory.ID, DateTime.Today, "Rail", "Gate", w.Junior.ID, null));
+            Assert.Equal(12m, OrderService.GetById(order.ID).unitrack_sales_order_detail.Single().RemainingQuantity);
 
             Assert.Contains(OrderService.GetPendingOrOnholdOrders(w.Inventory.ID, w.Customer.ID, null, null, null, -1), o => o.ID == order.ID);
             Assert.Equal((int)OrderStatus.ON_HOLD, OrderService.ChanegeStatus(order.ID, (int)OrderStatus.ON_HOLD, w.UserID).unitrack_sales_order_status.Last().StatusID);
