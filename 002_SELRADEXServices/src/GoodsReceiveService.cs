@@ -110,10 +110,13 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities entities = new ServerEntities())
+                using (var transaction = entities.Database.BeginTransaction())
                 {
                     britevo_goods_receive_header header = entities.britevo_goods_receive_header.Include("britevo_goods_receive_detail").FirstOrDefault(u => u.ID == ID);
-                    // Old lines are cleared and saved before the new lines are added, so lots are
-                    // recreated with fresh IDs and fresh status history.
+                    // Old lines and their status rows are deleted before the new lines are added, so
+                    // lots are recreated with fresh IDs and fresh status history.
+                    entities.britevo_input_material_status.RemoveRange(header.britevo_goods_receive_detail.SelectMany(d => d.britevo_input_material_status).ToList());
+                    entities.britevo_goods_receive_detail.RemoveRange(header.britevo_goods_receive_detail.ToList());
                     header.britevo_goods_receive_detail.Clear();
                     entities.SaveChanges();
 
@@ -142,6 +145,7 @@ namespace SELRADEX.Services
                     }
                         
                     entities.SaveChanges();
+                    transaction.Commit();
                     // PurchaseOrderID must be set on the header, or .Value throws and null is
                     // returned.
                     PurchaseOrderService.UpdatePOStatus(header.PurchaseOrderID.Value);

@@ -20,6 +20,7 @@ namespace SELRADEX.Services
             {
                 List<CustomBarcode> lstBarcode = new List<CustomBarcode>();
                 using (ServerEntities _context = new ServerEntities())
+                using (var transaction = _context.Database.BeginTransaction())
                 {
                     int maxBoxNo = 0;
                     icms_product_option objProductOption = _context.icms_product_option.FirstOrDefault(r => r.Barcode == Barcode);
@@ -42,8 +43,8 @@ namespace SELRADEX.Services
                         objProductOption.MaxBoxNo = BoxNo;
                         objProductOption.icms_product_barcode.Add(obj);
                         // Saving inside the loop makes the database assign obj.ID before it is
-                        // copied into the result. Each box is committed one at a time, so a
-                        // failure partway keeps the boxes already saved.
+                        // copied into the result. The boxes are committed together after the
+                        // loop, so a failure partway keeps none of them.
                         _context.SaveChanges();
                         // The product and packing size are read through navigation properties
                         // while the context is still open.
@@ -56,6 +57,7 @@ namespace SELRADEX.Services
                         };
                         lstBarcode.Add(objModel);
                     }
+                    transaction.Commit();
                 }
                 return lstBarcode;
             }

@@ -142,10 +142,12 @@ namespace SELRADEX.Services
             try
             {
                 using (ServerEntities se = new ServerEntities())
+                using (var transaction = se.Database.BeginTransaction())
                 {
                     britevo_purchase_order_header poHeader = se.britevo_purchase_order_header.Include("britevo_purchase_order_detail").FirstOrDefault(u => u.ID == ID);
-                    // Clear removes the old detail lines and commits before the new ones are
-                    // added. If a later step fails, the order is left with no lines.
+                    // The old detail lines are deleted before the new ones are added, in one
+                    // transaction, so a failing later step leaves the order as it was.
+                    se.britevo_purchase_order_detail.RemoveRange(poHeader.britevo_purchase_order_detail.ToList());
                     poHeader.britevo_purchase_order_detail.Clear();
                     se.SaveChanges();
 
@@ -170,6 +172,7 @@ namespace SELRADEX.Services
                         });
                     }                    
                     se.SaveChanges();
+                    transaction.Commit();
                     // Unlike Save, the returned header's vendor, material and unit navigations are
                     // not loaded.
                     return poHeader;
@@ -193,6 +196,7 @@ namespace SELRADEX.Services
                     britevo_purchase_order_header poHeader = se.britevo_purchase_order_header.FirstOrDefault(u => u.ID == ID);
                     // Detail lines are removed before the header is marked inactive. The header
                     // row itself is kept as a soft delete.
+                    se.britevo_purchase_order_detail.RemoveRange(poHeader.britevo_purchase_order_detail.ToList());
                     poHeader.britevo_purchase_order_detail.Clear();
                     se.SaveChanges();
                     poHeader.IsActive = false;
@@ -229,10 +233,11 @@ namespace SELRADEX.Services
                     decimal? remainingQty = orderedQty - receivedQty;
 
                     // For example, ordered 100 and received 40 gives status 2. Received 100 or
-                    // more gives status 3. With no lines and no receipts, remaining is 0, which
-                    // also gives status 3. Failures are swallowed and the status is left
-                    // unchanged.
-                    if (remainingQty > 0)
+                    // more gives status 3. Nothing received gives status 1, so the order is new
+                    // and editable again. Failures are swallowed and the status is left unchanged.
+                    if (receivedQty == 0)
+                        newStatusId = 1;
+                    else if (remainingQty > 0)
                         newStatusId = 2;
                     else
                         newStatusId = 3;

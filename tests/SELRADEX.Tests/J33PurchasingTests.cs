@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
 using SELRADEX.Services;
@@ -66,6 +67,9 @@ namespace SELRADEX.Tests
             Assert.Equal((m.Materials[1], 70m, 12m), (line.MaterialID.Value, line.OrderedQuantity.Value, line.QuotedRatePerUnit.Value));
 
             Assert.Contains(PurchaseOrderService.GetAllForGoodsReceive(m.Inventory), o => o.ID == po.ID);
+            // A failing edit keeps the stored lines.
+            Assert.Null(PurchaseOrderService.SaveOrUpdate(po.ID, m.Inventory, m.Vendor, DateTime.Today, null, "Delivery", "Invoicing", "Person", "9800000002", null));
+            Assert.Single(PurchaseOrderService.GetById(po.ID).britevo_purchase_order_detail);
             Assert.False(PurchaseOrderService.Delete(po.ID).IsActive);
             Assert.Empty(PurchaseOrderService.GetById(po.ID).britevo_purchase_order_detail);
             Assert.DoesNotContain(PurchaseOrderService.GetAllForGoodsReceive(m.Inventory), o => o.ID == po.ID);
@@ -103,6 +107,31 @@ namespace SELRADEX.Tests
             Receive(po.ID, m.Unit, m.Materials[0], 60);
             Assert.Equal((int)POStstus.DELIVERED, PurchaseOrderService.GetById(po.ID).StatusId);
             Assert.DoesNotContain(PurchaseOrderService.GetAllForGoodsReceive(m.Inventory), o => o.ID == po.ID);
+        }
+
+        [Fact]
+        public void J34_edited_receipt_replaces_its_lots_and_reopens_the_order_when_nothing_is_left()
+        {
+            var m = Masters((int)MaterialType.RAW_MATERIAL, 1);
+            var po = Order(m.Inventory, m.Vendor, m.Unit, (m.Materials[0], 100));
+            var old = Receive(po.ID, m.Unit, m.Materials[0], 40);
+            var grn = old.GoodsReceiveID.Value;
+
+            // A failing edit keeps the stored lot.
+            Assert.Null(GoodsReceiveService.SaveOrUpdate(grn, null));
+            Assert.Equal(old.ID, GoodsReceiveService.GetById(grn).britevo_goods_receive_detail.Single().ID);
+
+            var line = new GoodsReceiveDetail { MaterialID = m.Materials[0], UnitID = m.Unit, LotNumber = "LOT-2", RequiredQuantity = 100, ReceivedQuantity = 100 };
+            Assert.NotNull(GoodsReceiveService.SaveOrUpdate(grn, new[] { line }.ToList()));
+            Assert.Equal(100m, GoodsReceiveService.GetById(grn).britevo_goods_receive_detail.Single().ReceivedQuantity);
+            using (var db = new ServerEntities())
+                Assert.False(db.britevo_goods_receive_detail.Any(d => d.ID == old.ID) || db.britevo_input_material_status.Any(s => s.GoodsReceiveDetailID == old.ID));
+            Assert.Equal((int)POStstus.DELIVERED, PurchaseOrderService.GetById(po.ID).StatusId);
+
+            // With every line taken off the receipt nothing is received, so the order is new and editable again.
+            Assert.NotNull(GoodsReceiveService.SaveOrUpdate(grn, new List<GoodsReceiveDetail>()));
+            Assert.Equal((int)POStstus.OPENED, PurchaseOrderService.GetById(po.ID).StatusId);
+            Assert.Contains(PurchaseOrderService.GetAllEditable(m.Inventory), o => o.ID == po.ID);
         }
 
         [Fact]
