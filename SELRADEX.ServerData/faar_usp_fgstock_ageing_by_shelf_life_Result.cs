@@ -1,0 +1,21 @@
+using System;
+
+namespace SELRADEX.ServerData
+{
+    /// <summary>
+    /// Result class of OS stored Procedure faar_usp_fgstock_ageing_by_shelf_life
+    /// </summary> 
+    public class faar_usp_fgstock_ageing_by_shelf_life_Result
+    {
+        public string Inventory{get;set;}
+        public string Category{get;set;}
+        public string ProdutctPackingSize{get;set;}
+        public string BatchNo{get;set;}
+        public string AgeGroup{get;set;}
+        public Nullable<int> AgeSequence{get;set;}
+        public Nullable<System.DateTime> ExpDate{get;set;}
+        public Nullable<decimal> QuantityOrValue{get;set;}
+        public string Unit{get;set;}
+        public Nullable<System.DateTime> MfgDate{get;set;}
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace SELRADEX.ServerData
+{
+    /// <summary>
+    /// Result class of OS stored Procedure faar_usp_fgstock_closing
+    /// </summary> 
+    public class faar_usp_fgstock_closing_Result
+    {
+        public string Inventory{get;set;}
+        public string Category{get;set;}
+        public string ProdutctPackingSize{get;set;}
+        public Nullable<decimal> QuantityOrValue{get;set;}
+        public string Unit { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace SELRADEX.ServerData
+{
+    /// <summary>
+    /// Result class of OS stored Procedure icmsse_usp_daily_stock_despatch_summary
+    /// </summary> 
+    public class icmsse_usp_daily_stock_despatch_summary_Result
+    {
+        public string Inventory { get; set; }
+        public string Product { get; set; }
+        public string PackingSize { get; set; }
+        public string BatchNo { get; set; }
+        public string MfgDate { get; set; }
+        public string ExpDate { get; set; }
+        public Nullable<int> DespatchQuantity { get; set; }
+        public string CNFOrCustomer { get; set; }
+    }
+}
