@@ -1,629 +1,486 @@
 namespace SELRADEX.ServerData
 {
-    public partial class ServerEntities : System.Data.Entity.DbContext
+    using System;
+    using System.Data.Entity;
+    using System.Data.Entity.Infrastructure;
+    using System.Data.Entity.Core.Objects;
+
+    public partial class ServerEntities : DbContext
     {
         /// <summary>
-        /// Runs the packing-material stock movement procedure and returns its rows. The procedure
-        /// runs as soon as this method is called, not when the result is first read. The returned
-        /// ObjectResult can be enumerated only once, so callers that need the rows more than once
-        /// should copy them into a list first. Each parameter name below must match the procedure's
-        /// parameter name in the model exactly, or the call fails at run time.
+        /// Each instance owns its own connection and change tracking, so create one per unit of
+        /// work and dispose it when done.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_pmstock_movement_Result> faar_usp_pmstock_movement(
-            System.Nullable<System.DateTime> startDate,System.Nullable<System.DateTime> endDate,System.Nullable<int> displayQuantityOrValue,string inventoryIds,
-            string materialIds)
+        public ServerEntities()
+            : base("name=ServerEntities")
         {
-            // A missing date is not replaced by a default. The typed constructor sends a database
-            // null of the given type, so the procedure itself decides what an absent start date
-            // means.
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", typeof(int));
-            
-            // Only null is sent as a database null. An empty string is sent as an empty string, so
-            // callers that mean "no filter" must pass null unless the procedure treats the two the
-            // same way.
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var materialIdsParameter = materialIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("MaterialIds", materialIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("MaterialIds", typeof(string));
-    
-            // The parameters are passed in the same order as the procedure's signature in the
-            // model. Keep that order if parameters are added or removed.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_pmstock_movement_Result>("faar_usp_pmstock_movement", startDateParameter, endDateParameter, displayQuantityOrValueParameter, inventoryIdsParameter, materialIdsParameter);
+            ((IObjectContextAdapter)this).ObjectContext.CommandTimeout = 0;
+        }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            // Throwing here keeps Entity Framework from building a model from these classes; the
+            // mapping must come from the connection string's model metadata, so changing this
+            // disables that guard and lets a code-derived model drift from the database.
+            throw new UnintentionalCodeFirstException();
         }
 
         /// <summary>
-        /// Raw-material counterpart of the packing-material movement call. It has the same
-        /// parameters, null handling and single-read result, but reads a different procedure and
-        /// result type.
+        /// Each DbSet maps to a table or view in the model by this exact name; renaming the
+        /// property without changing the model breaks the mapping.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_rmstock_movement_Result> faar_usp_rmstock_movement(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            System.Nullable<int> displayQuantityOrValue, 
-            string inventoryIds,
-            string materialIds)
-        {
-            // A null start date is sent as a typed database null rather than a default date.
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", typeof(int));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var materialIdsParameter = materialIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("MaterialIds", materialIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("MaterialIds", typeof(string));
-    
-            // Executes immediately. Enumerating the returned result a second time throws, so
-            // materialise it if it is needed twice.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_rmstock_movement_Result>("faar_usp_rmstock_movement", startDateParameter, endDateParameter, displayQuantityOrValueParameter, inventoryIdsParameter, materialIdsParameter);
-        }
-
+        public DbSet<selradex_configure_input_test> selradex_configure_input_test { get; set; }
+        public DbSet<selradex_configure_output_test> selradex_configure_output_test { get; set; }
+        public DbSet<selradex_configure_packing_test> selradex_configure_packing_test { get; set; }
+        public DbSet<selradex_district_master> selradex_district_master { get; set; }
+        public DbSet<selradex_employee_master> selradex_employee_master { get; set; }
+        public DbSet<selradex_financial_year_master> selradex_financial_year_master { get; set; }
+        public DbSet<selradex_inventory_master> selradex_inventory_master { get; set; }
+        public DbSet<selradex_location_master> selradex_location_master { get; set; }
+        public DbSet<selradex_product_category_master> selradex_product_category_master { get; set; }
+        public DbSet<selradex_product_master> selradex_product_master { get; set; }
+        public DbSet<selradex_product_packingsize> selradex_product_packingsize { get; set; }
+        public DbSet<selradex_role_master> selradex_role_master { get; set; }
+        public DbSet<selradex_role_menu_priviledge> selradex_role_menu_priviledge { get; set; }
+        public DbSet<selradex_state_master> selradex_state_master { get; set; }
+        public DbSet<selradex_test_master> selradex_test_master { get; set; }
+        public DbSet<selradex_unit_master> selradex_unit_master { get; set; }
+        public DbSet<selradex_user_master> selradex_user_master { get; set; }
+        public DbSet<icms_product_barcode> icms_product_barcode { get; set; }
+        public DbSet<icms_product_option> icms_product_option { get; set; }
+        public DbSet<britevo_batch_additional_packingmaterial> britevo_batch_additional_packingmaterial { get; set; }
+        public DbSet<britevo_batch_additional_rawmaterial> britevo_batch_additional_rawmaterial { get; set; }
+        public DbSet<britevo_batch_header> britevo_batch_header { get; set; }
+        public DbSet<britevo_batch_issuematerial> britevo_batch_issuematerial { get; set; }
+        public DbSet<britevo_batch_packingmaterial> britevo_batch_packingmaterial { get; set; }
+        public DbSet<britevo_batch_packingsize> britevo_batch_packingsize { get; set; }
+        public DbSet<britevo_batch_process> britevo_batch_process { get; set; }
+        public DbSet<britevo_batch_process_status> britevo_batch_process_status { get; set; }
+        public DbSet<britevo_batch_rawmaterial> britevo_batch_rawmaterial { get; set; }
+        public DbSet<britevo_goods_receive_detail> britevo_goods_receive_detail { get; set; }
+        public DbSet<britevo_goods_receive_header> britevo_goods_receive_header { get; set; }
+        public DbSet<britevo_input_material_status> britevo_input_material_status { get; set; }
+        public DbSet<britevo_input_qc_result> britevo_input_qc_result { get; set; }
+        public DbSet<britevo_output_qc_result> britevo_output_qc_result { get; set; }
+        public DbSet<britevo_packing_process> britevo_packing_process { get; set; }
+        public DbSet<britevo_packing_process_status> britevo_packing_process_status { get; set; }
+        public DbSet<britevo_packing_qc_result> britevo_packing_qc_result { get; set; }
+        public DbSet<britevo_packing_quantity> britevo_packing_quantity { get; set; }
+        public DbSet<britevo_purchase_order_detail> britevo_purchase_order_detail { get; set; }
+        public DbSet<britevo_purchase_order_header> britevo_purchase_order_header { get; set; }
+        public DbSet<selradex_vendor_master> selradex_vendor_master { get; set; }
+        public DbSet<selradex_employee_hierarchy> selradex_employee_hierarchy { get; set; }
+        public DbSet<selradex_employee_inventory> selradex_employee_inventory { get; set; }
+        public DbSet<selradex_financial_monthyear_master> selradex_financial_monthyear_master { get; set; }
+        public DbSet<selradex_material_category_master> selradex_material_category_master { get; set; }
+        public DbSet<selradex_material_master> selradex_material_master { get; set; }
+        public DbSet<selradex_menu_master> selradex_menu_master { get; set; }
+        public DbSet<selradex_packingsize_master> selradex_packingsize_master { get; set; }
+        public DbSet<uplan_track_master> uplan_track_master { get; set; }
+        public DbSet<selradex_module_master> selradex_module_master { get; set; }
+        public DbSet<selradex_user_menu_priviledge> selradex_user_menu_priviledge { get; set; }
+        public DbSet<selradex_customer_ledger_master> selradex_customer_ledger_master { get; set; }
+        public DbSet<selradex_ledger_type_master> selradex_ledger_type_master { get; set; }
+        public DbSet<selradex_employee_type> selradex_employee_type { get; set; }
+        public DbSet<selradex_vendor_inventory> selradex_vendor_inventory { get; set; }
+        public DbSet<selradex_customer_onhold> selradex_customer_onhold { get; set; }
+        public DbSet<unitrack_sales_order_detail> unitrack_sales_order_detail { get; set; }
+        public DbSet<unitrack_sales_order_header> unitrack_sales_order_header { get; set; }
+        public DbSet<unitrack_sales_order_part_detail> unitrack_sales_order_part_detail { get; set; }
+        public DbSet<unitrack_sales_order_part_header> unitrack_sales_order_part_header { get; set; }
+        public DbSet<unitrack_sales_order_part_status> unitrack_sales_order_part_status { get; set; }
+        public DbSet<unitrack_sales_order_status> unitrack_sales_order_status { get; set; }
         /// <summary>
-        /// Finished-goods stock at a single date. It takes one date instead of a range and adds the
-        /// packing-size flag.
+        /// Sets named with uvw read from database views, so inserts or updates through them depend
+        /// on the view being updatable.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_fgstock_as_on_date_Result> faar_usp_fgstock_as_on_date(
-            System.Nullable<System.DateTime> date, 
-            System.Nullable<int> displayQuantityOrValue, 
-            System.Nullable<bool> showPackingSize, 
-            string inventoryIds,
-            string productIds)
-        {
-            // A null date is passed through as a database null. No "today" value is filled in
-            // here.
-            var dateParameter = date.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", date) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", typeof(System.DateTime));
-            
-            var displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", typeof(int));
-            
-            // A null flag is sent as a typed null, not as false, so the procedure's handling of
-            // null decides the outcome.
-            var showPackingSizeParameter = showPackingSize.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", showPackingSize) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", typeof(bool));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            // Product ids are filtered by name "ProductIds", not "MaterialIds" as in the raw- and
-            // packing-material calls. Keep the names distinct when copying between methods.
-            var productIdsParameter = productIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", productIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", typeof(string));
+        public DbSet<selradex_uvw_junior_sales_executive> selradex_uvw_junior_sales_executive { get; set; }
+        public DbSet<selradex_configuration_master> selradex_configuration_master { get; set; }
+        public DbSet<unitrack_uvw_booking_order_detail> unitrack_uvw_booking_order_detail { get; set; }
+        public DbSet<selradex_message_master> selradex_message_master { get; set; }
+        public DbSet<selradex_retailer_master> selradex_retailer_master { get; set; }
+        public DbSet<selradex_uvw_fieldstaff_executive> selradex_uvw_fieldstaff_executive { get; set; }
+        public DbSet<sampark_dailytracker_info> sampark_dailytracker_info { get; set; }
+        public DbSet<sampark_campaign_header> sampark_campaign_header { get; set; }
+        public DbSet<sampark_meeting_header> sampark_meeting_header { get; set; }
+        public DbSet<selradex_customer_master> selradex_customer_master { get; set; }
+        public DbSet<cms_customer_creditlimit> cms_customer_creditlimit { get; set; }
+        public DbSet<cms_distributor_addressinfo> cms_distributor_addressinfo { get; set; }
+        public DbSet<cms_distributor_bankinginfo> cms_distributor_bankinginfo { get; set; }
+        public DbSet<cms_distributor_businessinfo> cms_distributor_businessinfo { get; set; }
+        public DbSet<cms_distributor_companyinfo> cms_distributor_companyinfo { get; set; }
+        public DbSet<cms_distributor_contactinfo> cms_distributor_contactinfo { get; set; }
+        public DbSet<cms_distributor_creditlimitinfo> cms_distributor_creditlimitinfo { get; set; }
+        public DbSet<cms_distributor_crops_cultivated> cms_distributor_crops_cultivated { get; set; }
+        public DbSet<cms_distributor_crops_sold> cms_distributor_crops_sold { get; set; }
+        public DbSet<cms_distributor_fileinfo> cms_distributor_fileinfo { get; set; }
+        public DbSet<cms_distributor_market_exp> cms_distributor_market_exp { get; set; }
+        public DbSet<cms_distributor_micronutrients_exp> cms_distributor_micronutrients_exp { get; set; }
+        public DbSet<cms_distributor_officialinfo> cms_distributor_officialinfo { get; set; }
+        public DbSet<cms_distributor_pesticides_exp> cms_distributor_pesticides_exp { get; set; }
+        public DbSet<cms_distributor_sales_plan> cms_distributor_sales_plan { get; set; }
+        public DbSet<cms_distributor_selradex> cms_distributor_selradex { get; set; }
+        public DbSet<cms_distributor_master> cms_distributor_master { get; set; }
+        public DbSet<cms_uvw_customer_creditlimit> cms_uvw_customer_creditlimit { get; set; }
+        public DbSet<selradex_product_master_log> selradex_product_master_log { get; set; }
+        public DbSet<cms_distributor_elvovel> cms_distributor_elvovel { get; set; }
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_as_on_date_Result>("faar_usp_fgstock_as_on_date", dateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
-        }
-
         /// <summary>
-        /// Finished-goods closing figures. The parameter list is identical to the as-on-date call,
-        /// so the procedure name is the only difference. Make sure the string passed to
-        /// ExecuteFunction matches the method.
+        /// Returns an ObjectResult that reads its rows from the open reader, so it can be
+        /// enumerated only once and must be consumed before the context is disposed; call ToList to
+        /// keep the rows.
         /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_fgstock_closing_Result> faar_usp_fgstock_closing(
-            System.Nullable<System.DateTime> date, 
-            System.Nullable<int> displayQuantityOrValue, 
-            System.Nullable<bool> showPackingSize, 
-            string inventoryIds,
-            string productIds)
+        public virtual ObjectResult<faar_usp_fgstock_movement_Result> faar_usp_fgstock_movement(Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate, Nullable<int> displayQuantityOrValue, Nullable<bool> showPackingSize, string inventoryIds, string productIds)
         {
-            // A null date is sent as a typed database null.
-            var dateParameter = date.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", date) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", typeof(System.DateTime));
-            
-            var displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", typeof(int));
-            
-            var showPackingSizeParameter = showPackingSize.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", showPackingSize) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", typeof(bool));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var productIdsParameter = productIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", productIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", typeof(string));
+            // A null date still sends a StartDate parameter, typed as DateTime with no value, so
+            // the procedure always receives every parameter it declares and decides itself what a
+            // missing date means.
+            ObjectParameter startDateParameter = startDate.HasValue ?
+                new ObjectParameter("StartDate", startDate) :
+                new ObjectParameter("StartDate", typeof(System.DateTime));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_closing_Result>("faar_usp_fgstock_closing", dateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
+            ObjectParameter endDateParameter = endDate.HasValue ?
+                new ObjectParameter("EndDate", endDate) :
+                new ObjectParameter("EndDate", typeof(System.DateTime));
+    
+            ObjectParameter displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
+                new ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
+                new ObjectParameter("DisplayQuantityOrValue", typeof(int));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            // Null and an empty string are not the same here: null goes as a typed parameter with
+            // no value, while an empty string is passed through as text, and the procedure may
+            // treat the two differently.
+            ObjectParameter inventoryIdsParameter = inventoryIds != null ?
+                new ObjectParameter("InventoryIds", inventoryIds) :
+                new ObjectParameter("InventoryIds", typeof(string));
+    
+            // ProductIds is sent as one string rather than a list; any splitting of several
+            // identifiers happens inside the procedure, so the separator must match what the
+            // procedure expects.
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            // The parameter names above must match the procedure's parameter names exactly, since
+            // they are bound by name; renaming a parameter in the database without updating this
+            // string breaks the call at run time, not at compile time.
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_movement_Result>("faar_usp_fgstock_movement", startDateParameter, endDateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
         }
-
-        /// <summary>
-        /// Finished-goods inward movement over a date range. It is the only finished-goods call
-        /// that takes both a start and an end date.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_fgstock_inward_Result> faar_usp_fgstock_inward(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            System.Nullable<int> displayQuantityOrValue, 
-            System.Nullable<bool> showPackingSize, 
-            string inventoryIds,
-            string productIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("DisplayQuantityOrValue", typeof(int));
-            
-            // Passed fourth, between the display choice and the id lists, in line with the
-            // procedure's parameter order.
-            var showPackingSizeParameter = showPackingSize.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", showPackingSize) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ShowPackingSize", typeof(bool));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var productIdsParameter = productIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", productIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("ProductIds", typeof(string));
     
-            // Six parameters in signature order. A mismatch in count or name with the model raises
-            // an error when the procedure is executed.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_inward_Result>("faar_usp_fgstock_inward", startDateParameter, endDateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
+        /// <summary>
+        /// Takes the same six parameters, in the same order and with the same null handling, as
+        /// faar_usp_fgstock_movement; a change to one signature should be weighed against the
+        /// other.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_fgstock_outward_Result> faar_usp_fgstock_outward(Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate, Nullable<int> displayQuantityOrValue, Nullable<bool> showPackingSize, string inventoryIds, string productIds)
+        {
+            ObjectParameter startDateParameter = startDate.HasValue ?
+                new ObjectParameter("StartDate", startDate) :
+                new ObjectParameter("StartDate", typeof(System.DateTime));
+    
+            ObjectParameter endDateParameter = endDate.HasValue ?
+                new ObjectParameter("EndDate", endDate) :
+                new ObjectParameter("EndDate", typeof(System.DateTime));
+    
+            ObjectParameter displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
+                new ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
+                new ObjectParameter("DisplayQuantityOrValue", typeof(int));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            ObjectParameter inventoryIdsParameter = inventoryIds != null ?
+                new ObjectParameter("InventoryIds", inventoryIds) :
+                new ObjectParameter("InventoryIds", typeof(string));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_outward_Result>("faar_usp_fgstock_outward", startDateParameter, endDateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
         }
-
-        /// <summary>
-        /// Customer movement over a date range, filtered by ledger names and customer ids. Either
-        /// filter can be null.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_movement_Result> faar_usp_customers_movement(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            string ledgerNames,
-            string customerIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            // Ledger names are sent as one string. Any splitting of several names is left to the
-            // procedure.
-            var ledgerNamesParameter = ledgerNames != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", ledgerNames) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", typeof(string));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_movement_Result>("faar_usp_customers_movement", startDateParameter, endDateParameter, ledgerNamesParameter, customerIdsParameter);
+        /// <summary>
+        /// All three identifiers are optional on the C# side; a missing one reaches the procedure
+        /// as a typed parameter with no value.
+        /// </summary>
+        public virtual ObjectResult<uplan_usp_get_junior_sales_representative_by_expense_Result> uplan_usp_get_junior_sales_representative_by_expense(Nullable<long> financialYearId, Nullable<long> inventoryId, Nullable<long> groupInchargeId)
+        {
+            ObjectParameter financialYearIdParameter = financialYearId.HasValue ?
+                new ObjectParameter("FinancialYearId", financialYearId) :
+                new ObjectParameter("FinancialYearId", typeof(long));
+    
+            ObjectParameter inventoryIdParameter = inventoryId.HasValue ?
+                new ObjectParameter("InventoryId", inventoryId) :
+                new ObjectParameter("InventoryId", typeof(long));
+    
+            ObjectParameter groupInchargeIdParameter = groupInchargeId.HasValue ?
+                new ObjectParameter("GroupInchargeId", groupInchargeId) :
+                new ObjectParameter("GroupInchargeId", typeof(long));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<uplan_usp_get_junior_sales_representative_by_expense_Result>("uplan_usp_get_junior_sales_representative_by_expense", financialYearIdParameter, inventoryIdParameter, groupInchargeIdParameter);
         }
-
-        /// <summary>
-        /// Customer collections over a range. Unlike the movement call, it has no ledger-name
-        /// filter.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_collection_Result> faar_usp_customers_collection(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate,
-            string customerIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            // A null id list is sent as a typed database null, while an empty string is sent as
-            // is.
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_collection_Result>("faar_usp_customers_collection", startDateParameter, endDateParameter, customerIdsParameter);
+        /// <summary>
+        /// The procedure's parameter is spelled FinancialyearId with a lower-case y, unlike
+        /// FinancialYearId in the expense variant; keep each spelling as it stands, since the name
+        /// must match the database.
+        /// </summary>
+        public virtual ObjectResult<uplan_usp_get_junior_sales_representative_by_budget_Result> uplan_usp_get_junior_sales_representative_by_budget(Nullable<long> financialyearId, Nullable<long> inventoryId, Nullable<long> groupInchargeId)
+        {
+            ObjectParameter financialyearIdParameter = financialyearId.HasValue ?
+                new ObjectParameter("FinancialyearId", financialyearId) :
+                new ObjectParameter("FinancialyearId", typeof(long));
+    
+            ObjectParameter inventoryIdParameter = inventoryId.HasValue ?
+                new ObjectParameter("InventoryId", inventoryId) :
+                new ObjectParameter("InventoryId", typeof(long));
+    
+            ObjectParameter groupInchargeIdParameter = groupInchargeId.HasValue ?
+                new ObjectParameter("GroupInchargeId", groupInchargeId) :
+                new ObjectParameter("GroupInchargeId", typeof(long));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<uplan_usp_get_junior_sales_representative_by_budget_Result>("uplan_usp_get_junior_sales_representative_by_budget", financialyearIdParameter, inventoryIdParameter, groupInchargeIdParameter);
         }
-
-        /// <summary>
-        /// Credit notes for customers over a range. It has the same parameter shape as the
-        /// collection call but a different procedure and result type.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_creditnote_Result> faar_usp_customers_creditnote(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate,
-            string customerIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_creditnote_Result>("faar_usp_customers_creditnote", startDateParameter, endDateParameter, customerIdsParameter);
+        /// <summary>
+        /// Takes no arguments, so each call acts on whatever data the procedure selects itself; the
+        /// returned integer is the affected-row count reported by the command, not a result set.
+        /// </summary>
+        public virtual int uplan_usp_rolling_indent_cleaner()
+        {
+            // The non-generic ExecuteFunction returns only a count, so any rows the procedure
+            // selects are discarded.
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_rolling_indent_cleaner");
         }
-
-        /// <summary>
-        /// Customer open bills. Despite the "as on date" name, it takes a start and end date rather
-        /// than a single date.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_open_bills_as_on_date_Result> faar_usp_customers_open_bills_as_on_date(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            string ledgerNames,
-            string customerIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var ledgerNamesParameter = ledgerNames != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", ledgerNames) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", typeof(string));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_open_bills_as_on_date_Result>("faar_usp_customers_open_bills_as_on_date", startDateParameter, endDateParameter, ledgerNamesParameter, customerIdsParameter);
+        public virtual int uplan_usp_sales_register_cleaner()
+        {
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_sales_register_cleaner");
         }
-
-        /// <summary>
-        /// Customer statement over a range, with an option to combine ledgers.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_statement_Result> faar_usp_customers_statement(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            string ledgerNames,
-            System.Nullable<bool> margeLedgers, 
-            string customerIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var ledgerNamesParameter = ledgerNames != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", ledgerNames) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", typeof(string));
-            
-            // The name "MargeLedgers" must stay spelled exactly as it is, because it has to match
-            // the procedure parameter. Correcting it here alone would break the call.
-            var margeLedgersParameter = margeLedgers.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("MargeLedgers", margeLedgers) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("MargeLedgers", typeof(bool));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            // Five parameters. The merge flag sits between the ledger names and the customer ids,
-            // following the procedure's order.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_statement_Result>("faar_usp_customers_statement", startDateParameter, endDateParameter, ledgerNamesParameter, margeLedgersParameter, customerIdsParameter);
+        /// <summary>
+        /// Both identifiers are optional here, and a null one is still sent as a typed parameter
+        /// with no value, so the procedure decides how wide the clean-up is when one is missing.
+        /// </summary>
+        public virtual int uplan_usp_budget_sheet_cleaner(Nullable<long> financialYearID, Nullable<long> juniorRepresentativeID)
+        {
+            ObjectParameter financialYearIDParameter = financialYearID.HasValue ?
+                new ObjectParameter("FinancialYearID", financialYearID) :
+                new ObjectParameter("FinancialYearID", typeof(long));
+    
+            ObjectParameter juniorRepresentativeIDParameter = juniorRepresentativeID.HasValue ?
+                new ObjectParameter("JuniorRepresentativeID", juniorRepresentativeID) :
+                new ObjectParameter("JuniorRepresentativeID", typeof(long));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_budget_sheet_cleaner", financialYearIDParameter, juniorRepresentativeIDParameter);
         }
-
-        /// <summary>
-        /// Customer credit limits at a single date, filtered by ledger names and customer ids.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customers_credit_limit_as_on_date_Result> faar_usp_customers_credit_limit_as_on_date(
-            System.Nullable<System.DateTime> date, 
-            string ledgerNames,
-            string customerIds)
-        {
-            // A null date is sent as a database null.
-            var dateParameter = date.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", date) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", typeof(System.DateTime));
-            
-            var ledgerNamesParameter = ledgerNames != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", ledgerNames) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", typeof(string));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customers_credit_limit_as_on_date_Result>("faar_usp_customers_credit_limit_as_on_date", dateParameter, ledgerNamesParameter, customerIdsParameter);
+        /// <summary>
+        /// IsWB is nullable; passing null sends a typed parameter with no value rather than false,
+        /// and the procedure may handle the two differently.
+        /// </summary>
+        public virtual int uplan_usp_collection_register_cleaner(Nullable<bool> isWB)
+        {
+            ObjectParameter isWBParameter = isWB.HasValue ?
+                new ObjectParameter("IsWB", isWB) :
+                new ObjectParameter("IsWB", typeof(bool));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_collection_register_cleaner", isWBParameter);
         }
-
-        /// <summary>
-        /// Customer ageing at a date, with eight numbered bracket pairs. Each number is forwarded
-        /// unchanged. Nothing here checks that the values of a pair are ordered or that the
-        /// brackets do not overlap.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_customer_ageing_Result> faar_usp_customer_ageing(
-            System.Nullable<System.DateTime> date, 
-            string ledgerNames,
-            string customerIds, 
-            System.Nullable<int> ageBracket11, 
-            System.Nullable<int> ageBracket12, 
-            System.Nullable<int> ageBracket21, 
-            System.Nullable<int> ageBracket22, 
-            System.Nullable<int> ageBracket31, 
-            System.Nullable<int> ageBracket32, 
-            System.Nullable<int> ageBracket41, 
-            System.Nullable<int> ageBracket42, 
-            System.Nullable<int> ageBracket51, 
-            System.Nullable<int> ageBracket52, 
-            System.Nullable<int> ageBracket61, 
-            System.Nullable<int> ageBracket62, 
-            System.Nullable<int> ageBracket71, 
-            System.Nullable<int> ageBracket72, 
-            System.Nullable<int> ageBracket81, 
-            System.Nullable<int> ageBracket82)
-        {
-            var dateParameter = date.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", date) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", typeof(System.DateTime));
-            
-            var ledgerNamesParameter = ledgerNames != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", ledgerNames) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("LedgerNames", typeof(string));
-            
-            var customerIdsParameter = customerIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", customerIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("CustomerIds", typeof(string));
-            
-            // Any bracket value left null is sent as a typed null. How a partly filled pair is
-            // treated is decided by the procedure.
-            var ageBracket11Parameter = ageBracket11.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket11", ageBracket11) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket11", typeof(int));
-            
-            var ageBracket12Parameter = ageBracket12.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket12", ageBracket12) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket12", typeof(int));
-            
-            var ageBracket21Parameter = ageBracket21.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket21", ageBracket21) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket21", typeof(int));
-            
-            var ageBracket22Parameter = ageBracket22.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket22", ageBracket22) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket22", typeof(int));
-            
-            var ageBracket31Parameter = ageBracket31.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket31", ageBracket31) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket31", typeof(int));
-            
-            var ageBracket32Parameter = ageBracket32.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket32", ageBracket32) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket32", typeof(int));
-            
-            var ageBracket41Parameter = ageBracket41.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket41", ageBracket41) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket41", typeof(int));
-            
-            var ageBracket42Parameter = ageBracket42.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket42", ageBracket42) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket42", typeof(int));
-            
-            var ageBracket51Parameter = ageBracket51.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket51", ageBracket51) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket51", typeof(int));
-            
-            var ageBracket52Parameter = ageBracket52.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket52", ageBracket52) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket52", typeof(int));
-            
-            var ageBracket61Parameter = ageBracket61.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket61", ageBracket61) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket61", typeof(int));
-            
-            var ageBracket62Parameter = ageBracket62.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket62", ageBracket62) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket62", typeof(int));
-            
-            var ageBracket71Parameter = ageBracket71.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket71", ageBracket71) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket71", typeof(int));
-            
-            var ageBracket72Parameter = ageBracket72.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket72", ageBracket72) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket72", typeof(int));
-            
-            var ageBracket81Parameter = ageBracket81.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket81", ageBracket81) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket81", typeof(int));
-            
-            var ageBracket82Parameter = ageBracket82.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket82", ageBracket82) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket82", typeof(int));
     
-            // Nineteen parameters in signature order: date, ledger names, customer ids, then the
-            // bracket pairs in ascending order. Swapping any two bracket arguments changes the
-            // report silently, because they share a type.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_customer_ageing_Result>("faar_usp_customer_ageing", dateParameter, ledgerNamesParameter, customerIdsParameter, ageBracket11Parameter, ageBracket12Parameter, ageBracket21Parameter, ageBracket22Parameter, ageBracket31Parameter, ageBracket32Parameter, ageBracket41Parameter, ageBracket42Parameter, ageBracket51Parameter, ageBracket52Parameter, ageBracket61Parameter, ageBracket62Parameter, ageBracket71Parameter, ageBracket72Parameter, ageBracket81Parameter, ageBracket82Parameter);
+        /// <summary>
+        /// The identifiers are spelled with a capital ID here, unlike the Id used by the report
+        /// procedures; the names are bound by name, so each must stay as the database declares it.
+        /// </summary>
+        public virtual int uplan_usp_expense_register_cleaner(Nullable<long> financialYearID, Nullable<long> inventoryID)
+        {
+            ObjectParameter financialYearIDParameter = financialYearID.HasValue ?
+                new ObjectParameter("FinancialYearID", financialYearID) :
+                new ObjectParameter("FinancialYearID", typeof(long));
+    
+            ObjectParameter inventoryIDParameter = inventoryID.HasValue ?
+                new ObjectParameter("InventoryID", inventoryID) :
+                new ObjectParameter("InventoryID", typeof(long));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_expense_register_cleaner", financialYearIDParameter, inventoryIDParameter);
         }
-
-        /// <summary>
-        /// Vendor ageing takes only four bracket pairs, not eight. The vendor ids come before the
-        /// inventory ids, which is the opposite order from the vendor movement and payment calls.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_vendor_ageing_Result> faar_usp_vendor_ageing(
-            System.Nullable<System.DateTime> date, 
-            string vendorIds,
-            string inventoryIds, 
-            System.Nullable<int> ageBracket11, 
-            System.Nullable<int> ageBracket12, 
-            System.Nullable<int> ageBracket21, 
-            System.Nullable<int> ageBracket22, 
-            System.Nullable<int> ageBracket31, 
-            System.Nullable<int> ageBracket32, 
-            System.Nullable<int> ageBracket41, 
-            System.Nullable<int> ageBracket42)
-        {
-            var dateParameter = date.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", date) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("Date", typeof(System.DateTime));
-            
-            var vendorIdsParameter = vendorIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", vendorIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", typeof(string));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            // A null bracket value is sent as a typed integer null.
-            var ageBracket11Parameter = ageBracket11.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket11", ageBracket11) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket11", typeof(int));
-            
-            var ageBracket12Parameter = ageBracket12.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket12", ageBracket12) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket12", typeof(int));
-            
-            var ageBracket21Parameter = ageBracket21.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket21", ageBracket21) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket21", typeof(int));
-            
-            var ageBracket22Parameter = ageBracket22.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket22", ageBracket22) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket22", typeof(int));
-            
-            var ageBracket31Parameter = ageBracket31.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket31", ageBracket31) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket31", typeof(int));
-            
-            var ageBracket32Parameter = ageBracket32.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket32", ageBracket32) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket32", typeof(int));
-            
-            var ageBracket41Parameter = ageBracket41.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket41", ageBracket41) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket41", typeof(int));
-            
-            var ageBracket42Parameter = ageBracket42.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket42", ageBracket42) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("AgeBracket42", typeof(int));
     
-            // Eleven parameters in signature order. Bracket arguments share one type, so a
-            // transposed pair still compiles and runs.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_vendor_ageing_Result>("faar_usp_vendor_ageing", dateParameter, vendorIdsParameter, inventoryIdsParameter, ageBracket11Parameter, ageBracket12Parameter, ageBracket21Parameter, ageBracket22Parameter, ageBracket31Parameter, ageBracket32Parameter, ageBracket41Parameter, ageBracket42Parameter);
+        /// <summary>
+        /// Only the financial year is passed; a null value still reaches the procedure as a typed
+        /// parameter with no value.
+        /// </summary>
+        public virtual int uplan_usp_outstanding_register_cleaner(Nullable<long> financialYearID)
+        {
+            ObjectParameter financialYearIDParameter = financialYearID.HasValue ?
+                new ObjectParameter("FinancialYearID", financialYearID) :
+                new ObjectParameter("FinancialYearID", typeof(long));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction("uplan_usp_outstanding_register_cleaner", financialYearIDParameter);
         }
-
-        /// <summary>
-        /// Vendor movement over a range. Here the inventory ids come before the vendor ids.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_vendors_movement_Result> faar_usp_vendors_movement(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            string inventoryIds,
-            string vendorIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var vendorIdsParameter = vendorIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", vendorIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", typeof(string));
     
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_vendors_movement_Result>("faar_usp_vendors_movement", startDateParameter, endDateParameter, inventoryIdsParameter, vendorIdsParameter);
+        /// <summary>
+        /// Two parameters are list strings, ProductIds and EmployeeIds, with EmployeeType between
+        /// them; bind them by name and keep the order in the call below the same as the declared
+        /// order.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_sale_product_movement_Result> faar_usp_sale_product_movement(Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate, Nullable<int> displayQuantityOrValue, Nullable<bool> showPackingSize, string productIds, Nullable<int> employeeType, string employeeIds)
+        {
+            ObjectParameter startDateParameter = startDate.HasValue ?
+                new ObjectParameter("StartDate", startDate) :
+                new ObjectParameter("StartDate", typeof(System.DateTime));
+    
+            ObjectParameter endDateParameter = endDate.HasValue ?
+                new ObjectParameter("EndDate", endDate) :
+                new ObjectParameter("EndDate", typeof(System.DateTime));
+    
+            ObjectParameter displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
+                new ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
+                new ObjectParameter("DisplayQuantityOrValue", typeof(int));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            ObjectParameter employeeTypeParameter = employeeType.HasValue ?
+                new ObjectParameter("EmployeeType", employeeType) :
+                new ObjectParameter("EmployeeType", typeof(int));
+    
+            ObjectParameter employeeIdsParameter = employeeIds != null ?
+                new ObjectParameter("EmployeeIds", employeeIds) :
+                new ObjectParameter("EmployeeIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_sale_product_movement_Result>("faar_usp_sale_product_movement", startDateParameter, endDateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, productIdsParameter, employeeTypeParameter, employeeIdsParameter);
         }
-
-        /// <summary>
-        /// Vendor open bills take no date at all. Only the two id filters reach the procedure.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_vendors_open_bills_as_on_date_Result> faar_usp_vendors_open_bills_as_on_date(
-            string inventoryIds,
-            string vendorIds)
-        {
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var vendorIdsParameter = vendorIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", vendorIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", typeof(string));
     
-            // Executes immediately with the two filters. The result can be read only once.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_vendors_open_bills_as_on_date_Result>("faar_usp_vendors_open_bills_as_on_date", inventoryIdsParameter, vendorIdsParameter);
+        /// <summary>
+        /// Unlike the movement report, this takes no DisplayQuantityOrValue or ShowPackingSize, so
+        /// callers switching between the two must drop those arguments.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_sale_register_across_location_Result> faar_usp_sale_register_across_location(Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate, string productIds, Nullable<int> employeeType, string employeeIds)
+        {
+            ObjectParameter startDateParameter = startDate.HasValue ?
+                new ObjectParameter("StartDate", startDate) :
+                new ObjectParameter("StartDate", typeof(System.DateTime));
+    
+            ObjectParameter endDateParameter = endDate.HasValue ?
+                new ObjectParameter("EndDate", endDate) :
+                new ObjectParameter("EndDate", typeof(System.DateTime));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            ObjectParameter employeeTypeParameter = employeeType.HasValue ?
+                new ObjectParameter("EmployeeType", employeeType) :
+                new ObjectParameter("EmployeeType", typeof(int));
+    
+            ObjectParameter employeeIdsParameter = employeeIds != null ?
+                new ObjectParameter("EmployeeIds", employeeIds) :
+                new ObjectParameter("EmployeeIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_sale_register_across_location_Result>("faar_usp_sale_register_across_location", startDateParameter, endDateParameter, productIdsParameter, employeeTypeParameter, employeeIdsParameter);
         }
-
-        /// <summary>
-        /// Vendor payments over a range. It has the same parameter shape and order as the vendor
-        /// movement call.
-        /// </summary>
-        public virtual System.Data.Entity.Core.Objects.ObjectResult<faar_usp_vendors_payment_Result> faar_usp_vendors_payment(
-            System.Nullable<System.DateTime> startDate, 
-            System.Nullable<System.DateTime> endDate, 
-            string inventoryIds,
-            string vendorIds)
-        {
-            var startDateParameter = startDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", startDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("StartDate", typeof(System.DateTime));
-            
-            var endDateParameter = endDate.HasValue ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", endDate) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("EndDate", typeof(System.DateTime));
-            
-            var inventoryIdsParameter = inventoryIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", inventoryIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("InventoryIds", typeof(string));
-            
-            var vendorIdsParameter = vendorIds != null ?
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", vendorIds) :
-                new System.Data.Entity.Core.Objects.ObjectParameter("VendorIds", typeof(string));
     
-            // Four parameters in signature order, with the inventory ids before the vendor ids.
-            return ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_vendors_payment_Result>("faar_usp_vendors_payment", startDateParameter, endDateParameter, inventoryIdsParameter, vendorIdsParameter);
+        /// <summary>
+        /// Takes ShowPackingSize but no DisplayQuantityOrValue, so the quantity-or-value choice is
+        /// not available for this report.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_sale_historic_data_Result> faar_usp_sale_historic_data(Nullable<System.DateTime> startDate, Nullable<System.DateTime> endDate, Nullable<bool> showPackingSize, string productIds, Nullable<int> employeeType, string employeeIds)
+        {
+            ObjectParameter startDateParameter = startDate.HasValue ?
+                new ObjectParameter("StartDate", startDate) :
+                new ObjectParameter("StartDate", typeof(System.DateTime));
+    
+            ObjectParameter endDateParameter = endDate.HasValue ?
+                new ObjectParameter("EndDate", endDate) :
+                new ObjectParameter("EndDate", typeof(System.DateTime));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            ObjectParameter employeeTypeParameter = employeeType.HasValue ?
+                new ObjectParameter("EmployeeType", employeeType) :
+                new ObjectParameter("EmployeeType", typeof(int));
+    
+            ObjectParameter employeeIdsParameter = employeeIds != null ?
+                new ObjectParameter("EmployeeIds", employeeIds) :
+                new ObjectParameter("EmployeeIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_sale_historic_data_Result>("faar_usp_sale_historic_data", startDateParameter, endDateParameter, showPackingSizeParameter, productIdsParameter, employeeTypeParameter, employeeIdsParameter);
+        }
+    
+        /// <summary>
+        /// Takes a single Date instead of a start and end range; the ageing is worked out relative
+        /// to that one date, and a null date reaches the procedure as a typed parameter with no
+        /// value.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_fgstock_ageing_by_shelf_life_Result> faar_usp_fgstock_ageing_by_shelf_life(Nullable<System.DateTime> date, Nullable<int> displayQuantityOrValue, Nullable<bool> showPackingSize, string inventoryIds, string productIds)
+        {
+            ObjectParameter dateParameter = date.HasValue ?
+                new ObjectParameter("Date", date) :
+                new ObjectParameter("Date", typeof(System.DateTime));
+    
+            ObjectParameter displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
+                new ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
+                new ObjectParameter("DisplayQuantityOrValue", typeof(int));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            ObjectParameter inventoryIdsParameter = inventoryIds != null ?
+                new ObjectParameter("InventoryIds", inventoryIds) :
+                new ObjectParameter("InventoryIds", typeof(string));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_ageing_by_shelf_life_Result>("faar_usp_fgstock_ageing_by_shelf_life", dateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
+        }
+    
+        /// <summary>
+        /// Same five parameters and the same null handling as the shelf-life ageing report; the two
+        /// differ only in the procedure called and the result type returned.
+        /// </summary>
+        public virtual ObjectResult<faar_usp_fgstock_ageing_by_holding_time_Result> faar_usp_fgstock_ageing_by_holding_time(Nullable<System.DateTime> date, Nullable<int> displayQuantityOrValue, Nullable<bool> showPackingSize, string inventoryIds, string productIds)
+        {
+            ObjectParameter dateParameter = date.HasValue ?
+                new ObjectParameter("Date", date) :
+                new ObjectParameter("Date", typeof(System.DateTime));
+    
+            ObjectParameter displayQuantityOrValueParameter = displayQuantityOrValue.HasValue ?
+                new ObjectParameter("DisplayQuantityOrValue", displayQuantityOrValue) :
+                new ObjectParameter("DisplayQuantityOrValue", typeof(int));
+    
+            ObjectParameter showPackingSizeParameter = showPackingSize.HasValue ?
+                new ObjectParameter("ShowPackingSize", showPackingSize) :
+                new ObjectParameter("ShowPackingSize", typeof(bool));
+    
+            ObjectParameter inventoryIdsParameter = inventoryIds != null ?
+                new ObjectParameter("InventoryIds", inventoryIds) :
+                new ObjectParameter("InventoryIds", typeof(string));
+    
+            ObjectParameter productIdsParameter = productIds != null ?
+                new ObjectParameter("ProductIds", productIds) :
+                new ObjectParameter("ProductIds", typeof(string));
+    
+            return ((IObjectContextAdapter)this).ObjectContext.ExecuteFunction<faar_usp_fgstock_ageing_by_holding_time_Result>("faar_usp_fgstock_ageing_by_holding_time", dateParameter, displayQuantityOrValueParameter, showPackingSizeParameter, inventoryIdsParameter, productIdsParameter);
         }
     }
 }
