@@ -67,24 +67,24 @@ namespace SELRADEX.Utils
             if (response.Keys.Contains("Authkey"))
             {
                 //--- Login
-                string content1 = string.Format(@"<Request>
+                string loginContent = string.Format(@"<Request>
                                                             <tsn>{0}</tsn>
                                                             <num>{1}</num>
                                                             <contenttype>login</contenttype>
                                                             <apitoken>{2}</apitoken>
                                                         </Request>", SecurityElement.Escape(sender), SecurityElement.Escape(sender), SecurityElement.Escape(response["Authkey"]));
-                var response1 = SendRequest(ApiUrl, content1);
-                if (response1.Keys.Contains("message") && response1["message"] == "Login Succeeded.")
+                var loginResponse = SendRequest(ApiUrl, loginContent);
+                if (loginResponse.Keys.Contains("message") && loginResponse["message"] == "Login Succeeded.")
                 {
                     //--- Check WA Login
-                    string content2 = @"<Request><contenttype>chkwalogin</contenttype></Request>";
+                    string checkLoginContent = @"<Request><contenttype>chkwalogin</contenttype></Request>";
                     // This request carries no tsn or num. It depends on the server still holding
                     // the login from the previous call.
-                    var response2 = SendRequest(ApiUrl, content2);
+                    var checkLoginResponse = SendRequest(ApiUrl, checkLoginContent);
                     // All three steps must succeed in order. An exception from
                     // SecurityElement.Escape, for example on a null argument, propagates here,
                     // because this method has no catch of its own.
-                    if (response2.Keys.Contains("message") && response2["message"] == "WhatsApp Is Logged In")
+                    if (checkLoginResponse.Keys.Contains("message") && checkLoginResponse["message"] == "WhatsApp Is Logged In")
                     {
                         return true;
                     }
@@ -192,8 +192,7 @@ namespace SELRADEX.Utils
 
                 // A response that is not well-formed XML throws in XmlParse. It lands in the catch
                 // and comes back as an empty dictionary, the same result as a network failure.
-                Dictionary<string, string> result = XmlParse(responseFromServer);
-                return result;
+                return XmlParse(responseFromServer);
             }
             catch (Exception ex)
             {
