@@ -36,7 +36,7 @@ namespace SELRADEX.Services
                         .Where(r => r.IsActive == true &&
                             r.britevo_batch_process.IsActive == true &&
                             r.britevo_batch_process.britevo_batch_header.IsActive == true &&
-                            (r.LastStatusId == 1 || r.LastStatusId == 10) &&
+                            (r.LastStatusId == (int)PackingStatus.WAITING_FOR_PACKING || r.LastStatusId == (int)PackingStatus.REPACKING) &&
                             r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID)
                         .ToList();
@@ -70,7 +70,7 @@ namespace SELRADEX.Services
                         .Where(r => r.IsActive == true &&
                             r.britevo_batch_process.IsActive == true &&
                             r.britevo_batch_process.britevo_batch_header.IsActive == true &&
-                            (r.LastStatusId == 2 || r.LastStatusId == 11) &&
+                            (r.LastStatusId == (int)PackingStatus.PACKING_MATERIAL_ISSUED || r.LastStatusId == (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED) &&
                             r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID)
                         .ToList();
@@ -103,7 +103,7 @@ namespace SELRADEX.Services
                         .Where(r => r.IsActive == true &&
                             r.britevo_batch_process.IsActive == true &&
                             r.britevo_batch_process.britevo_batch_header.IsActive == true &&
-                            r.LastStatusId == 3 &&
+                            r.LastStatusId == (int)PackingStatus.PACKING_INPROGRESS &&
                             r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID)
                         .ToList();
@@ -136,7 +136,7 @@ namespace SELRADEX.Services
                         .Where(r => r.IsActive == true &&
                             r.britevo_batch_process.IsActive == true &&
                             r.britevo_batch_process.britevo_batch_header.IsActive == true &&
-                            r.LastStatusId == 4 &&
+                            r.LastStatusId == (int)PackingStatus.WAITING_FOR_QC &&
                             r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID)
                         .ToList();
@@ -199,7 +199,7 @@ namespace SELRADEX.Services
                         britevo_packing_process_status objbatchpackingstatus = new britevo_packing_process_status()
                         {
                             StatusDate = DateTime.Now,
-                            StatusId = 3
+                            StatusId = (int)PackingStatus.PACKING_INPROGRESS
                         };
                         // The status row is added to the batch process's collection, not to the
                         // packing process itself.
@@ -254,7 +254,7 @@ namespace SELRADEX.Services
                     britevo_packing_process_status objpackingstatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 4
+                        StatusId = (int)PackingStatus.WAITING_FOR_QC
                     };
                     objbatchpacking.britevo_batch_process.britevo_packing_process_status.Add(objpackingstatus);
 
@@ -289,7 +289,7 @@ namespace SELRADEX.Services
                             r.britevo_batch_process.IsActive == true &&
                             r.IsActive == true &&
                             r.britevo_batch_process.britevo_batch_header.IsActive == true &&
-                            (r.LastStatusId == 2 || r.LastStatusId == 1)
+                            (r.LastStatusId == (int)PackingStatus.PACKING_MATERIAL_ISSUED || r.LastStatusId == (int)PackingStatus.WAITING_FOR_PACKING)
                             && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID)
                         .ToList();
@@ -341,7 +341,7 @@ namespace SELRADEX.Services
                             gooditem.StockQuantity = gooditem.StockQuantity.Value + issueItem.Quantity.Value;
                             gooditem.AvailableQuantity = gooditem.AvailableQuantity.Value + issueItem.Quantity.Value;
                             objbatchpacking.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
-                            gooditem.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = issueItem.Quantity, StatusDate = DateTime.Now, StatusId = 11 });
+                            gooditem.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = issueItem.Quantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.SYSTEM_RETURN });
                             // Saving per item means a failure midway leaves the earlier items
                             // already returned.
                             objServerEntities.SaveChanges();
@@ -371,7 +371,7 @@ namespace SELRADEX.Services
                             ReproductionNo = objbatchpacking.britevo_batch_process.ReproductionNo
                         };
 
-                        gooditem.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = PackingMateril.Quantity, StatusDate = DateTime.Now, StatusId = 8 });
+                        gooditem.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = PackingMateril.Quantity, StatusDate = DateTime.Now, StatusId = (int)MaterialStatus.ISSUE_COMPONENT });
 
 
                         objbatchpacking.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(
@@ -384,7 +384,7 @@ namespace SELRADEX.Services
                     britevo_packing_process_status objpackingstatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 2
+                        StatusId = (int)PackingStatus.PACKING_MATERIAL_ISSUED
                     };
                     objbatchpacking.britevo_batch_process.britevo_packing_process_status.Add(objpackingstatus);
 
