@@ -156,12 +156,12 @@ namespace SELRADEX.Services
         /// </summary>
         public static britevo_packing_process GetById(long ID)
         {
-            britevo_packing_process SaveBatchPacking;
+            britevo_packing_process batchPacking;
             try
             {
                 using (ServerEntities objServerEntities = new ServerEntities())
                 {
-                    SaveBatchPacking = objServerEntities.britevo_packing_process
+                    batchPacking = objServerEntities.britevo_packing_process
                     .Include("britevo_packing_quantity.selradex_packingsize_master")
                     .Include("britevo_batch_process.britevo_batch_header")
                     .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
@@ -174,9 +174,9 @@ namespace SELRADEX.Services
             }
             catch
             {
-                SaveBatchPacking = null;
+                batchPacking = null;
             }
-            return SaveBatchPacking;
+            return batchPacking;
         }
 
         /// <summary>
