@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -35,7 +36,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == 9 || r.LastStatusId == 10) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)PackingStatus.QC_REJECTED || r.LastStatusId == (int)PackingStatus.REPACKING) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -71,7 +72,7 @@ namespace SELRADEX.Services
 
                     // With last status 10, the extra packing materials saved under the current
                     // repacking number are removed first, so the new list replaces them.
-                    if (existingObject.LastStatusId == 10)
+                    if (existingObject.LastStatusId == (int)PackingStatus.REPACKING)
                     {
                         // IDs are copied to an array so the collection can be changed inside the
                         // loop.
@@ -86,7 +87,7 @@ namespace SELRADEX.Services
                     }
                     // With last status 9 a new packing process is created under the same batch
                     // process, and the loaded row is left as it was.
-                    if (existingObject.LastStatusId == 9)
+                    if (existingObject.LastStatusId == (int)PackingStatus.QC_REJECTED)
                     {
                         existingObject = new britevo_packing_process();
                         isAdd = true;
@@ -118,7 +119,7 @@ namespace SELRADEX.Services
                     var batchprocessStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = (PackingMaterils.Count == 0 ? 11 : 10)
+                        StatusId = (PackingMaterils.Count == 0 ? (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED : (int)PackingStatus.REPACKING)
                     };
 
                     record.britevo_packing_process_status.Add(batchprocessStatus);
@@ -159,7 +160,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_additional_packingmaterial.selradex_material_master")
-                        .Where(r => r.RePackingNo > 0 && r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == 11 || r.LastStatusId == 10) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.RePackingNo > 0 && r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED || r.LastStatusId == (int)PackingStatus.REPACKING) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -213,7 +214,7 @@ namespace SELRADEX.Services
                             {
                                 Quantity = issueItem.Quantity,
                                 StatusDate = DateTime.Now,
-                                StatusId = 11
+                                StatusId = (int)MaterialStatus.SYSTEM_RETURN
                             });
 
                             //Delete Record
@@ -246,7 +247,7 @@ namespace SELRADEX.Services
                         {
                             Quantity = RawMateril.Quantity,
                             StatusDate = DateTime.Now,
-                            StatusId = 8
+                            StatusId = (int)MaterialStatus.ISSUE_COMPONENT
                         });
 
                         batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
@@ -260,7 +261,7 @@ namespace SELRADEX.Services
                     var batchprocessStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 11
+                        StatusId = (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED
                     };
 
 
