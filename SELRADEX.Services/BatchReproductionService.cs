@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -35,7 +36,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master")
                         .Include("britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master")
                         .Include("britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == 9 || r.LastStatusId == 10) && r.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.QC_REJECTED || r.LastStatusId == (int)BatchStatus.REPRODUCTION) && r.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -72,7 +73,7 @@ namespace SELRADEX.Services
                     // With last status 10, the extra raw materials of the current reproduction
                     // number are removed first, so the list passed in replaces them rather than
                     // adding to them.
-                    if (existingObject.LastStatusId == 10)
+                    if (existingObject.LastStatusId == (int)BatchStatus.REPRODUCTION)
                     {
                         // The IDs are copied into an array before the loop because removing items
                         // from the collection while enumerating it would fail.
@@ -89,7 +90,7 @@ namespace SELRADEX.Services
                     }
                     // With last status 9 a new process row is built instead; the loaded row is
                     // left unchanged and only the header is still used as the parent.
-                    if (existingObject.LastStatusId == 9)
+                    if (existingObject.LastStatusId == (int)BatchStatus.QC_REJECTED)
                     {
                         existingObject = new britevo_batch_process();
                         isAdd = true;
@@ -123,7 +124,7 @@ namespace SELRADEX.Services
                     var batchprocessStatus = new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = (RawMaterils.Count == 0 ? 11 : 10)
+                        StatusId = (RawMaterils.Count == 0 ? (int)BatchStatus.ADDITIONAL_MATERIAL_ISSUED : (int)BatchStatus.REPRODUCTION)
                     };
 
                     record.britevo_batch_process_status.Add(batchprocessStatus);
@@ -165,7 +166,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_header")
                         .Include("britevo_batch_header.selradex_product_master")
                         .Include("britevo_batch_header.britevo_batch_additional_rawmaterial.selradex_material_master")
-                        .Where(r => r.ReproductionNo > 0 && r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == 11 || r.LastStatusId == 10) && r.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.ReproductionNo > 0 && r.IsActive == true && r.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)BatchStatus.ADDITIONAL_MATERIAL_ISSUED || r.LastStatusId == (int)BatchStatus.REPRODUCTION) && r.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -219,7 +220,7 @@ namespace SELRADEX.Services
                             {
                                 Quantity = issueItem.Quantity,
                                 StatusDate = DateTime.Now,
-                                StatusId = 11
+                                StatusId = (int)MaterialStatus.SYSTEM_RETURN
                             });
 
                             //Delete Record
@@ -252,7 +253,7 @@ namespace SELRADEX.Services
                         {
                             Quantity = RawMateril.Quantity,
                             StatusDate = DateTime.Now,
-                            StatusId = 8
+                            StatusId = (int)MaterialStatus.ISSUE_COMPONENT
                         });
 
                         batchProcess.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
@@ -266,7 +267,7 @@ namespace SELRADEX.Services
                     var batchprocessStatus = new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 11
+                        StatusId = (int)BatchStatus.ADDITIONAL_MATERIAL_ISSUED
                     };
 
 
