@@ -116,13 +116,13 @@ namespace SELRADEX.Services
                         record.britevo_packing_process.Add(existingObject);
 
                     // With no materials status 11 is logged right away, otherwise 10.
-                    var batchprocessStatus = new britevo_packing_process_status()
+                    var packingStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (PackingMaterils.Count == 0 ? (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED : (int)PackingStatus.REPACKING)
                     };
 
-                    record.britevo_packing_process_status.Add(batchprocessStatus);
+                    record.britevo_packing_process_status.Add(packingStatus);
 
                     context.SaveChanges();
                     transaction.Commit();
@@ -191,14 +191,14 @@ namespace SELRADEX.Services
                 {
                     // The flag and issue date are saved first; all saves are committed together
                     // at the end.
-                    var batchProcess = context.britevo_packing_process.FirstOrDefault(r => r.ID == ID);
-                    batchProcess.PhysicalMaterialIssued = false;
-                    batchProcess.MaterialIssueDate = MaterialIssueDate;
+                    var packingProcess = context.britevo_packing_process.FirstOrDefault(r => r.ID == ID);
+                    packingProcess.PhysicalMaterialIssued = false;
+                    packingProcess.MaterialIssueDate = MaterialIssueDate;
                     context.SaveChanges();
 
                     // Issues recorded before for this batch are reversed before the new ones are
                     // written, so stock is not deducted twice when the issue is repeated.
-                    var AlreadyAddedRecords = IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(batchProcess.ID).Select(r => r.ID).ToArray();
+                    var AlreadyAddedRecords = IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(packingProcess.ID).Select(r => r.ID).ToArray();
                     foreach (var issueId in AlreadyAddedRecords)
                     {
                         var issueItem = context.britevo_batch_issuematerial.FirstOrDefault(r => r.ID == issueId);
@@ -218,7 +218,7 @@ namespace SELRADEX.Services
                             });
 
                             //Delete Record
-                            batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
+                            packingProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
                             context.SaveChanges();
 
                         }
@@ -239,7 +239,7 @@ namespace SELRADEX.Services
                             IsAditionalMaterial = true,
                             IsUsed = false,
                             Quantity = RawMateril.Quantity,
-                            RepackingNo = batchProcess.RePackingNo
+                            RepackingNo = packingProcess.RePackingNo
                         };
 
                         // Status 8 records the quantity taken from the receive line.
@@ -250,7 +250,7 @@ namespace SELRADEX.Services
                             StatusId = (int)MaterialStatus.ISSUE_COMPONENT
                         });
 
-                        batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
+                        packingProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
                         // Each material is saved on its own; a failure part way through rolls
                         // back every change of the method.
                         context.SaveChanges();
@@ -258,7 +258,7 @@ namespace SELRADEX.Services
 
                     // The batch process always ends at status 11 once the issue completes, even
                     // when the material list is empty.
-                    var batchprocessStatus = new britevo_packing_process_status()
+                    var packingStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED
@@ -266,11 +266,11 @@ namespace SELRADEX.Services
 
 
 
-                    batchProcess.britevo_batch_process.britevo_packing_process_status.Add(batchprocessStatus);
+                    packingProcess.britevo_batch_process.britevo_packing_process_status.Add(packingStatus);
                     context.SaveChanges();
                     transaction.Commit();
 
-                    return batchProcess;
+                    return packingProcess;
                 }
             }
             catch (Exception)
