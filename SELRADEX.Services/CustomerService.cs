@@ -151,13 +151,13 @@ namespace SELRADEX.Services
                                on c.JuniorRepresentativeID equals e.JuniorID
                                where c.IsActive == true
                                &&
-                               ((EmployeeTypeId == 1
+                               ((EmployeeTypeId == (int)EmployeeType.GROUP_INCHARGE
                                     && EmployeeIds.Contains(e.GroupInchargeID) == true)
                                 ||
-                                (EmployeeTypeId == 2
+                                (EmployeeTypeId == (int)EmployeeType.SENIOR_SALES_EXECUTIVE
                                     && EmployeeIds.Contains(e.SeniorID) == true)
                                 ||
-                                (EmployeeTypeId == 3
+                                (EmployeeTypeId == (int)EmployeeType.JUNIOR_SALES_EXECUTIVE
                                     && EmployeeIds.Contains(e.JuniorID) == true))
                                select c).Distinct().ToList();
                 }
@@ -189,13 +189,13 @@ namespace SELRADEX.Services
                                where c.IsActive == true
                                && c.InventoryID == InventoryID
                                &&
-                               ((EmployeeTypeId == 1
+                               ((EmployeeTypeId == (int)EmployeeType.GROUP_INCHARGE
                                     && EmployeeIds.Contains(e.GroupInchargeID) == true)
                                 ||
-                                (EmployeeTypeId == 2
+                                (EmployeeTypeId == (int)EmployeeType.SENIOR_SALES_EXECUTIVE
                                     && EmployeeIds.Contains(e.SeniorID) == true)
                                 ||
-                                (EmployeeTypeId == 3
+                                (EmployeeTypeId == (int)EmployeeType.JUNIOR_SALES_EXECUTIVE
                                     && EmployeeIds.Contains(e.JuniorID) == true))
                                select c).Distinct().ToList();
                 }
