@@ -531,19 +531,19 @@ namespace SELRADEX.Services
                 using (ServerEntities entities = new ServerEntities())
                 using (var transaction = entities.Database.BeginTransaction())
                 {
-                    // If no customer has this ID, obj is null and reading CanHoldOrder throws. The
+                    // If no customer has this ID, customer is null and reading CanHoldOrder throws. The
                     // catch then turns that into a null result. CanHoldOrder must also have a
                     // value on the stored row, or .Value throws the same way.
-                    selradex_customer_master obj = entities.selradex_customer_master.FirstOrDefault(u => u.ID == ID);
+                    selradex_customer_master customer = entities.selradex_customer_master.FirstOrDefault(u => u.ID == ID);
 
                     // The old hold status and old reason are captured before any field is
                     // overwritten, because the hold-history branches below compare old against
                     // new.
-                    var oldOnHoldStatus = obj.CanHoldOrder.Value;
-                    var oldOnHoldReason = obj.LastOnHoldReason;
-                    var oldCustomerName = obj.Name;
+                    var oldOnHoldStatus = customer.CanHoldOrder.Value;
+                    var oldOnHoldReason = customer.LastOnHoldReason;
+                    var oldCustomerName = customer.Name;
                     #region Update Ledger Information
-                    List<selradex_customer_ledger_master> ledgerMasters = obj.selradex_customer_ledger_master.ToList();
+                    List<selradex_customer_ledger_master> ledgerMasters = customer.selradex_customer_ledger_master.ToList();
                     // Existing ledgers are deleted one at a time, each with its own SaveChanges,
                     // before the customer fields are touched. The transaction undoes these
                     // deletions if a later step fails.
@@ -567,14 +567,14 @@ namespace SELRADEX.Services
                     }
 
                     //Update customer information
-                    obj.Name = Name;
-                    obj.PANNo = PANNo;
-                    obj.MobileNo = MobileNo;
-                    obj.Address = Address;
-                    obj.InventoryID = InventoryID;
-                    obj.LocationID = LocationID;
-                    obj.JuniorRepresentativeID = JuniorRepresentativeID;
-                    obj.CanHoldOrder = CanHoldOrder;
+                    customer.Name = Name;
+                    customer.PANNo = PANNo;
+                    customer.MobileNo = MobileNo;
+                    customer.Address = Address;
+                    customer.InventoryID = InventoryID;
+                    customer.LocationID = LocationID;
+                    customer.JuniorRepresentativeID = JuniorRepresentativeID;
+                    customer.CanHoldOrder = CanHoldOrder;
                     var newOnHoldReason = "Others".Equals(OnHoldReason) == true ? OnHoldReason + ": " + OnHoldOtherReason : OnHoldReason;
                     // A history row is written when a hold starts, or when a held customer's
                     // reason changes. Starting a hold clears the release date. Keeping the same
@@ -582,10 +582,10 @@ namespace SELRADEX.Services
                     if (oldOnHoldStatus == false && CanHoldOrder == true
                         || oldOnHoldStatus == true && CanHoldOrder == true && oldOnHoldReason != newOnHoldReason)
                     {
-                        obj.LastOnHoldDate = OnHoldDate;
-                        obj.LastOnHoldReleaseDate = null;
-                        obj.LastOnHoldReason = newOnHoldReason;
-                        obj.selradex_customer_onhold.Add(new selradex_customer_onhold
+                        customer.LastOnHoldDate = OnHoldDate;
+                        customer.LastOnHoldReleaseDate = null;
+                        customer.LastOnHoldReason = newOnHoldReason;
+                        customer.selradex_customer_onhold.Add(new selradex_customer_onhold
                         {
                             CanHoldOrder = CanHoldOrder,
                             OnHoldReason = newOnHoldReason,
@@ -594,8 +594,8 @@ namespace SELRADEX.Services
                     }
                     else if (oldOnHoldStatus == true && CanHoldOrder == false)
                     {
-                        obj.LastOnHoldReleaseDate = OnHoldReleaseDate;
-                        obj.selradex_customer_onhold.Add(new selradex_customer_onhold
+                        customer.LastOnHoldReleaseDate = OnHoldReleaseDate;
+                        customer.selradex_customer_onhold.Add(new selradex_customer_onhold
                         {
                             CanHoldOrder = CanHoldOrder,
                             OnHoldReason = string.Empty,
@@ -605,10 +605,10 @@ namespace SELRADEX.Services
                     #region Insert Ledger Information
                     // The ledger collection is emptied and rebuilt from the input. After the call,
                     // the customer's ledgers are exactly the given dictionary, all active.
-                    obj.selradex_customer_ledger_master.Clear();
+                    customer.selradex_customer_ledger_master.Clear();
                     foreach (KeyValuePair<string, string> keyValue in Ledgers)
                     {
-                        obj.selradex_customer_ledger_master.Add(new selradex_customer_ledger_master
+                        customer.selradex_customer_ledger_master.Add(new selradex_customer_ledger_master
                             {
                                 TypeName = keyValue.Key,
                                 Name = keyValue.Value,
@@ -632,7 +632,7 @@ namespace SELRADEX.Services
                     // Only the first linked distributor is synced, taking the customer's name and
                     // junior representative. The audit fields are set only when UserID maps to an
                     // employee, and they store that employee's ID, not the user ID.
-                    cms_distributor_master cms_distributor = obj.cms_distributor_master.FirstOrDefault();
+                    cms_distributor_master cms_distributor = customer.cms_distributor_master.FirstOrDefault();
                     selradex_employee_master ue = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
                     if (cms_distributor != null)
                     {
@@ -653,7 +653,7 @@ namespace SELRADEX.Services
                     entities.SaveChanges();
                     if (entities.Database.CurrentTransaction != null) transaction.Commit();
 
-                    return obj;
+                    return customer;
                 }
 
             }
@@ -681,12 +681,12 @@ namespace SELRADEX.Services
                     // This overload matches the one above, except that PANNo is never changed. The
                     // same old-value capture, hold-history rules, ledger rebuild and distributor
                     // sync apply.
-                    selradex_customer_master obj = entities.selradex_customer_master.FirstOrDefault(u => u.ID == ID);
-                    var oldOnHoldStatus = obj.CanHoldOrder.Value;
-                    var oldOnHoldReason = obj.LastOnHoldReason;
-                    var oldCustomerName = obj.Name;
+                    selradex_customer_master customer = entities.selradex_customer_master.FirstOrDefault(u => u.ID == ID);
+                    var oldOnHoldStatus = customer.CanHoldOrder.Value;
+                    var oldOnHoldReason = customer.LastOnHoldReason;
+                    var oldCustomerName = customer.Name;
                     #region Update Ledger Information
-                    List<selradex_customer_ledger_master> ledgerMasters = obj.selradex_customer_ledger_master.ToList();
+                    List<selradex_customer_ledger_master> ledgerMasters = customer.selradex_customer_ledger_master.ToList();
                     foreach (selradex_customer_ledger_master lm in ledgerMasters)
                     {
                         entities.selradex_customer_ledger_master.Remove(lm);
@@ -707,21 +707,21 @@ namespace SELRADEX.Services
                     }
 
                     //Update customer information
-                    obj.Name = Name;
-                    obj.MobileNo = MobileNo;
-                    obj.Address = Address;
-                    obj.InventoryID = InventoryID;
-                    obj.LocationID = LocationID;
-                    obj.JuniorRepresentativeID = JuniorRepresentativeID;
-                    obj.CanHoldOrder = CanHoldOrder;
+                    customer.Name = Name;
+                    customer.MobileNo = MobileNo;
+                    customer.Address = Address;
+                    customer.InventoryID = InventoryID;
+                    customer.LocationID = LocationID;
+                    customer.JuniorRepresentativeID = JuniorRepresentativeID;
+                    customer.CanHoldOrder = CanHoldOrder;
                     var newOnHoldReason = "Others".Equals(OnHoldReason) == true ? OnHoldReason + ": " + OnHoldOtherReason : OnHoldReason;
                     if (oldOnHoldStatus == false && CanHoldOrder == true
                         || oldOnHoldStatus == true && CanHoldOrder == true && oldOnHoldReason != newOnHoldReason)
                     {
-                        obj.LastOnHoldDate = OnHoldDate;
-                        obj.LastOnHoldReleaseDate = null;
-                        obj.LastOnHoldReason = newOnHoldReason;
-                        obj.selradex_customer_onhold.Add(new selradex_customer_onhold
+                        customer.LastOnHoldDate = OnHoldDate;
+                        customer.LastOnHoldReleaseDate = null;
+                        customer.LastOnHoldReason = newOnHoldReason;
+                        customer.selradex_customer_onhold.Add(new selradex_customer_onhold
                         {
                             CanHoldOrder = CanHoldOrder,
                             OnHoldReason = newOnHoldReason,
@@ -730,8 +730,8 @@ namespace SELRADEX.Services
                     }
                     else if (oldOnHoldStatus == true && CanHoldOrder == false)
                     {
-                        obj.LastOnHoldReleaseDate = OnHoldReleaseDate;
-                        obj.selradex_customer_onhold.Add(new selradex_customer_onhold
+                        customer.LastOnHoldReleaseDate = OnHoldReleaseDate;
+                        customer.selradex_customer_onhold.Add(new selradex_customer_onhold
                         {
                             CanHoldOrder = CanHoldOrder,
                             OnHoldReason = string.Empty,
@@ -739,10 +739,10 @@ namespace SELRADEX.Services
                         });
                     }
                     #region Insert Ledger Information
-                    obj.selradex_customer_ledger_master.Clear();
+                    customer.selradex_customer_ledger_master.Clear();
                     foreach (KeyValuePair<string, string> keyValue in Ledgers)
                     {
-                        obj.selradex_customer_ledger_master.Add(new selradex_customer_ledger_master
+                        customer.selradex_customer_ledger_master.Add(new selradex_customer_ledger_master
                         {
                             TypeName = keyValue.Key,
                             Name = keyValue.Value,
@@ -759,7 +759,7 @@ namespace SELRADEX.Services
                     }
 
                     #region Update corrosponding distributor
-                    cms_distributor_master cms_distributor = obj.cms_distributor_master.FirstOrDefault();
+                    cms_distributor_master cms_distributor = customer.cms_distributor_master.FirstOrDefault();
                     selradex_employee_master ue = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
                     if (cms_distributor != null)
                     {
@@ -776,7 +776,7 @@ namespace SELRADEX.Services
                     entities.SaveChanges();
                     if (entities.Database.CurrentTransaction != null) transaction.Commit();
 
-                    return obj;
+                    return customer;
                 }
 
             }
