@@ -633,14 +633,14 @@ namespace SELRADEX.Services
                     // junior representative. The audit fields are set only when UserID maps to an
                     // employee, and they store that employee's ID, not the user ID.
                     cms_distributor_master cms_distributor = customer.cms_distributor_master.FirstOrDefault();
-                    selradex_employee_master ue = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
+                    selradex_employee_master employee = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
                     if (cms_distributor != null)
                     {
                         cms_distributor.OrganizationName = Name;
                         cms_distributor.JuniorRepresentativeID = JuniorRepresentativeID;
-                        if (ue != null)
+                        if (employee != null)
                         {
-                            cms_distributor.LastUpdatedBy = ue.ID;
+                            cms_distributor.LastUpdatedBy = employee.ID;
                             cms_distributor.LastUpdatedOn = DateTime.Now;
                         }
                     }
@@ -760,14 +760,14 @@ namespace SELRADEX.Services
 
                     #region Update corrosponding distributor
                     cms_distributor_master cms_distributor = customer.cms_distributor_master.FirstOrDefault();
-                    selradex_employee_master ue = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
+                    selradex_employee_master employee = entities.selradex_employee_master.FirstOrDefault(r => r.UserID == UserID);
                     if (cms_distributor != null)
                     {
                         cms_distributor.OrganizationName = Name;
                         cms_distributor.JuniorRepresentativeID = JuniorRepresentativeID;
-                        if (ue != null)
+                        if (employee != null)
                         {
-                            cms_distributor.LastUpdatedBy = ue.ID;
+                            cms_distributor.LastUpdatedBy = employee.ID;
                             cms_distributor.LastUpdatedOn = DateTime.Now;
                         }
                     }
