@@ -541,7 +541,6 @@ namespace SELRADEX.Services
                     // new.
                     var oldOnHoldStatus = customer.CanHoldOrder.Value;
                     var oldOnHoldReason = customer.LastOnHoldReason;
-                    var oldCustomerName = customer.Name;
                     #region Update Ledger Information
                     List<selradex_customer_ledger_master> ledgerMasters = customer.selradex_customer_ledger_master.ToList();
                     // Existing ledgers are deleted one at a time, each with its own SaveChanges,
@@ -625,7 +624,7 @@ namespace SELRADEX.Services
                     {
                         entities.SaveChanges();
                         transaction.Commit();
-                        bool flag = OrderService.ResetForOnHold(ID, UserID);
+                        OrderService.ResetForOnHold(ID, UserID);
                     }
 
                     #region Update corrosponding distributor
@@ -684,7 +683,6 @@ namespace SELRADEX.Services
                     selradex_customer_master customer = entities.selradex_customer_master.FirstOrDefault(u => u.ID == ID);
                     var oldOnHoldStatus = customer.CanHoldOrder.Value;
                     var oldOnHoldReason = customer.LastOnHoldReason;
-                    var oldCustomerName = customer.Name;
                     #region Update Ledger Information
                     List<selradex_customer_ledger_master> ledgerMasters = customer.selradex_customer_ledger_master.ToList();
                     foreach (selradex_customer_ledger_master lm in ledgerMasters)
@@ -755,7 +753,7 @@ namespace SELRADEX.Services
                     {
                         entities.SaveChanges();
                         transaction.Commit();
-                        bool flag = OrderService.ResetForOnHold(ID, UserID);
+                        OrderService.ResetForOnHold(ID, UserID);
                     }
 
                     #region Update corrosponding distributor
