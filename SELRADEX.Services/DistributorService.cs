@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 using System.Linq.Expressions;
 
 namespace SELRADEX.Services
@@ -17,7 +18,7 @@ namespace SELRADEX.Services
 			try {
 				using(var ent = new ServerEntities()) {
 					return (from r in ent.cms_distributor_master
-						where r.DistributorType == "BRAND" && (r.StatusId == 1 || r.StatusId == 4)
+						where r.DistributorType == "BRAND" && (r.StatusId == (int)DistributorshipStatus.SUBMITTED || r.StatusId == (int)DistributorshipStatus.REJECT)
 						orderby r.OrganizationName
 						select r).ToList();
 				}
@@ -32,7 +33,7 @@ namespace SELRADEX.Services
 			try {
 				using(var ent = new ServerEntities()) {
 					return (from r in ent.cms_distributor_master
-						where r.DistributorType == "NON-BRAND" && (r.StatusId == 1 || r.StatusId == 4)
+						where r.DistributorType == "NON-BRAND" && (r.StatusId == (int)DistributorshipStatus.SUBMITTED || r.StatusId == (int)DistributorshipStatus.REJECT)
 						orderby r.OrganizationName
 						select r).ToList();
 				}
@@ -49,7 +50,7 @@ namespace SELRADEX.Services
 					// Lists records with StatusId 2, the newest update first. The junior employee
 					// navigation is eager-loaded so it can be read after the context is disposed.
 					return (from r in ent.cms_distributor_master.Include("selradex_employee_master_junior")
-						where r.StatusId == 2
+						where r.StatusId == (int)DistributorshipStatus.PENDING_FOR_APPROVAL
 						orderby r.LastUpdatedOn descending
 						select r).ToList();
 				}
@@ -69,7 +70,7 @@ namespace SELRADEX.Services
 					// application.
 					return (from c in ent.cms_distributor_master
 						join e in ent.selradex_uvw_junior_sales_executive on c.JuniorRepresentativeID equals e.JuniorID
-						where c.StatusId == 3
+						where c.StatusId == (int)DistributorshipStatus.APPROVED
 						orderby c.VerifiedOn descending
 						select new ApprovedDistributor()
 						{
@@ -95,7 +96,7 @@ namespace SELRADEX.Services
 					// Approved records not yet sent for reinstatement. The reinstatement overload
 					// of SaveOrUpdateForApproval moves them to StatusId 2 and sets the flag.
 					return (from r in ent.cms_distributor_master
-						where r.StatusId == 3 && r.IsReinstatement == false
+						where r.StatusId == (int)DistributorshipStatus.APPROVED && r.IsReinstatement == false
 						orderby r.VerifiedOn descending
 						select r).ToList();
 				}
@@ -114,7 +115,7 @@ namespace SELRADEX.Services
 					// here.
 					return (from c in ent.cms_distributor_master
 						join e in ent.selradex_uvw_junior_sales_executive on c.JuniorRepresentativeID equals e.JuniorID
-						where c.StatusId == 3 && c.selradex_customer_master != null
+						where c.StatusId == (int)DistributorshipStatus.APPROVED && c.selradex_customer_master != null
 						orderby c.OrganizationName
 						select new ApprovedCustomer()
 						{
@@ -141,7 +142,7 @@ namespace SELRADEX.Services
 			try {
 				using(var ent = new ServerEntities()) {
 					return (from r in ent.cms_distributor_master
-						where r.StatusId == 3 && (StateId == null || (StateId != null && r.cms_distributor_addressinfo.PostalAddressStateID == StateId))
+						where r.StatusId == (int)DistributorshipStatus.APPROVED && (StateId == null || (StateId != null && r.cms_distributor_addressinfo.PostalAddressStateID == StateId))
 						orderby r.OrganizationName
 						select r).ToList();
 				}
@@ -161,7 +162,7 @@ namespace SELRADEX.Services
 						// join.
 						return (from c in ent.cms_distributor_master
 							join e in ent.selradex_uvw_junior_sales_executive on c.JuniorRepresentativeID equals e.JuniorID
-							where (c.StatusId == 3) && 
+							where (c.StatusId == (int)DistributorshipStatus.APPROVED) && 
 								(EmployeeTypeId == 0 && EmployeeId == 0 ||
 								(EmployeeId != 0 && 1 == EmployeeTypeId && e.GroupInchargeID == EmployeeId) ||
 								(EmployeeId != 0 && 2 == EmployeeTypeId && e.SeniorID == EmployeeId) ||
@@ -361,7 +362,7 @@ namespace SELRADEX.Services
 					data.VerifiedBy = VerifiedBy;
 					data.VerifiedOn = VerifiedOn;
 					data.RejectionReason = RejectionReason;
-					data.StatusId = 4; // Rejected
+					data.StatusId = (int)DistributorshipStatus.REJECT; // Rejected
 					dc.SaveChanges();
 
 					return GetById(data.ID);
@@ -1041,7 +1042,7 @@ namespace SELRADEX.Services
 					LastUpdatedBy = LastUpdatedBy,
 					LastUpdatedOn = LastUpdatedOn,
 					CompanyId = CompanyId,
-					StatusId = 1, // Draft
+					StatusId = (int)DistributorshipStatus.SUBMITTED, // Draft
 					IsReinstatement = false,
 
 					cms_distributor_addressinfo = new cms_distributor_addressinfo {
@@ -1131,7 +1132,7 @@ namespace SELRADEX.Services
 					data.LastUpdatedBy = LastUpdatedBy;
 					data.LastUpdatedOn = LastUpdatedOn;
 					data.CompanyId = CompanyId;
-					data.StatusId = 1; // Draft
+					data.StatusId = (int)DistributorshipStatus.SUBMITTED; // Draft
 					data.IsReinstatement = false;
 				
 					dc.SaveChanges();
@@ -1178,7 +1179,7 @@ namespace SELRADEX.Services
 					LastUpdatedBy = LastUpdatedBy,
 					LastUpdatedOn = LastUpdatedOn,
 					CompanyId = CompanyId,
-					StatusId = 2, // For Approval
+					StatusId = (int)DistributorshipStatus.PENDING_FOR_APPROVAL, // For Approval
 					IsReinstatement = false,
 
 					cms_distributor_addressinfo = new cms_distributor_addressinfo {
@@ -1266,7 +1267,7 @@ namespace SELRADEX.Services
 					data.LastUpdatedBy = LastUpdatedBy;
 					data.LastUpdatedOn = LastUpdatedOn;
 					data.CompanyId = CompanyId;
-					data.StatusId = 2; // For Approval
+					data.StatusId = (int)DistributorshipStatus.PENDING_FOR_APPROVAL; // For Approval
 					data.IsReinstatement = false;
 				
 					dc.SaveChanges();
@@ -1297,7 +1298,7 @@ namespace SELRADEX.Services
 					data.LastUpdatedBy = LastUpdatedBy;
 					data.LastUpdatedOn = LastUpdatedOn;
 					data.CompanyId = 1;
-					data.StatusId = 2; // Sent for Approval
+					data.StatusId = (int)DistributorshipStatus.PENDING_FOR_APPROVAL; // Sent for Approval
 					data.IsReinstatement = true;
 				
 					dc.SaveChanges();
@@ -1328,7 +1329,7 @@ namespace SELRADEX.Services
 
 					data.VerifiedBy = VerifiedBy;
 					data.VerifiedOn = VerifiedOn;
-					data.StatusId = 3; // Approved
+					data.StatusId = (int)DistributorshipStatus.APPROVED; // Approved
 					if(data.cms_distributor_creditlimitinfo != null) {
 						data.cms_distributor_creditlimitinfo.ApprovedLimit = ApprovedLimit;
 						data.cms_distributor_creditlimitinfo.VerifierJustification = VerifierJustification;
@@ -1530,7 +1531,7 @@ namespace SELRADEX.Services
 					LastUpdatedBy = LastUpdatedBy,
 					LastUpdatedOn = LastUpdatedOn,
 					CompanyId = 3,
-					StatusId = 1, // Drafted
+					StatusId = (int)DistributorshipStatus.SUBMITTED, // Drafted
 					IsReinstatement = false,
 
 					cms_distributor_addressinfo = new cms_distributor_addressinfo {
@@ -1603,7 +1604,7 @@ namespace SELRADEX.Services
 					data.LastUpdatedBy = LastUpdatedBy;
 					data.LastUpdatedOn = LastUpdatedOn;
 					data.CompanyId = 3;
-					data.StatusId = 1; // Draft
+					data.StatusId = (int)DistributorshipStatus.SUBMITTED; // Draft
 					data.IsReinstatement = false;
 				
 					dc.SaveChanges();
@@ -1635,7 +1636,7 @@ namespace SELRADEX.Services
 					LastUpdatedBy = LastUpdatedBy,
 					LastUpdatedOn = LastUpdatedOn,
 					CompanyId = 3,
-					StatusId = 2, // For Approval
+					StatusId = (int)DistributorshipStatus.PENDING_FOR_APPROVAL, // For Approval
 					IsReinstatement = false,
 
 					cms_distributor_addressinfo = new cms_distributor_addressinfo {
@@ -1710,7 +1711,7 @@ namespace SELRADEX.Services
 					data.LastUpdatedBy = LastUpdatedBy;
 					data.LastUpdatedOn = LastUpdatedOn;
 					data.CompanyId = 3;
-					data.StatusId = 2; // For Approval
+					data.StatusId = (int)DistributorshipStatus.PENDING_FOR_APPROVAL; // For Approval
 					data.IsReinstatement = false;
 				
 					dc.SaveChanges();
@@ -1739,7 +1740,7 @@ namespace SELRADEX.Services
 
 					data.VerifiedBy = VerifiedBy;
 					data.VerifiedOn = VerifiedOn;
-					data.StatusId = 3; // Approved
+					data.StatusId = (int)DistributorshipStatus.APPROVED; // Approved
 
 					dc.SaveChanges();
 					
