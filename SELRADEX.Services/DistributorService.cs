@@ -164,9 +164,9 @@ namespace SELRADEX.Services
 							join e in ent.selradex_uvw_junior_sales_executive on c.JuniorRepresentativeID equals e.JuniorID
 							where (c.StatusId == (int)DistributorshipStatus.APPROVED) && 
 								(EmployeeTypeId == 0 && EmployeeId == 0 ||
-								(EmployeeId != 0 && 1 == EmployeeTypeId && e.GroupInchargeID == EmployeeId) ||
-								(EmployeeId != 0 && 2 == EmployeeTypeId && e.SeniorID == EmployeeId) ||
-								(EmployeeId != 0 && 3 == EmployeeTypeId && e.JuniorID == EmployeeId))
+								(EmployeeId != 0 && (int)EmployeeType.GROUP_INCHARGE == EmployeeTypeId && e.GroupInchargeID == EmployeeId) ||
+								(EmployeeId != 0 && (int)EmployeeType.SENIOR_SALES_EXECUTIVE == EmployeeTypeId && e.SeniorID == EmployeeId) ||
+								(EmployeeId != 0 && (int)EmployeeType.JUNIOR_SALES_EXECUTIVE == EmployeeTypeId && e.JuniorID == EmployeeId))
 							select c).Distinct().ToList();
 				}
 			} 
