@@ -1785,7 +1785,7 @@ namespace SELRADEX.Services
 					// by VerifiedOn; it decides below whether a new history row is needed at all.
 					// Null here means the customer has no such row yet, which selects the
 					// "initial" branch.
-					var old = customer.cms_customer_creditlimit.Where(r => r.CustomerID == CustomerID && r.StatusId == 2).OrderByDescending(r => r.VerifiedOn).FirstOrDefault();
+					var old = customer.cms_customer_creditlimit.Where(r => r.CustomerID == CustomerID && r.StatusId == (int)CreditLimitStatus.APPROVED).OrderByDescending(r => r.VerifiedOn).FirstOrDefault();
 
 					// This links the distributor to the customer and copies the customer's name
 					// and junior representative over it. The change is saved before the history
@@ -1813,7 +1813,7 @@ namespace SELRADEX.Services
 							VerifiedOn = data.VerifiedOn,
 							VerifierID = data.VerifiedBy,
 							VerifierJustification = data.cms_distributor_creditlimitinfo?.VerifierJustification,
-							StatusId = 2,
+							StatusId = (int)CreditLimitStatus.APPROVED,
 						};
 						customer.cms_customer_creditlimit.Add(newcredilimit);
 					} else if((!data.IsReinstatement && data.cms_distributor_creditlimitinfo.ApprovedLimit != null && data.cms_distributor_creditlimitinfo.ApprovedLimit != old.ApprovedLimit)) {
@@ -1830,7 +1830,7 @@ namespace SELRADEX.Services
 							VerifiedOn = data.VerifiedOn,
 							VerifierID = data.VerifiedBy,
 							VerifierJustification = data.cms_distributor_creditlimitinfo?.VerifierJustification,
-							StatusId = 2,
+							StatusId = (int)CreditLimitStatus.APPROVED,
 						};
 						customer.cms_customer_creditlimit.Add(newcredilimit);
 					}
