@@ -65,8 +65,7 @@ namespace SELRADEX.Services
                     // Include loads the customer and both employee links up front because lazy
                     // loading cannot run after the context is disposed; null means either no match
                     // or an error.
-                    var record = context.cms_customer_creditlimit.Include("selradex_customer_master").Include("selradex_employee_master_requester").Include("selradex_employee_master_verifier").FirstOrDefault(r => r.ID == Id);
-                    return record;
+                    return context.cms_customer_creditlimit.Include("selradex_customer_master").Include("selradex_employee_master_requester").Include("selradex_employee_master_verifier").FirstOrDefault(r => r.ID == Id);
                 }
             }
             catch (Exception)
