@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -35,7 +36,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_rawmaterial.selradex_material_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_packingmaterial.selradex_material_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_packingsize.selradex_packingsize_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == 9 || r.LastStatusId == 10) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)PackingStatus.QC_REJECTED || r.LastStatusId == (int)PackingStatus.REPACKING) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -71,7 +72,7 @@ namespace SELRADEX.Services
 
                     // With last status 10, the extra packing materials saved under the current
                     // repacking number are removed first, so the new list replaces them.
-                    if (existingObject.LastStatusId == 10)
+                    if (existingObject.LastStatusId == (int)PackingStatus.REPACKING)
                     {
                         // IDs are copied to an array so the collection can be changed inside the
                         // loop.
@@ -86,7 +87,7 @@ namespace SELRADEX.Services
                     }
                     // With last status 9 a new packing process is created under the same batch
                     // process, and the loaded row is left as it was.
-                    if (existingObject.LastStatusId == 9)
+                    if (existingObject.LastStatusId == (int)PackingStatus.QC_REJECTED)
                     {
                         existingObject = new britevo_packing_process();
                         isAdd = true;
@@ -115,13 +116,13 @@ namespace SELRADEX.Services
                         record.britevo_packing_process.Add(existingObject);
 
                     // With no materials status 11 is logged right away, otherwise 10.
-                    var batchprocessStatus = new britevo_packing_process_status()
+                    var packingStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = (PackingMaterils.Count == 0 ? 11 : 10)
+                        StatusId = (PackingMaterils.Count == 0 ? (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED : (int)PackingStatus.REPACKING)
                     };
 
-                    record.britevo_packing_process_status.Add(batchprocessStatus);
+                    record.britevo_packing_process_status.Add(packingStatus);
 
                     context.SaveChanges();
                     transaction.Commit();
@@ -159,7 +160,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
                         .Include("britevo_batch_process.britevo_batch_header.britevo_batch_additional_packingmaterial.selradex_material_master")
-                        .Where(r => r.RePackingNo > 0 && r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == 11 || r.LastStatusId == 10) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
+                        .Where(r => r.RePackingNo > 0 && r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && (r.LastStatusId == (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED || r.LastStatusId == (int)PackingStatus.REPACKING) && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryId)
                         .OrderByDescending(o => o.ID).ToList();
                 }
             }
@@ -190,14 +191,14 @@ namespace SELRADEX.Services
                 {
                     // The flag and issue date are saved first; all saves are committed together
                     // at the end.
-                    var batchProcess = context.britevo_packing_process.FirstOrDefault(r => r.ID == ID);
-                    batchProcess.PhysicalMaterialIssued = false;
-                    batchProcess.MaterialIssueDate = MaterialIssueDate;
+                    var packingProcess = context.britevo_packing_process.FirstOrDefault(r => r.ID == ID);
+                    packingProcess.PhysicalMaterialIssued = false;
+                    packingProcess.MaterialIssueDate = MaterialIssueDate;
                     context.SaveChanges();
 
                     // Issues recorded before for this batch are reversed before the new ones are
                     // written, so stock is not deducted twice when the issue is repeated.
-                    var AlreadyAddedRecords = IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(batchProcess.ID).Select(r => r.ID).ToArray();
+                    var AlreadyAddedRecords = IssueMaterialService.GetAllAdditionalPackingMaterialByBatch(packingProcess.ID).Select(r => r.ID).ToArray();
                     foreach (var issueId in AlreadyAddedRecords)
                     {
                         var issueItem = context.britevo_batch_issuematerial.FirstOrDefault(r => r.ID == issueId);
@@ -213,11 +214,11 @@ namespace SELRADEX.Services
                             {
                                 Quantity = issueItem.Quantity,
                                 StatusDate = DateTime.Now,
-                                StatusId = 11
+                                StatusId = (int)MaterialStatus.SYSTEM_RETURN
                             });
 
                             //Delete Record
-                            batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
+                            packingProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Remove(issueItem);
                             context.SaveChanges();
 
                         }
@@ -238,7 +239,7 @@ namespace SELRADEX.Services
                             IsAditionalMaterial = true,
                             IsUsed = false,
                             Quantity = RawMateril.Quantity,
-                            RepackingNo = batchProcess.RePackingNo
+                            RepackingNo = packingProcess.RePackingNo
                         };
 
                         // Status 8 records the quantity taken from the receive line.
@@ -246,10 +247,10 @@ namespace SELRADEX.Services
                         {
                             Quantity = RawMateril.Quantity,
                             StatusDate = DateTime.Now,
-                            StatusId = 8
+                            StatusId = (int)MaterialStatus.ISSUE_COMPONENT
                         });
 
-                        batchProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
+                        packingProcess.britevo_batch_process.britevo_batch_header.britevo_batch_issuematerial.Add(issue);
                         // Each material is saved on its own; a failure part way through rolls
                         // back every change of the method.
                         context.SaveChanges();
@@ -257,19 +258,19 @@ namespace SELRADEX.Services
 
                     // The batch process always ends at status 11 once the issue completes, even
                     // when the material list is empty.
-                    var batchprocessStatus = new britevo_packing_process_status()
+                    var packingStatus = new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 11
+                        StatusId = (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED
                     };
 
 
 
-                    batchProcess.britevo_batch_process.britevo_packing_process_status.Add(batchprocessStatus);
+                    packingProcess.britevo_batch_process.britevo_packing_process_status.Add(packingStatus);
                     context.SaveChanges();
                     transaction.Commit();
 
-                    return batchProcess;
+                    return packingProcess;
                 }
             }
             catch (Exception)
