@@ -128,7 +128,7 @@ namespace SELRADEX.Services
                     List<Executive> executives = new List<Executive>();
                     switch (ExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Select(
                                     r => new Executive { ID = r.GroupInchargeID, Name = r.GroupIncharge })
@@ -136,7 +136,7 @@ namespace SELRADEX.Services
                                             .OrderBy(o => o.Name)
                                             .ToList();
                             break;
-                        case 2:
+                        case (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Select(r => new Executive
                                                                                      {
@@ -147,7 +147,7 @@ namespace SELRADEX.Services
                                             .OrderBy(o => o.Name)
                                             .ToList();
                             break;
-                        case 3:
+                        case (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Select(r => new Executive
                                                                                      {
@@ -178,13 +178,13 @@ namespace SELRADEX.Services
                     List<Executive> executives = new List<Executive>();
                     switch (RequiredExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE:
                             executives = entities.selradex_uvw_fieldstaff_executive.Where(r =>
-                                                                                      LoggedinUserAccessTypeId == 1 ||
-                                                                                      (LoggedinUserAccessTypeId == 2 &&
+                                                                                      LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                                      (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                        LoggedinEmployeeId.HasValue ==
                                                                                        true &&
-                                                                                       LoggedinEmployeeTypeId == 1 &&
+                                                                                       LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                        r.GroupInchargeID ==
                                                                                        LoggedinEmployeeId.Value))
                                                  .Select(r => new Executive
@@ -196,16 +196,16 @@ namespace SELRADEX.Services
                                                  .OrderBy(o => o.Name)
                                                  .ToList();
                             break;
-                        case 2:
+                        case (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE:
                             executives = entities.selradex_uvw_fieldstaff_executive.Where(r =>
-                                                                                      LoggedinUserAccessTypeId == 1 ||
-                                                                                      (LoggedinUserAccessTypeId == 2 &&
+                                                                                      LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                                      (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                        LoggedinEmployeeId.HasValue ==
                                                                                        true &&
-                                                                                       ((LoggedinEmployeeTypeId == 1 &&
+                                                                                       ((LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                          r.GroupInchargeID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 2 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE &&
                                                                                          r.SeniorID ==
                                                                                          LoggedinEmployeeId.Value))))
                                                  .Select(r => new Executive
@@ -217,19 +217,19 @@ namespace SELRADEX.Services
                                                  .OrderBy(o => o.Name)
                                                  .ToList();
                             break;
-                        case 3:
+                        case (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE:
                             executives = entities.selradex_uvw_fieldstaff_executive.Where(r =>
-                                                                                      LoggedinUserAccessTypeId == 1 ||
-                                                                                      (LoggedinUserAccessTypeId == 2 &&
+                                                                                      LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                                      (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                        LoggedinEmployeeId.HasValue ==
                                                                                        true &&
-                                                                                       ((LoggedinEmployeeTypeId == 1 &&
+                                                                                       ((LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                          r.GroupInchargeID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 2 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE &&
                                                                                          r.SeniorID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 3 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE &&
                                                                                          r.JuniorID ==
                                                                                          LoggedinEmployeeId.Value))))
                                                  .Select(r => new Executive
@@ -241,22 +241,22 @@ namespace SELRADEX.Services
                                                  .OrderBy(o => o.Name)
                                                  .ToList();
                             break;
-                        case 4:
+                        case (int)SELRADEX.Utils.EmployeeType.FIELD_EXECUTIVE:
                             executives = entities.selradex_uvw_fieldstaff_executive.Where(r =>
-                                                                                      LoggedinUserAccessTypeId == 1 ||
-                                                                                      (LoggedinUserAccessTypeId == 2 &&
+                                                                                      LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                                      (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                        LoggedinEmployeeId.HasValue ==
                                                                                        true &&
-                                                                                       ((LoggedinEmployeeTypeId == 1 &&
+                                                                                       ((LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                          r.GroupInchargeID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 2 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE &&
                                                                                          r.SeniorID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 3 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE &&
                                                                                          r.JuniorID ==
                                                                                          LoggedinEmployeeId.Value) ||
-                                                                                        (LoggedinEmployeeTypeId == 4 &&
+                                                                                        (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.FIELD_EXECUTIVE &&
                                                                                          r.FieldStaffID ==
                                                                                          LoggedinEmployeeId.Value))))
                                                  .Select(r => new Executive
@@ -290,13 +290,13 @@ namespace SELRADEX.Services
                     List<Executive> executives = new List<Executive>();
                     switch (RequiredExecutiveLevel)
                     {
-                        case 1:
+                        case (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Where(r =>
-                                                                               LoggedinUserAccessTypeId == 1 ||
-                                                                               (LoggedinUserAccessTypeId == 2 &&
+                                                                               LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                               (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                 LoggedinEmployeeId.HasValue == true &&
-                                                                                LoggedinEmployeeTypeId == 1 &&
+                                                                                LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                 r.GroupInchargeID ==
                                                                                 LoggedinEmployeeId.Value))
                                         .Select(r => new Executive { ID = r.GroupInchargeID, Name = r.GroupIncharge })
@@ -304,34 +304,34 @@ namespace SELRADEX.Services
                                         .OrderBy(o => o.Name)
                                         .ToList();
                             break;
-                        case 2:
+                        case (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Where(r =>
-                                                                               LoggedinUserAccessTypeId == 1 ||
-                                                                               (LoggedinUserAccessTypeId == 2 &&
+                                                                               LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                               (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                 LoggedinEmployeeId.HasValue == true &&
-                                                                                ((LoggedinEmployeeTypeId == 1 &&
+                                                                                ((LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                   r.GroupInchargeID ==
                                                                                   LoggedinEmployeeId.Value) ||
-                                                                                 (LoggedinEmployeeTypeId == 2 &&
+                                                                                 (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE &&
                                                                                   r.SeniorID == LoggedinEmployeeId.Value))))
                                         .Select(r => new Executive { ID = r.SeniorID, Name = r.Senior })
                                         .Distinct()
                                         .OrderBy(o => o.Name)
                                         .ToList();
                             break;
-                        case 3:
+                        case (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE:
                             executives =
                                 entities.selradex_uvw_junior_sales_executive.Where(r =>
-                                                                               LoggedinUserAccessTypeId == 1 ||
-                                                                               (LoggedinUserAccessTypeId == 2 &&
+                                                                               LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.ALL_DATA_ACCESS ||
+                                                                               (LoggedinUserAccessTypeId == (int)SELRADEX.Utils.UserAccessType.OWN_DATA_ACCESS &&
                                                                                 LoggedinEmployeeId.HasValue == true &&
-                                                                                ((LoggedinEmployeeTypeId == 1 &&
+                                                                                ((LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                                                   r.GroupInchargeID ==
                                                                                   LoggedinEmployeeId.Value) ||
-                                                                                 (LoggedinEmployeeTypeId == 2 &&
+                                                                                 (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.SENIOR_SALES_EXECUTIVE &&
                                                                                   r.SeniorID == LoggedinEmployeeId.Value) ||
-                                                                                 (LoggedinEmployeeTypeId == 3 &&
+                                                                                 (LoggedinEmployeeTypeId == (int)SELRADEX.Utils.EmployeeType.JUNIOR_SALES_EXECUTIVE &&
                                                                                   r.JuniorID == LoggedinEmployeeId.Value))))
                                         .Select(r => new Executive { ID = r.JuniorID, Name = r.Junior })
                                         .Distinct()
@@ -392,7 +392,7 @@ namespace SELRADEX.Services
                     List<selradex_employee_master> l =
                         entities.selradex_employee_master.Where(r =>
                                                             r.IsActive == true &&
-                                                            r.EmployeeTypeID == 1 &&
+                                                            r.EmployeeTypeID == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                             r.selradex_employee_inventory.Where(
                                                                 i => i.InventoryID == InventoryId).Count() > 0).
                             ToList();
