@@ -389,14 +389,13 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    List<selradex_employee_master> l =
+                    return
                         entities.selradex_employee_master.Where(r =>
                                                             r.IsActive == true &&
                                                             r.EmployeeTypeID == (int)SELRADEX.Utils.EmployeeType.GROUP_INCHARGE &&
                                                             r.selradex_employee_inventory.Where(
                                                                 i => i.InventoryID == InventoryId).Count() > 0).
                             ToList();
-                    return l;
                 }
             }
             catch
@@ -810,10 +809,9 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    List<uplan_usp_get_junior_sales_representative_by_budget_Result> l =
+                    return
                         entities.uplan_usp_get_junior_sales_representative_by_budget(FinancialYearId, InventoryId,
                                                                                      GroupInchargeId).ToList();
-                    return l;
                 }
             }
             catch
@@ -829,10 +827,9 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    List<uplan_usp_get_junior_sales_representative_by_expense_Result> l =
+                    return
                         entities.uplan_usp_get_junior_sales_representative_by_expense(FinancialYearId, InventoryId,
                                                                                       GroupInchargeId).ToList();
-                    return l;
                 }
             }
             catch
@@ -847,7 +844,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    List<selradex_employee_master> l = entities.selradex_user_menu_priviledge.Where(
+                    return entities.selradex_user_menu_priviledge.Where(
                         r => r.selradex_menu_master.Name == MenuName
                              && r.selradex_menu_master.IsActive == true && r.IsView == true
                              && r.selradex_user_master.IsActive == true
@@ -857,7 +854,6 @@ namespace SELRADEX.Services
                                                             .Distinct()
                                                             .OrderBy(o => o.Name).
                         ToList();
-                    return l;
                 }
             }
             catch
