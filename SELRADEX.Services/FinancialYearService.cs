@@ -168,14 +168,14 @@ namespace SELRADEX.Services
             {
                 using (var entity = new ServerEntities())
                 {
-                    var Local = entity.selradex_financial_year_master.FirstOrDefault(u => u.ID == ID);
+                    var objFinancialYear = entity.selradex_financial_year_master.FirstOrDefault(u => u.ID == ID);
 
                     // Soft delete; the year still appears in GetAll, GetLast and the date lookups.
-                    Local.IsActive = false;
+                    objFinancialYear.IsActive = false;
 
                     entity.SaveChanges();
 
-                    return Local;
+                    return objFinancialYear;
                 }
             }
             catch

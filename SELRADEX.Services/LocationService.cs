@@ -182,14 +182,14 @@ namespace SELRADEX.Services
             {
                 using (var entity = new ServerEntities())
                 {
-                    var Local = entity.selradex_location_master.FirstOrDefault(u => u.ID == ID);
+                    var objLocation = entity.selradex_location_master.FirstOrDefault(u => u.ID == ID);
 
                     // Soft delete: the row stays and only leaves the active lists.
-                    Local.IsActive = false;
+                    objLocation.IsActive = false;
 
                     entity.SaveChanges();
 
-                    return Local;
+                    return objLocation;
                 }
             }
             catch

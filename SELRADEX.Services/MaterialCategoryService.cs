@@ -171,14 +171,14 @@ namespace SELRADEX.Services
             {
                 using (var entity = new ServerEntities())
                 {
-                    var Local = entity.selradex_material_category_master.FirstOrDefault(u => u.ID == ID);
+                    var objMaterialCategory = entity.selradex_material_category_master.FirstOrDefault(u => u.ID == ID);
 
                     // Soft delete; the category remains for existing references.
-                    Local.IsActive = false;
+                    objMaterialCategory.IsActive = false;
 
                     entity.SaveChanges();
 
-                    return Local;
+                    return objMaterialCategory;
                 }
             }
             catch
