@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -78,8 +79,8 @@ namespace SELRADEX.Services
                         };
                         // Each new lot starts with status 1 followed by status 2, both for the
                         // received quantity and dated with the receipt date.
-                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = ReceivedDate, StatusId = 1 });
-                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = ReceivedDate, StatusId = 2 });
+                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = ReceivedDate, StatusId = (int)MaterialStatus.RECEIVED });
+                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = ReceivedDate, StatusId = (int)MaterialStatus.WAITING_FOR_QC });
                         header.britevo_goods_receive_detail.Add(detail);
                     }
                 }
@@ -138,8 +139,8 @@ namespace SELRADEX.Services
                             };
                             // New lines reuse the header's stored ReceivedDate because this method
                             // does not take a date.
-                            detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = header.ReceivedDate, StatusId = 1 });
-                            detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = header.ReceivedDate, StatusId = 2 });
+                            detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = header.ReceivedDate, StatusId = (int)MaterialStatus.RECEIVED });
+                            detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = d.ReceivedQuantity, StatusDate = header.ReceivedDate, StatusId = (int)MaterialStatus.WAITING_FOR_QC });
                             header.britevo_goods_receive_detail.Add(detail);
                         }
                     }
