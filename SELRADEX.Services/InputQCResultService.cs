@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -93,9 +94,9 @@ namespace SELRADEX.Services
                 using (ServerEntities entities = new ServerEntities())
                 {
                     britevo_input_qc_result result = entities.britevo_input_qc_result.FirstOrDefault(u => u.ID == ID);
-                    result.ApprovedId = 2;
-                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = 6 });
-                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = 3 });
+                    result.ApprovedId = (int)QCApprovalStatus.APPROVED;
+                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = (int)MaterialStatus.QC_PASSED_WITH_APPROVAL });
+                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = (int)MaterialStatus.QC_INPROGRESS });
                     entities.SaveChanges();
                     // May append status 4 when this approval was the last outstanding pass for the
                     // lot.
@@ -120,8 +121,8 @@ namespace SELRADEX.Services
                 using (ServerEntities entities = new ServerEntities())
                 {
                     britevo_input_qc_result result = entities.britevo_input_qc_result.FirstOrDefault(u => u.ID == ID);
-                    result.ApprovedId = 3;
-                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = 7 });
+                    result.ApprovedId = (int)QCApprovalStatus.REJECTED;
+                    result.britevo_goods_receive_detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = result.britevo_goods_receive_detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = (int)MaterialStatus.QC_REJECTED });
                     entities.SaveChanges();
                     return result;
                 }
@@ -142,14 +143,14 @@ namespace SELRADEX.Services
             using (ServerEntities entities = new ServerEntities())
             {
                 int totalCount = entities.britevo_input_qc_result.Where(r => r.GoodsReceiveDetailID == GoodsReceiveDetailID).Count();
-                int passCount = entities.britevo_input_qc_result.Where(r => r.GoodsReceiveDetailID == GoodsReceiveDetailID && r.ApprovedId == 2).Count();
+                int passCount = entities.britevo_input_qc_result.Where(r => r.GoodsReceiveDetailID == GoodsReceiveDetailID && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
 
                 // Example: 3 results with 2 passed gives 3 != 2, so nothing is added; once the
                 // third passes, 3 == 3 adds status 4.
                 if (totalCount == passCount)
                 {
                     britevo_goods_receive_detail detail = entities.britevo_goods_receive_detail.FirstOrDefault(r => r.ID == GoodsReceiveDetailID);
-                    detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = 4 });
+                    detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = (int)MaterialStatus.QC_SUCCESS });
                     entities.SaveChanges();
                 }
             }
