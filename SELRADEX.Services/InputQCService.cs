@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 using System.Linq.Expressions;
 
 namespace SELRADEX.Services
@@ -36,7 +37,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == 2 select r).ToList();
+                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == (int)MaterialStatus.WAITING_FOR_QC select r).ToList();
                 }
             }
             catch
@@ -54,7 +55,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == 3 select r).ToList();
+                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == (int)MaterialStatus.QC_INPROGRESS select r).ToList();
                 }
             }
             catch
@@ -69,7 +70,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == 5 select r).ToList();
+                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == (int)MaterialStatus.QC_WAITING_FOR_APPROVAL select r).ToList();
                 }
             }
             catch
@@ -87,7 +88,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == 7 select r).ToList();
+                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.LastStatusId == (int)MaterialStatus.QC_REJECTED select r).ToList();
                 }
             }
             catch
@@ -130,7 +131,7 @@ namespace SELRADEX.Services
                     detail.britevo_goods_receive_header.IsEditable = false;
                     // Records the start with the current time, while QCStartOn keeps the
                     // caller-supplied date.
-                    detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = 3 });
+                    detail.britevo_input_material_status.Add(new britevo_input_material_status() { Quantity = detail.StockQuantity, StatusDate = System.DateTime.Now, StatusId = (int)MaterialStatus.QC_INPROGRESS });
                     entities.SaveChanges();
                     return detail;
                 }
@@ -151,7 +152,7 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities entities = new ServerEntities())
                 {
-                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.GoodsReceiveID != null && r.LastStatusId == 4 && r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.MaterialID == MaterialID && r.AvailableQuantity > 0 orderby r.ID descending select r).ToList();
+                    return (from r in entities.britevo_goods_receive_detail.Include("selradex_material_master") where r.GoodsReceiveID != null && r.LastStatusId == (int)MaterialStatus.QC_SUCCESS && r.britevo_goods_receive_header.britevo_purchase_order_header.InventoryID == InventoryID && r.MaterialID == MaterialID && r.AvailableQuantity > 0 orderby r.ID descending select r).ToList();
                 }
             }
             catch
