@@ -75,7 +75,7 @@ namespace SELRADEX.Services
                                                                                     .Include("unitrack_sales_order_header").Include("unitrack_sales_order_part_detail")
                                                                                 where (po.unitrack_sales_order_header.ReceivedTypeID == 0
                                                                                 && po.unitrack_sales_order_header.CustomerID == CustomerID &&
-                                                                                (po.LastStatusID == 4 || po.LastStatusID == 5 || po.LastStatusID == 6 || po.LastStatusID == 7 || po.LastStatusID == 8 || po.LastStatusID == 9 || po.LastStatusID == 11))
+                                                                                (po.LastStatusID == (int)OrderStatus.BOOKED || po.LastStatusID == (int)OrderStatus.NO_STOCK_AVAILABLE || po.LastStatusID == (int)OrderStatus.SCHEDULED || po.LastStatusID == (int)OrderStatus.NO_TRANSPORT_AVAILABLE || po.LastStatusID == (int)OrderStatus.NO_SPACE_AVAILABLE || po.LastStatusID == (int)OrderStatus.OTHERS || po.LastStatusID == (int)OrderStatus.NO_CREDIT))
                                                                                 select po);
                     // For each part the detail rows go first, then the part header, each saved as
                     // it goes. A failure midway leaves earlier parts already removed and returns
@@ -118,7 +118,7 @@ namespace SELRADEX.Services
                 {
                     var OrderQuery = (from o in unitrackDb.unitrack_sales_order_header.Include("selradex_customer_master")
                                       .Include("selradex_inventory_master").Include("selradex_inventory_as_cnf").Include("unitrack_sales_order_detail")
-                                      where o.InventoryID == InventoryID && (o.LastStatusID == 2 || o.LastStatusID == (int)OrderStatus.ON_HOLD)
+                                      where o.InventoryID == InventoryID && (o.LastStatusID == (int)OrderStatus.APPROVED || o.LastStatusID == (int)OrderStatus.ON_HOLD)
                                       select o);
 
                     if (!String.IsNullOrEmpty(OrderNo)) OrderQuery = OrderQuery.Where(o => o.OrderNo.Contains(OrderNo) == true);
@@ -364,7 +364,7 @@ namespace SELRADEX.Services
                     unitrack_sales_order_status odstatus = new unitrack_sales_order_status
                     {
                         StatusDate = DateTime.Now,
-                        StatusID = ((ExistingQuantity + (PartOrderQuantity == null ? 0 : (decimal)PartOrderQuantity)) >= OrderDetailQuantity) ? (int)OrderStatus.BOOKED : 5,
+                        StatusID = ((ExistingQuantity + (PartOrderQuantity == null ? 0 : (decimal)PartOrderQuantity)) >= OrderDetailQuantity) ? (int)OrderStatus.BOOKED : (int)OrderStatus.NO_STOCK_AVAILABLE,
                         OperatorID = UserId
                     };
                     orderHeader.unitrack_sales_order_status.Add(odstatus);
@@ -423,7 +423,7 @@ namespace SELRADEX.Services
                     // NoStock is recorded only when the order has no status yet or its latest
                     // status is 2. A latest row with a null StatusID throws on .Value and ends in
                     // the catch, returning false.
-                    if (item != null && item.StatusID.Value != 2) return false;
+                    if (item != null && item.StatusID.Value != (int)OrderStatus.APPROVED) return false;
                     unitrack_sales_order_status os = new unitrack_sales_order_status
                     {
                         OrderID = OrderID,
@@ -935,10 +935,10 @@ namespace SELRADEX.Services
                                       .Include("selradex_inventory_Master").Include("selradex_inventory_as_cnf")
                                       .Include("unitrack_sales_order_detail")
                                       where o.InventoryID == InventoryID
-                                      && (o.LastStatusID == 2 || o.LastStatusID == 5
-                                      || o.LastStatusID == 7 || o.LastStatusID == 8
-                                      || o.LastStatusID == 9 || o.LastStatusID == 11
-                                      || o.LastStatusID == 12 || o.LastStatusID == 15 || o.LastStatusID == 1)
+                                      && (o.LastStatusID == (int)OrderStatus.APPROVED || o.LastStatusID == (int)OrderStatus.NO_STOCK_AVAILABLE
+                                      || o.LastStatusID == (int)OrderStatus.NO_TRANSPORT_AVAILABLE || o.LastStatusID == (int)OrderStatus.NO_SPACE_AVAILABLE
+                                      || o.LastStatusID == (int)OrderStatus.OTHERS || o.LastStatusID == (int)OrderStatus.NO_CREDIT
+                                      || o.LastStatusID == (int)OrderStatus.PARTIALLY_DELIVERED || o.LastStatusID == (int)OrderStatus.QUANTITY_CHANGED || o.LastStatusID == (int)OrderStatus.ON_HOLD)
                                       select o);
 
                     if (CustomerID.HasValue) orderQuery = orderQuery.Where(o => o.CustomerID == CustomerID);
@@ -957,7 +957,7 @@ namespace SELRADEX.Services
                         }
                         else if (StatusID.Value == -1)
                         {
-                            int?[] multipleStatus = { 2, 5, 7, 8, 9, 11, 12, 15 };
+                            int?[] multipleStatus = { (int)OrderStatus.APPROVED, (int)OrderStatus.NO_STOCK_AVAILABLE, (int)OrderStatus.NO_TRANSPORT_AVAILABLE, (int)OrderStatus.NO_SPACE_AVAILABLE, (int)OrderStatus.OTHERS, (int)OrderStatus.NO_CREDIT, (int)OrderStatus.PARTIALLY_DELIVERED, (int)OrderStatus.QUANTITY_CHANGED };
                             orderQuery = orderQuery.Where(o => multipleStatus.Contains(o.LastStatusID) == true);
                         }
                     }
