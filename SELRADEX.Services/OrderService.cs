@@ -475,7 +475,6 @@ namespace SELRADEX.Services
         {
             try
             {
-                DateTime StatusDate = DateTime.Now;
                 using (ServerEntities unitrackDb = new ServerEntities())
                 {
                     // A missing part throws on the next line and the method returns null.
@@ -576,7 +575,6 @@ namespace SELRADEX.Services
 
         public static Boolean DeclineScheduling(Int64 PartOrderID, int StatusID, String Comment, Int64 UserID)
         {
-            DateTime StatusDate = DateTime.Now;
             try
             {
                 using (ServerEntities unitrackDb = new ServerEntities())
