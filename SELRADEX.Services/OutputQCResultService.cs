@@ -88,18 +88,18 @@ namespace SELRADEX.Services
                 {
                     var item = context.britevo_output_qc_result.FirstOrDefault(u => u.ID == ID);
                     // ApprovedId 2 is the value that UpdateQCStatus counts as approved.
-                    item.ApprovedId = 2;
+                    item.ApprovedId = (int)QCApprovalStatus.APPROVED;
                     // Two header statuses are added in order, 8 and then 5, both with nearly the
                     // same timestamp. Whatever reads the latest status depends on this order.
                     item.britevo_batch_process.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 8
+                        StatusId = (int)BatchStatus.QC_PASSED_WITH_APPROVAL
                     });
                     item.britevo_batch_process.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 5
+                        StatusId = (int)BatchStatus.QC_INPROGRESS
                     });
                     context.SaveChanges();
                     // This runs only after the approval is committed, so the new approval is
@@ -123,18 +123,18 @@ namespace SELRADEX.Services
                     var item = context.britevo_output_qc_result.FirstOrDefault(u => u.ID == ID);
                     // ApprovedId 3 is never counted as approved, so a rejected result keeps the
                     // pre- and post-packing checks from completing.
-                    item.ApprovedId = 3;
+                    item.ApprovedId = (int)QCApprovalStatus.REJECTED;
                     item.britevo_batch_process.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 9
+                        StatusId = (int)BatchStatus.QC_REJECTED
                     });
                     // Rejection marks both the batch header (9) and the batch's packing status
                     // (12). It does not call UpdateQCStatus.
                     item.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 12
+                        StatusId = (int)PackingStatus.OUTPUT_QC_FAILED
                     });
                     context.SaveChanges();
                     return item;
@@ -163,20 +163,20 @@ namespace SELRADEX.Services
                     // Type 1 tests are the pre-packing checks. When a batch has no such tests,
                     // both counts are 0 and the check counts as done. For example, 3 results with
                     // 3 approved gives done; 3 with 2 approved gives not done.
-                    int count = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == 1).Count();
-                    int approvedCount = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == 1 && r.ApprovedId == 2).Count();
+                    int count = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == (int)OutputQCType.PRE_PACKING).Count();
+                    int approvedCount = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == (int)OutputQCType.PRE_PACKING && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
                     item.IsPrePackingQCDone = count == approvedCount;
                     if((bool)item.IsPrePackingQCDone)
                     {
                         // The default packing status is 1. It is raised to 2, and then to 11, if
                         // the batch's history already contains those statuses. 11 wins over 2
                         // because it is checked last.
-                        int newPackingStatus = 1;
+                        int newPackingStatus = (int)PackingStatus.WAITING_FOR_PACKING;
 
                         // These queries rely on lazy loading of the status collection while the
                         // context is still open.
-                        if(item.britevo_packing_process_status.Where(r => r.StatusId == 2).ToList().Count() > 0) newPackingStatus = 2;
-                        if (item.britevo_packing_process_status.Where(r => r.StatusId == 11).ToList().Count() > 0) newPackingStatus = 11;
+                        if(item.britevo_packing_process_status.Where(r => r.StatusId == (int)PackingStatus.PACKING_MATERIAL_ISSUED).ToList().Count() > 0) newPackingStatus = (int)PackingStatus.PACKING_MATERIAL_ISSUED;
+                        if (item.britevo_packing_process_status.Where(r => r.StatusId == (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED).ToList().Count() > 0) newPackingStatus = (int)PackingStatus.ADDITIONAL_MATERIAL_ISSUED;
 
                         //Start a new packing process for this batch
                         item.britevo_packing_process.Add(new britevo_packing_process()
@@ -199,22 +199,22 @@ namespace SELRADEX.Services
                 {
                     // Type 2 tests are the post-packing checks, using the same all-approved rule.
                     // Zero tests also counts as done.
-                    int count = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == 2).Count();
-                    int approvedCount = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == 2 && r.ApprovedId == 2).Count();
+                    int count = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == (int)OutputQCType.POST_PACKING).Count();
+                    int approvedCount = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.selradex_configure_output_test.OutputQCTypeId == (int)OutputQCType.POST_PACKING && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
                     item.IsPostPackingQCDone = count == approvedCount;
                 }
 
                 // This counts across all test types. A call that finds every result approved
                 // adds a status 6 row unless the batch is already at status 6.
                 int total = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID).Count();
-                int totalApproved = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.ApprovedId == 2).Count();
+                int totalApproved = context.britevo_output_qc_result.Where(r => r.BatchProcessID == BatchProcessID && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
 
-                if(total == totalApproved && item.LastStatusId != 6) // Update Batch Process Status to QC Completed
+                if(total == totalApproved && item.LastStatusId != (int)BatchStatus.QC_SUCCESS) // Update Batch Process Status to QC Completed
                 {
                     item.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 6
+                        StatusId = (int)BatchStatus.QC_SUCCESS
                     });
                 }
 
