@@ -42,7 +42,7 @@ namespace SELRADEX.Services
                     return context.britevo_batch_process
                         .Include("britevo_batch_header")
                         .Include("britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == 4 && r.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.WAITING_FOR_QC && r.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -63,7 +63,7 @@ namespace SELRADEX.Services
                     return context.britevo_batch_process
                         .Include("britevo_batch_header")
                         .Include("britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == 5 && r.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.QC_INPROGRESS && r.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -82,7 +82,7 @@ namespace SELRADEX.Services
                     return context.britevo_batch_process
                         .Include("britevo_batch_header")
                         .Include("britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == 7 && r.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.QC_WAITING_FOR_APPROVAL && r.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -101,7 +101,7 @@ namespace SELRADEX.Services
                     return context.britevo_batch_process
                         .Include("britevo_batch_header")
                         .Include("britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == 9 && r.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_header.IsActive == true && r.LastStatusId == (int)BatchStatus.QC_REJECTED && r.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -127,7 +127,7 @@ namespace SELRADEX.Services
                     item.britevo_batch_header.britevo_batch_process_status.Add(new britevo_batch_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 5
+                        StatusId = (int)BatchStatus.QC_INPROGRESS
                     });
                     context.SaveChanges();
                     return item;
