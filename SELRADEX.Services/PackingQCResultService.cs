@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 using System.Data.Entity;
 
 namespace SELRADEX.Services
@@ -96,16 +97,16 @@ namespace SELRADEX.Services
 
                     // Two status rows, 8 then 5, are added to the batch process together with the
                     // approval; all are saved in one SaveChanges.
-                    o.ApprovedId = 2;
+                    o.ApprovedId = (int)QCApprovalStatus.APPROVED;
                     o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 8
+                        StatusId = (int)PackingStatus.QC_PASSED_WITH_APPROVAL
                     });
                     o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 5
+                        StatusId = (int)PackingStatus.QC_INPROGRESS
                     });
 
                     db.SaveChanges();
@@ -133,11 +134,11 @@ namespace SELRADEX.Services
 
                     // Rejection adds status 9 and does not call UpdateQCStatus, so no completion
                     // status is added here.
-                    o.ApprovedId = 3;
+                    o.ApprovedId = (int)QCApprovalStatus.REJECTED;
                     o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 9
+                        StatusId = (int)PackingStatus.QC_REJECTED
                     });
 
                     db.SaveChanges();
@@ -162,17 +163,17 @@ namespace SELRADEX.Services
                 britevo_packing_process pp = db.britevo_packing_process.FirstOrDefault(r => r.ID == PackingProcessID);
 
                 int t = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID).Count();
-                int p = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == 2).Count();
+                int p = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
 
                 // With no results t and p are both zero, so the status is still added; pp is then
                 // dereferenced and throws if the process does not exist. A call that finds all
                 // approved adds a status 6 row unless the packing run is already at status 6.
-                if (t == p && pp.LastStatusId != 6)
+                if (t == p && pp.LastStatusId != (int)PackingStatus.QC_SUCCESS)
                 {
                     pp.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 6
+                        StatusId = (int)PackingStatus.QC_SUCCESS
                     });
                 }
 
