@@ -47,7 +47,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process")
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == 4 && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == (int)PackingStatus.WAITING_FOR_QC && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -69,7 +69,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process")
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == 5 && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == (int)PackingStatus.QC_INPROGRESS && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -89,7 +89,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process")
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == 7 && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == (int)PackingStatus.QC_WAITING_FOR_APPROVAL && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -109,7 +109,7 @@ namespace SELRADEX.Services
                         .Include("britevo_batch_process")
                         .Include("britevo_batch_process.britevo_batch_header")
                         .Include("britevo_batch_process.britevo_batch_header.selradex_product_master")
-                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == 9 && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
+                        .Where(r => r.IsActive == true && r.britevo_batch_process.IsActive == true && r.britevo_batch_process.britevo_batch_header.IsActive == true && r.LastStatusId == (int)PackingStatus.QC_REJECTED && r.britevo_batch_process.britevo_batch_header.InventoryID == InventoryID).ToList();
                 }
             }
             catch (Exception)
@@ -137,7 +137,7 @@ namespace SELRADEX.Services
                     item.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
-                        StatusId = 5
+                        StatusId = (int)PackingStatus.QC_INPROGRESS
                     });
                     context.SaveChanges();
                     return item;
