@@ -64,21 +64,21 @@ namespace SELRADEX.Services
                 {
                     // An unknown ID gives null here; the resulting exception is swallowed and null
                     // is returned.
-                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+                    var result = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
 
-                    o.ResultValue = ResultValue;
-                    o.Remarks = Remarks;
-                    o.ResultDate = ResultDate;
-                    o.UserId = UserId;
+                    result.ResultValue = ResultValue;
+                    result.Remarks = Remarks;
+                    result.ResultDate = ResultDate;
+                    result.UserId = UserId;
 
                     db.SaveChanges();
 
                     // Recomputed after saving so this result's values count; a failure in
                     // UpdateQCStatus also makes this method return null though the result is
                     // already saved.
-                    UpdateQCStatus(o.PackingProcessID.Value);
+                    UpdateQCStatus(result.PackingProcessID.Value);
 
-                    return o;
+                    return result;
                 }
             }
             catch
@@ -93,17 +93,17 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities db = new ServerEntities())
                 {
-                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+                    var result = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
 
                     // Two status rows, 8 then 5, are added to the batch process together with the
                     // approval; all are saved in one SaveChanges.
-                    o.ApprovedId = (int)QCApprovalStatus.APPROVED;
-                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    result.ApprovedId = (int)QCApprovalStatus.APPROVED;
+                    result.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (int)PackingStatus.QC_PASSED_WITH_APPROVAL
                     });
-                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    result.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (int)PackingStatus.QC_INPROGRESS
@@ -113,9 +113,9 @@ namespace SELRADEX.Services
 
                     // After approval, checks whether every test of the packing process is now
                     // approved.
-                    UpdateQCStatus(o.PackingProcessID.Value);
+                    UpdateQCStatus(result.PackingProcessID.Value);
 
-                    return o;
+                    return result;
                 }
             }
             catch
@@ -130,12 +130,12 @@ namespace SELRADEX.Services
             {
                 using (ServerEntities db = new ServerEntities())
                 {
-                    var o = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
+                    var result = db.britevo_packing_qc_result.FirstOrDefault(u => u.ID == ID);
 
                     // Rejection adds status 9 and does not call UpdateQCStatus, so no completion
                     // status is added here.
-                    o.ApprovedId = (int)QCApprovalStatus.REJECTED;
-                    o.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    result.ApprovedId = (int)QCApprovalStatus.REJECTED;
+                    result.britevo_packing_process.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (int)PackingStatus.QC_REJECTED
@@ -143,7 +143,7 @@ namespace SELRADEX.Services
 
                     db.SaveChanges();
 
-                    return o;
+                    return result;
                 }
             }
             catch
@@ -160,17 +160,18 @@ namespace SELRADEX.Services
         {
             using (ServerEntities db = new ServerEntities())
             {
-                britevo_packing_process pp = db.britevo_packing_process.FirstOrDefault(r => r.ID == PackingProcessID);
+                britevo_packing_process packingProcess = db.britevo_packing_process.FirstOrDefault(r => r.ID == PackingProcessID);
 
-                int t = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID).Count();
-                int p = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
+                int totalCount = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID).Count();
+                int passCount = db.britevo_packing_qc_result.Where(r => r.PackingProcessID == PackingProcessID && r.ApprovedId == (int)QCApprovalStatus.APPROVED).Count();
 
-                // With no results t and p are both zero, so the status is still added; pp is then
-                // dereferenced and throws if the process does not exist. A call that finds all
-                // approved adds a status 6 row unless the packing run is already at status 6.
-                if (t == p && pp.LastStatusId != (int)PackingStatus.QC_SUCCESS)
+                // With no results totalCount and passCount are both zero, so the status is still
+                // added; packingProcess is then dereferenced and throws if the process does not
+                // exist. A call that finds all approved adds a status 6 row unless the packing run
+                // is already at status 6.
+                if (totalCount == passCount && packingProcess.LastStatusId != (int)PackingStatus.QC_SUCCESS)
                 {
-                    pp.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
+                    packingProcess.britevo_batch_process.britevo_packing_process_status.Add(new britevo_packing_process_status()
                     {
                         StatusDate = DateTime.Now,
                         StatusId = (int)PackingStatus.QC_SUCCESS
