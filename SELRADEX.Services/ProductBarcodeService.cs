@@ -33,7 +33,7 @@ namespace SELRADEX.Services
                     // empty list.
                     for (; BoxNo <= maxBoxNo + Quantity; BoxNo++)
                     {
-                        var obj = new icms_product_barcode
+                        var objProductBarcode = new icms_product_barcode
                         {
                             Barcode = Barcode + "-" + BoxNo,
                             BoxNo = BoxNo
@@ -41,8 +41,8 @@ namespace SELRADEX.Services
                         // MaxBoxNo moves forward together with each new box, so the next call
                         // starts numbering after the last box saved.
                         objProductOption.MaxBoxNo = BoxNo;
-                        objProductOption.icms_product_barcode.Add(obj);
-                        // Saving inside the loop makes the database assign obj.ID before it is
+                        objProductOption.icms_product_barcode.Add(objProductBarcode);
+                        // Saving inside the loop makes the database assign the new box its ID before it is
                         // copied into the result. The boxes are committed together after the
                         // loop, so a failure partway keeps none of them.
                         _context.SaveChanges();
@@ -50,10 +50,10 @@ namespace SELRADEX.Services
                         // while the context is still open.
                         var objModel = new CustomBarcode
                         {
-                            ProductBarcodeID = obj.ID,
+                            ProductBarcodeID = objProductBarcode.ID,
                             ProductName = objProductOption.selradex_product_master.Name,
                             PackingSize = String.Format("{0} ({1})", objProductOption.selradex_packingsize_master.PackingSize, objProductOption.selradex_packingsize_master.QuantityPerCase),
-                            Barcode = obj.Barcode
+                            Barcode = objProductBarcode.Barcode
                         };
                         lstBarcode.Add(objModel);
                     }
