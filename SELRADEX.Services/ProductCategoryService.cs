@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -53,7 +54,7 @@ namespace SELRADEX.Services
                     // Starts from products, so only active categories used by at least one product
                     // with ProductType 1 are returned. Distinct collapses a category shared by
                     // several products into one entry.
-                    return db.selradex_product_master.Where(r => r.selradex_product_category_master.IsActive == true && r.ProductType == 1).Select(r => r.selradex_product_category_master).Distinct().OrderBy(o => o.Name).ToList();
+                    return db.selradex_product_master.Where(r => r.selradex_product_category_master.IsActive == true && r.ProductType == (int)ProductType.ICMS).Select(r => r.selradex_product_category_master).Distinct().OrderBy(o => o.Name).ToList();
                 }
             }
             catch

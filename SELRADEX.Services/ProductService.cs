@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -117,7 +118,7 @@ namespace SELRADEX.Services
             {
                 using (var dc = new ServerEntities())
                 {
-                    return dc.selradex_product_master.Where(r => r.selradex_product_category_master.IsActive == true && r.ProductType == 1 && r.IsActive == true).OrderBy(o => o.Name).ToList();
+                    return dc.selradex_product_master.Where(r => r.selradex_product_category_master.IsActive == true && r.ProductType == (int)ProductType.ICMS && r.IsActive == true).OrderBy(o => o.Name).ToList();
                 }
             }
             catch (Exception ex)
@@ -132,7 +133,7 @@ namespace SELRADEX.Services
             {
                 using (var dc = new ServerEntities())
                 {
-                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(r => r.IsActive == true && r.CategoryID == CategoryId && r.ProductType == 1).OrderBy(o => o.Name).ToList();
+                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(r => r.IsActive == true && r.CategoryID == CategoryId && r.ProductType == (int)ProductType.ICMS).OrderBy(o => o.Name).ToList();
                 }
             }
             catch (Exception ex)
@@ -147,7 +148,7 @@ namespace SELRADEX.Services
             {
                 using (var dc = new ServerEntities())
                 {
-                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(p => p.IsActive == true && CategoryIds.Contains(p.CategoryID.Value) == true && p.ProductType == 1).OrderBy(o => o.Name).ToList();
+                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(p => p.IsActive == true && CategoryIds.Contains(p.CategoryID.Value) == true && p.ProductType == (int)ProductType.ICMS).OrderBy(o => o.Name).ToList();
                 }
             }
             catch (Exception ex)
@@ -162,7 +163,7 @@ namespace SELRADEX.Services
             {
                 using (var dc = new ServerEntities())
                 {
-                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(p => p.ProductType == 1 && CategoryIds.Contains(p.CategoryID.Value) == true).OrderBy(o => o.Name).ToList();
+                    return dc.selradex_product_master.Include("selradex_product_packingsize.selradex_packingsize_master").Where(p => p.ProductType == (int)ProductType.ICMS && CategoryIds.Contains(p.CategoryID.Value) == true).OrderBy(o => o.Name).ToList();
                 }
             }
             catch (Exception ex)
