@@ -290,12 +290,12 @@ namespace SELRADEX.Services
                         selradex_product_master_log prevEntity = dc.selradex_product_master_log.Where(r => r.ProductID == ID && r.EffectiveTo == null).FirstOrDefault();
                         if (prevEntity != null)
                         {
-                            var entityFromLog = FinancialYearService.GetPrevious(EffectiveFromID);
+                            var previousYear = FinancialYearService.GetPrevious(EffectiveFromID);
                             // The open row is closed at the year before EffectiveFromID, so the
                             // old and new rows meet without overlap. If
                             // FinancialYearService.GetPrevious finds no earlier year, EffectiveTo
                             // stays null and two open rows exist for the product.
-                            prevEntity.EffectiveTo = entityFromLog == null ? (long?)null : entityFromLog.ID;
+                            prevEntity.EffectiveTo = previousYear == null ? (long?)null : previousYear.ID;
                             // This save is separate from the insert below, but all saves of the
                             // method are one transaction, so a later failure stores none of them.
                             dc.SaveChanges();
