@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 
 namespace SELRADEX.Services
 {
@@ -25,7 +26,7 @@ namespace SELRADEX.Services
                                                      .Include("britevo_purchase_order_detail")
                                                      .Include("britevo_purchase_order_detail.selradex_material_master")
                                                      .Include("britevo_purchase_order_detail.selradex_unit_master")
-                                                     .Where(r => r.StatusId == 1 && r.InventoryID == InventoryID && r.IsActive == true)
+                                                     .Where(r => r.StatusId == (int)POStstus.OPENED && r.InventoryID == InventoryID && r.IsActive == true)
                                                      .OrderByDescending(o=>o.PONumber).ToList();
                 }
             }
@@ -50,7 +51,7 @@ namespace SELRADEX.Services
                                                      .Include("britevo_purchase_order_detail")
                                                      .Include("britevo_purchase_order_detail.selradex_material_master")
                                                      .Include("britevo_purchase_order_detail.selradex_unit_master")
-                                                     .Where(r => (r.StatusId == 1 || r.StatusId == 2) && r.InventoryID == InventoryID && r.IsActive == true)
+                                                     .Where(r => (r.StatusId == (int)POStstus.OPENED || r.StatusId == (int)POStstus.PARTIALLY_DELIVERED) && r.InventoryID == InventoryID && r.IsActive == true)
                                                      .OrderByDescending(o => o.PONumber).ToList();
                 }
             }
@@ -102,7 +103,7 @@ namespace SELRADEX.Services
                     InvoicingAddress = InvoicingAddress,
                     ContactPerson = ContactPerson,
                     ContactNo = ContactNo,
-                    StatusId = 1,
+                    StatusId = (int)POStstus.OPENED,
                     IsActive = true
                 };
 
@@ -236,11 +237,11 @@ namespace SELRADEX.Services
                     // more gives status 3. Nothing received gives status 1, so the order is new
                     // and editable again. Failures are swallowed and the status is left unchanged.
                     if (receivedQty == 0)
-                        newStatusId = 1;
+                        newStatusId = (int)POStstus.OPENED;
                     else if (remainingQty > 0)
-                        newStatusId = 2;
+                        newStatusId = (int)POStstus.PARTIALLY_DELIVERED;
                     else
-                        newStatusId = 3;
+                        newStatusId = (int)POStstus.DELIVERED;
                     poHeader.StatusId = newStatusId;
                     se.SaveChanges();
                 }
