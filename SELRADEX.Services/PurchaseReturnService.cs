@@ -24,8 +24,8 @@ namespace SELRADEX.Services
                         .Include("britevo_goods_receive_detail")
                         .Include("britevo_goods_receive_detail.selradex_material_master")
                         .Include("britevo_goods_receive_detail.selradex_unit_master")
-                        .Where(r => r.britevo_purchase_order_header.InventoryID == (long?)InventoryID
-                            && r.britevo_goods_receive_detail.Where(im => im.StockQuantity > (long?)0).Count() > 0)
+                        .Where(r => r.britevo_purchase_order_header.InventoryID == InventoryID
+                            && r.britevo_goods_receive_detail.Where(im => im.StockQuantity > 0).Count() > 0)
                             .OrderByDescending(o => o.GRNumber);
 
                     l = rec.ToList();
@@ -48,7 +48,7 @@ namespace SELRADEX.Services
                 using (ServerEntities db = new ServerEntities())
                 {
                     var rec = db.britevo_goods_receive_detail.Include("selradex_material_master")
-                        .Where(r => r.GoodsReceiveID == GoodsReceiveID && r.StockQuantity > ((long?)0));
+                        .Where(r => r.GoodsReceiveID == GoodsReceiveID && r.StockQuantity > 0);
 
                     return rec.ToList();
                 }
@@ -75,14 +75,14 @@ namespace SELRADEX.Services
 
                     // A zero or negative return quantity changes nothing and returns the line as
                     // loaded.
-                    if (material.ReturnQuantity > (decimal)0)
+                    if (material.ReturnQuantity > 0)
                     {
                         o.StockQuantity = o.StockQuantity - material.ReturnQuantity;
 
 
                         // Available quantity is only reduced while positive; it can still go below
                         // zero if the return exceeds it.
-                        if (o.AvailableQuantity > (decimal)0)
+                        if (o.AvailableQuantity > 0)
                             o.AvailableQuantity = o.AvailableQuantity - material.ReturnQuantity;
 
                         // Returned material goes back onto the open order quantity, so it can be
