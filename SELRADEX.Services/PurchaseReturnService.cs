@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 using System.Data.Entity;
 
 namespace SELRADEX.Services
@@ -92,7 +93,7 @@ namespace SELRADEX.Services
                         o.britevo_input_material_status.Add(new britevo_input_material_status() { 
                             Quantity = material.ReturnQuantity,
                             StatusDate = DateTime.Now,
-                            StatusId = 10
+                            StatusId = (int)MaterialStatus.PURCHASE_RETURN
                         });
 
                         db.SaveChanges();
