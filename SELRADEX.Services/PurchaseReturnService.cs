@@ -68,29 +68,29 @@ namespace SELRADEX.Services
                 using (ServerEntities db = new ServerEntities())
                 {
                     
-                    // A missing ID leaves o null, and the next line then throws; the catch turns
-                    // that into a null result.
-                    britevo_goods_receive_detail o = db.britevo_goods_receive_detail.FirstOrDefault(r => r.ID == material.ID);
+                    // A missing ID leaves detail null, and the next line then throws; the catch
+                    // turns that into a null result.
+                    britevo_goods_receive_detail detail = db.britevo_goods_receive_detail.FirstOrDefault(r => r.ID == material.ID);
 
-                    var po = o.britevo_goods_receive_header.britevo_purchase_order_header.britevo_purchase_order_detail.FirstOrDefault(r => r.MaterialID == material.MaterialID);
+                    var poDetail = detail.britevo_goods_receive_header.britevo_purchase_order_header.britevo_purchase_order_detail.FirstOrDefault(r => r.MaterialID == material.MaterialID);
 
                     // A zero or negative return quantity changes nothing and returns the line as
                     // loaded.
                     if (material.ReturnQuantity > 0)
                     {
-                        o.StockQuantity = o.StockQuantity - material.ReturnQuantity;
+                        detail.StockQuantity = detail.StockQuantity - material.ReturnQuantity;
 
 
                         // Available quantity is only reduced while positive; it can still go below
                         // zero if the return exceeds it.
-                        if (o.AvailableQuantity > 0)
-                            o.AvailableQuantity = o.AvailableQuantity - material.ReturnQuantity;
+                        if (detail.AvailableQuantity > 0)
+                            detail.AvailableQuantity = detail.AvailableQuantity - material.ReturnQuantity;
 
                         // Returned material goes back onto the open order quantity, so it can be
                         // received again.
-                        po.RemainingQuantity = po.RemainingQuantity + material.ReturnQuantity;
+                        poDetail.RemainingQuantity = poDetail.RemainingQuantity + material.ReturnQuantity;
 
-                        o.britevo_input_material_status.Add(new britevo_input_material_status() { 
+                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { 
                             Quantity = material.ReturnQuantity,
                             StatusDate = DateTime.Now,
                             StatusId = (int)MaterialStatus.PURCHASE_RETURN
@@ -100,10 +100,10 @@ namespace SELRADEX.Services
 
                         // Runs after SaveChanges so the order status is worked out from the saved
                         // remaining quantities.
-                        PurchaseOrderService.UpdatePOStatus(o.britevo_goods_receive_header.britevo_purchase_order_header.ID);
+                        PurchaseOrderService.UpdatePOStatus(detail.britevo_goods_receive_header.britevo_purchase_order_header.ID);
                     }
 
-                    return o;
+                    return detail;
                 }
             }
             catch
