@@ -152,9 +152,9 @@ namespace SELRADEX.Services
                     // Copied to a list so the navigation collection is not modified while being
                     // enumerated.
                     List<selradex_vendor_inventory> invlist = ven.selradex_vendor_inventory.ToList();
-                    foreach (var invltem in invlist)
+                    foreach (var invItem in invlist)
                     {
-                        db.selradex_vendor_inventory.Remove(invltem);
+                        db.selradex_vendor_inventory.Remove(invItem);
                         // Each removal is saved on its own, inside one transaction, so a later
                         // failure keeps all of the supplier's old links.
                         db.SaveChanges();
