@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELRADEX.ServerData;
+using SELRADEX.Utils;
 using System.Data.Entity;
 
 namespace SELRADEX.Services
@@ -24,8 +25,8 @@ namespace SELRADEX.Services
                         .Include("britevo_goods_receive_detail")
                         .Include("britevo_goods_receive_detail.selradex_material_master")
                         .Include("britevo_goods_receive_detail.selradex_unit_master")
-                        .Where(r => r.britevo_purchase_order_header.InventoryID == (long?)InventoryID
-                            && r.britevo_goods_receive_detail.Where(im => im.StockQuantity > (long?)0).Count() > 0)
+                        .Where(r => r.britevo_purchase_order_header.InventoryID == InventoryID
+                            && r.britevo_goods_receive_detail.Where(im => im.StockQuantity > 0).Count() > 0)
                             .OrderByDescending(o => o.GRNumber);
 
                     l = rec.ToList();
@@ -48,7 +49,7 @@ namespace SELRADEX.Services
                 using (ServerEntities db = new ServerEntities())
                 {
                     var rec = db.britevo_goods_receive_detail.Include("selradex_material_master")
-                        .Where(r => r.GoodsReceiveID == GoodsReceiveID && r.StockQuantity > ((long?)0));
+                        .Where(r => r.GoodsReceiveID == GoodsReceiveID && r.StockQuantity > 0);
 
                     return rec.ToList();
                 }
@@ -67,42 +68,42 @@ namespace SELRADEX.Services
                 using (ServerEntities db = new ServerEntities())
                 {
                     
-                    // A missing ID leaves o null, and the next line then throws; the catch turns
-                    // that into a null result.
-                    britevo_goods_receive_detail o = db.britevo_goods_receive_detail.FirstOrDefault(r => r.ID == material.ID);
+                    // A missing ID leaves detail null, and the next line then throws; the catch
+                    // turns that into a null result.
+                    britevo_goods_receive_detail detail = db.britevo_goods_receive_detail.FirstOrDefault(r => r.ID == material.ID);
 
-                    var po = o.britevo_goods_receive_header.britevo_purchase_order_header.britevo_purchase_order_detail.FirstOrDefault(r => r.MaterialID == material.MaterialID);
+                    var poDetail = detail.britevo_goods_receive_header.britevo_purchase_order_header.britevo_purchase_order_detail.FirstOrDefault(r => r.MaterialID == material.MaterialID);
 
                     // A zero or negative return quantity changes nothing and returns the line as
                     // loaded.
-                    if (material.ReturnQuantity > (decimal)0)
+                    if (material.ReturnQuantity > 0)
                     {
-                        o.StockQuantity = o.StockQuantity - material.ReturnQuantity;
+                        detail.StockQuantity = detail.StockQuantity - material.ReturnQuantity;
 
 
                         // Available quantity is only reduced while positive; it can still go below
                         // zero if the return exceeds it.
-                        if (o.AvailableQuantity > (decimal)0)
-                            o.AvailableQuantity = o.AvailableQuantity - material.ReturnQuantity;
+                        if (detail.AvailableQuantity > 0)
+                            detail.AvailableQuantity = detail.AvailableQuantity - material.ReturnQuantity;
 
                         // Returned material goes back onto the open order quantity, so it can be
                         // received again.
-                        po.RemainingQuantity = po.RemainingQuantity + material.ReturnQuantity;
+                        poDetail.RemainingQuantity = poDetail.RemainingQuantity + material.ReturnQuantity;
 
-                        o.britevo_input_material_status.Add(new britevo_input_material_status() { 
+                        detail.britevo_input_material_status.Add(new britevo_input_material_status() { 
                             Quantity = material.ReturnQuantity,
                             StatusDate = DateTime.Now,
-                            StatusId = 10
+                            StatusId = (int)MaterialStatus.PURCHASE_RETURN
                         });
 
                         db.SaveChanges();
 
                         // Runs after SaveChanges so the order status is worked out from the saved
                         // remaining quantities.
-                        PurchaseOrderService.UpdatePOStatus(o.britevo_goods_receive_header.britevo_purchase_order_header.ID);
+                        PurchaseOrderService.UpdatePOStatus(detail.britevo_goods_receive_header.britevo_purchase_order_header.ID);
                     }
 
-                    return o;
+                    return detail;
                 }
             }
             catch
