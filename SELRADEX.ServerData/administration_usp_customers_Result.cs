@@ -1,8 +1,8 @@
 namespace SELRADEX.ServerData
 {
     /// <summary>
-    /// Stored report rows. These classes carry no keys or navigation; every column is read as a
-    /// string.
+    /// Stored report row. Like the other administration rows, it carries no keys or navigation;
+    /// every column is read as a string.
     /// </summary>
     public class administration_usp_customers_Result
     {
